@@ -1,0 +1,41 @@
+using System;
+using System.Data.Common;
+
+namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
+{
+    public static class DBConnectionTester
+    {
+        /// <summary>
+        /// Maps the short names mssql and oracle, in any case, to invariant provider names; other
+        /// values pass through unchanged.
+        /// </summary>
+        public static string ConvertProvider(string p)
+        {
+            if (string.IsNullOrEmpty(p))
+                return p;
+            switch(p.ToLower())
+            {
+                case "mssql":
+                    return "System.Data.SqlClient";
+                case "oracle":
+                    return "System.Data.OracleClient";
+            }
+            return p;
+        }
+
+        /// <summary>
+        /// Throws if the provider is not registered or the connection cannot be opened; returning
+        /// means the open worked.
+        /// </summary>
+        public static void TestConnection(string connectionString, string providerName )
+        {
+            DbProviderFactory dpf = DbProviderFactories.GetFactory(ConvertProvider(providerName));
+            using (var cnn = dpf.CreateConnection())
+            {
+                cnn.ConnectionString = connectionString;
+                cnn.Open();
+                cnn.Close();
+            }
+        }
+    }
+}

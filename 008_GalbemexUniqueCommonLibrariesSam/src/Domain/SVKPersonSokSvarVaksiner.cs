@@ -1,0 +1,26 @@
+namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1.Domain
+{
+    /// <summary>
+    /// Vaccine event in a search answer, linked through SVKPERSONSOKSVARNR.
+    /// </summary>
+    public class SVKPERSONSOKSVARVAKSINER
+    {
+        public SVKPERSONSOKSVARVAKSINER()
+        {
+
+        }
+        public virtual int Nr { get; set; }
+        public virtual int SVKPERSONSOKSVARNR { get; set; }
+        public virtual int OPPHREGINSTNR { get; set; }
+        public virtual int OPPSNR { get; set; }
+        public virtual int OPPHENDELSESDATO { get; set; }
+        public virtual int OPPHENDRINGSDATO { get; set; }
+        public virtual byte OPPHENDELSESTYPE { get; set; }
+        public virtual string OPPVAKSINEKODE { get; set; }
+        /// <summary>
+        /// Nullable person keys allow events that carry no person reference.
+        /// </summary>
+        public virtual int? PersonRegInstNr { get; set; }
+        public virtual int? PersonSNr { get; set; }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using NHibernate;
+using NHibernate.Cfg;
+
+namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1.Helpers
+{
+    public static class NHibernateHelper
+    {
+        /// <summary>
+        /// The provider name must match one of the two case labels exactly. Any other value throws
+        /// before any mapping is loaded.
+        /// </summary>
+        public static ISessionFactory CreateSessionFactory(string connectionstring, string provider, ICollection<Assembly> assemblies)
+        {
+            var configuration = new Configuration();
+            configuration.SetProperty("connection.connection_string", connectionstring);
+            configuration.SetProperty("connection.provider", "NHibernate.Connection.DriverConnectionProvider");
+            // The Castle proxy assembly must be loadable when BuildSessionFactory runs, or
+            // building the factory fails.
+            configuration.SetProperty("proxyfactory.factory_class", "NHibernate.ByteCode.Castle.ProxyFactoryFactory, NHibernate.ByteCode.Castle");
+            // "none" turns off automatic keyword quoting, so building the factory does not open a
+            // connection to read schema metadata.
+            configuration.SetProperty("hbm2ddl.keywords", "none");
+
+            switch (provider)
+            {
+                case "System.Data.SqlClient":
+                    configuration.SetProperty("dialect", "NHibernate.Dialect.MsSql2005Dialect");
+                    configuration.SetProperty("connection.driver_class", "NHibernate.Driver.SqlClientDriver");
+                    break;
+                case "System.Data.OracleClient":
+                    configuration.SetProperty("dialect", "NHibernate.Dialect.Oracle9iDialect");
+                    configuration.SetProperty("connection.driver_class", "NHibernate.Driver.OracleClientDriver");
+                    break;
+                default:
+                    throw new Exception(string.Format("Provider [{0}] is not supported", provider));
+            }
+
+            // An empty collection still builds a factory, but it has no mapped entities.
+            foreach (var asm in assemblies)
+            {
+                configuration.AddAssembly(asm);
+            }
+                
+            return configuration.BuildSessionFactory();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1_old.Domain
+{
+    /// <summary>
+    /// Registry person lookup request. The DATO and KL pairs are raw int day and time numbers, not
+    /// converted to DateTime.
+    /// </summary>
+    public class SVKPERSONSOK
+    {
+        public SVKPERSONSOK() { }
+        public virtual int Nr { get; set; }
+        public virtual int? SFILNR { get; set; }
+        public virtual int SJOBNR { get; set; }
+        public virtual string REGANSATT { get; set; }
+        public virtual int REGDATO { get; set; }
+        public virtual int REGKL { get; set; }
+        public virtual int SENDTDATO { get; set; }
+        public virtual int SENDTKL { get; set; }
+        public virtual int SVARDATO { get; set; }
+        public virtual int SVARKL { get; set; }
+        public virtual int SUKSESSKODE { get; set; }
+        public virtual string FEILMELDING { get; set; }
+        public virtual int PERFDT { get; set; }
+        public virtual string PERPNR { get; set; }
+        public virtual string PERENAVN { get; set; }
+        public virtual string PERFNAVN { get; set; }
+        public virtual byte GIMELDINGOMSVAR { get; set; }
+        public virtual string ARSAKCODE { get; set; }
+        public virtual string ARSAKNAVN { get; set; }
+        public virtual string ARSAKMESSAGETYPE { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Galbemex.Samhandling.Link.LinkBusiness.Classes.Exceptions
+{
+    public class NoCertificateInAddressRegisterException : Exception
+    {
+        public NoCertificateInAddressRegisterException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Galbemex.Samhandling.Link.LinkBusiness.Classes {
+	public interface IUniqueId {
+		int UniqueId { get; }
+	}
+}

@@ -1,0 +1,28 @@
+using System.Windows.Controls;
+using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+
+namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
+{
+    public class ListViewHelper
+    {
+        /// <summary>
+        /// Finds and selects an item in a listview based on unique id. Returns false if the id isnt found or if its 0.
+        /// </summary>
+        public static bool SelectUniqueId(ListView listView, int uniqueId)
+        {
+            if (uniqueId != 0)
+            {
+                foreach (IUniqueId item in listView.Items)
+                {
+                    if (item.UniqueId == uniqueId)
+                    {
+                        listView.SelectedItem = item;
+                        listView.ScrollIntoView(listView.SelectedItem);
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+    }
+}

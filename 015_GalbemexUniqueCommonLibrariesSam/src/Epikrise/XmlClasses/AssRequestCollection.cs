@@ -1,0 +1,57 @@
+namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.XmlClasses {
+    using System;
+    using System.Collections;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    /// <summary>
+    /// Typed list of AssRequest items over ArrayList. The inherited object-typed members bypass the
+    /// typing.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    public class AssRequestCollection : System.Collections.ArrayList {
+        
+        /// <summary>
+        /// Returns the same instance that was appended. Null is accepted.
+        /// </summary>
+        public AssRequest Add(AssRequest obj) {
+            base.Add(obj);
+            return obj;
+        }
+        
+        /// <summary>
+        /// Appends a new, empty AssRequest and returns it for filling in.
+        /// </summary>
+        public AssRequest Add() {
+            return this.Add(new AssRequest());
+        }
+        
+        /// <summary>
+        /// The index must be between 0 and Count, inclusive.
+        /// </summary>
+        public void Insert(int index, AssRequest obj) {
+            base.Insert(index, obj);
+        }
+        
+        /// <summary>
+        /// Only the first equal item is removed. If there is no match, nothing happens.
+        /// </summary>
+        public void Remove(AssRequest obj) {
+            base.Remove(obj);
+        }
+        
+        /// <summary>
+        /// The cast throws if a non-AssRequest element got in through the base list.
+        /// </summary>
+        public new AssRequest this[int index] {
+            get {
+                return ((AssRequest)(base[index]));
+            }
+            set {
+                base[index] = value;
+            }
+        }
+    }
+}

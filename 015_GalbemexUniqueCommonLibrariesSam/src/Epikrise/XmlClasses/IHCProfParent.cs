@@ -1,0 +1,12 @@
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
+
+namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.XmlClasses
+{
+	/// <summary>
+	/// Implemented by parts that hold one health-care professional.
+	/// </summary>
+	internal interface IHCProfParent
+	{
+		HCProf HCProf {get;set;}
+	}
+}

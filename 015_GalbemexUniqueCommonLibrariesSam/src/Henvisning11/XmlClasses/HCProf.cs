@@ -1,0 +1,67 @@
+namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses
+{
+    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
+    using System.Collections;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Maps HCProf: the health care professional, with type, name, id, and additional ids.
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute(ElementName = "HCProf", IsNullable = false)]
+    [System.SerializableAttribute()]
+    public class HCProf : IAdditionalIdCollectionParent
+    {
+        /// <summary>
+        /// Built on the first read of AdditionalIdEnumerator and shared afterwards.
+        /// </summary>
+        private System.Collections.IEnumerator _additionalIdEnumerator;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [System.Xml.Serialization.XmlElementAttribute(Type = typeof(MessageTools_v1.Messages.Kith.XmlClasses.CS), ElementName = "Type", Form = System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable = false)]
+        public CS __Type;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [System.Xml.Serialization.XmlElementAttribute(ElementName = "Name", Form = System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable = false, DataType = "string")]
+        public string __Name;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [System.Xml.Serialization.XmlElementAttribute(ElementName = "Id", Form = System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable = false, DataType = "string")]
+        public string __Id;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [System.Xml.Serialization.XmlElementAttribute(Type = typeof(MessageTools_v1.Messages.Kith.XmlClasses.CS), ElementName = "TypeId", Form = System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable = false)]
+        public CS __TypeId;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [System.Xml.Serialization.XmlElementAttribute(Type = typeof(AdditionalId), ElementName = "AdditionalId", Form = System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable = false)]
+        public AdditionalIdCollection __AdditionalIdCollection;
+
+        [System.Xml.Serialization.XmlIgnore()]
+        public AdditionalIdCollection AdditionalIdCollection
+        {
+            get { return __AdditionalIdCollection; }
+            // Replacing the list does not rebuild the cached enumerator.
+            set { __AdditionalIdCollection = value; }
+        }
+
+        [System.Xml.Serialization.XmlIgnore()]
+        public System.Collections.IEnumerator AdditionalIdEnumerator
+        {
+            get
+            {
+                // Returns null, not an empty enumerator, when no list is set.
+                if (__AdditionalIdCollection == null)
+                    return null;
+
+                // Created once, so repeated reads continue from the same position.
+                if (_additionalIdEnumerator == null)
+                {
+                    _additionalIdEnumerator = __AdditionalIdCollection.GetEnumerator();
+                }
+
+                return _additionalIdEnumerator;
+            }
+        }
+    }
+}

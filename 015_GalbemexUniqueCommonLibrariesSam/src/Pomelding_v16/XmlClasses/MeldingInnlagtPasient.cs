@@ -1,0 +1,42 @@
+namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses
+{
+	/// <summary>
+	/// Admission notice carrying a single timed event.
+	/// </summary>
+	[System.Serializable()]
+	[System.Xml.Serialization.XmlRootAttribute(ElementName="MeldingInnlagtPasient", IsNullable=false)]
+	public class MeldingInnlagtPasient: 
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.ITidsfestetHendelseParent
+	{
+
+		#region Document elements
+		/// <summary>
+		/// Element is qualified in the poKomponent namespace; the property below is ignored by the
+		/// serializer, so this field is what gets written.
+		/// </summary>
+		[System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.TidsfestetHendelse), ElementName="TidsfestetHendelse", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified, Namespace="http://www.kith.no/xmlstds/po/poKomponent/2012-04-01")]
+		public TidsfestetHendelse __TidsfestetHendelse = null;
+		#endregion
+
+		#region TidsfestetHendelseParent members
+
+		///<summary>
+		///Sets and gets the TidsfestetHendelse property. This object is used internally by the library.
+		///</summary>
+		[System.Xml.Serialization.XmlIgnore()]
+		public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.TidsfestetHendelse TidsfestetHendelse
+		{
+			// Plain pass-through; no validation is done on get or set.
+			get
+			{
+				return __TidsfestetHendelse;
+			} 
+			set 
+			{
+					__TidsfestetHendelse = value;
+			}
+		}
+
+		#endregion
+	}
+}
