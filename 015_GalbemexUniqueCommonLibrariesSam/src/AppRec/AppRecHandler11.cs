@@ -876,6 +876,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             get { return MessageVersion.v11; }
         }
 
+        /// <summary>
+        /// Validation is done by serializing with the validation flag set, as in the sibling handlers.
+        /// </summary>
+        public void Validate()
+        {
+            SerializeMessage(true);
+        }
+
         public string ExternalMessageTypeId
         {
             get { return "APPREC"; }

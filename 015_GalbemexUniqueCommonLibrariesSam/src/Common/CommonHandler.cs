@@ -1,6 +1,6 @@
 using System.Collections;
 using System;
-using MessageHandlerTargetingBase = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageHandlerTargetingBase;
+using MessageHandlerTargetingBase = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.MessageHandlerTargetingBase;
 
 using ICommonHandler = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces.ICommonHandler;
 using ICommonMessage = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces.ICommonMessage;

@@ -7,7 +7,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Mess
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using System.Resources;
 using System.Globalization;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.HCP;
 using System.Xml.Serialization;
 
 

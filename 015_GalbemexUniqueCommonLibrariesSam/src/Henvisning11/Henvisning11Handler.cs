@@ -16,7 +16,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
-using Namespaces = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Namespaces;
+using Namespaces = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11
 {   

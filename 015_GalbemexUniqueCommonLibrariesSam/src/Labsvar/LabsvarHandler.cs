@@ -8,7 +8,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 	using System.Collections.Generic;
 	using SM = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 	using Common = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
-	using Trans = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Transform;
 	using Kith = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith;
 	using AppRec = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec;
 	using CGM = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar.XmlClasses;
@@ -930,6 +929,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		public virtual MessageVersion MessageVersion
 		{
 			get { return SM.MessageVersion.v12; }
+		}
+
+		/// <summary>
+		/// Validation is done by serializing with the validation flag set, as in the sibling handlers.
+		/// </summary>
+		public void Validate()
+		{
+			SerializeMessage(true);
 		}
 
 		/// <summary>

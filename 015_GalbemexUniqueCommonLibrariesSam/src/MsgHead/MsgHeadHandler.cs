@@ -132,6 +132,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             get { return MessageVersion.v12; }
         }
 
+        /// <summary>
+        /// Validation is done by serializing with the validation flag set, as in the sibling handlers.
+        /// </summary>
+        public void Validate()
+        {
+            SerializeMessage(true);
+        }
+
         #endregion
 
         #region Xml serialization
@@ -1127,6 +1135,21 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             if (patientReport.__DocumentConnection != null)
                 documentConnection = patientReport.__DocumentConnection.__V;
             caseNo = patientReport.__CaseNo;
+        }
+
+        /// <summary>
+        /// Adds a PatientReport to the MsgHead and targets it.
+        /// </summary>
+        public void AddPatientReport(string documentConnection, string caseNo)
+        {
+            MsgHead msgHead = PushMsgHead();
+            if (msgHead.__PatientReportCollection == null)
+                msgHead.__PatientReportCollection = new PatientReportCollection();
+            PatientReport patientReport = new PatientReport();
+            patientReport.__DocumentConnection = GetCS(MessageCode.KithCode.code_4702_Dokumenttilknytning, documentConnection);
+            patientReport.__CaseNo = string.IsNullOrEmpty(caseNo) ? null : caseNo;
+            msgHead.__PatientReportCollection.Add(patientReport);
+            PushTarget(patientReport);
         }
 
 

@@ -14,10 +14,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v15.Interfaces;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Exceptions;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v14;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Verification;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.Common.Verification.Constraints;
 
 
     public abstract class poKomponentHandlerBaseV15 : MessageHandler, IPomeldingHandlerBase, EPJ.EPJLegemiddel.Interfaces.IEPJLegemiddelMessage, EPJ.EPJJournalnotat.Interfaces.IEPJJournalnotatMessage

@@ -2,7 +2,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Schema;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Enums;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
@@ -13,7 +12,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJLegemiddel.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.HelpClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses;

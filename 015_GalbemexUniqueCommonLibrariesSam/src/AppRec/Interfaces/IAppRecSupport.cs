@@ -25,7 +25,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// <summary>
         /// Sets the original sender idents. This is used to determine the appRec receiver.
         /// </summary>
-        void SetMyOrganizationIdents(System.Collections.Generic.List<Messages.Felleskomponent1.OrganizationIdent> idents);
+        void SetMyOrganizationIdents(System.Collections.Generic.List<Messages.OrganizationIdent> idents);
 
         /// <summary>
         /// The Id of the original message.

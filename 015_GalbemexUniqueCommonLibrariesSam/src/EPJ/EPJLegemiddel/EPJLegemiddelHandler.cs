@@ -10,7 +10,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MIG.v5_1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 
 using MessageCode = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes.MessageCode;
@@ -20,7 +19,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     using Kith = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
     using EPJCommon = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.Common.XmlClasses;
     using EPJLegemiddel = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJLegemiddel.XmlClasses;
-    using Namespaces = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Namespaces;
+    using Namespaces = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces;
 
     /// <summary>
     /// Handler for the medication record message. Callers move a target stack through the element

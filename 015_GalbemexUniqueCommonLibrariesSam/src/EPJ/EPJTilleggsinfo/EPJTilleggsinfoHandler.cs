@@ -12,9 +12,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Message;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
-using Namespaces = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Namespaces;
+using Namespaces = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJTilleggsinfo {
     public class EPJTilleggsinfoHandler : EPJMessageHandler, IEPJMessageHandler {
@@ -51,7 +50,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // includes through XmlResourceResolver rather than from the file system.
                 XmlSchemaSet schemaSet = new XmlSchemaSet();
                 schemaSet.XmlResolver = new XmlResourceResolver();
-                schemaSet.Add( Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJTilleggsinfo.XmlClasses.Namespaces.EPJTilleggsinfo_2008_02_20.schema );
+                schemaSet.Add( Namespaces.EPJTilleggsinfo_2008_02_20.schema );
                 return schemaSet;
             }
         }

@@ -73,7 +73,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		/// Address.
 		/// </summary>
 		[System.Xml.Serialization.XmlIgnore]
-		public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.URLCollection TeleAddressCollection
+		public URLCollection TeleAddressCollection
 		{
 			get 
 			{ 

@@ -34,7 +34,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// </remarks>
         [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CV), ElementName = "Value", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CVCollection __ValueCollection;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.CVCollection __ValueCollection;
 
         /// <summary>
         /// IEnumerator for Value-collection item.
@@ -59,7 +59,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// Vector containing all items of ValueCollection.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CVCollection ValueCollection
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.CVCollection ValueCollection
         {
             // The collection and its wrapper property share one field. Items added through either
             // are serialized as repeated "Value" elements, with no wrapper element around them.
@@ -242,7 +242,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// </remarks>
         [System.Xml.Serialization.XmlElement(Type=typeof(Consent), ElementName = "Consent", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Consent __Consent;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.Consent __Consent;
 
         /// <summary>
         /// Used for ID-numbers that do not follow standard. Example NAV file number.
@@ -252,7 +252,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// </remarks>
         [System.Xml.Serialization.XmlElement(Type=typeof(AdditionalId), ElementName = "AdditionalId", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.AdditionalIdCollection __AdditionalIdCollection;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.AdditionalIdCollection __AdditionalIdCollection;
 
         /// <summary>
         /// Pasienten population registration address.
@@ -260,14 +260,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// <remarks>
         /// Unqualified access to this field should be avoided.
         /// </remarks>
-        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Address), ElementName = "Address", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.Address), ElementName = "Address", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Address __Address;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.Address __Address;
         /// <summary>
         /// Address information. When it's the population registration address, use tag "type" with value "POPULATIONREGISTRATION".
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Address Address
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.Address Address
         {
             // The population registration address is told apart by its type tag, as the summary
             // above says. This property only stores and returns the reference.
@@ -278,7 +278,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// Information about the persons consent.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Consent Consent
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.Consent Consent
         {
             get { return __Consent; }
             set {__Consent = value; }
@@ -407,7 +407,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// Used for ID-numbers that do not follow standard.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.AdditionalIdCollection AdditionalIdCollection
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.AdditionalIdCollection AdditionalIdCollection
         {
             // Setting a new collection leaves _additionalIdEnumerator as it was.
             get { return __AdditionalIdCollection; }
@@ -491,16 +491,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// <remarks>
         /// Unqualified access to this field should be avoided.
         /// </remarks>
-        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP), ElementName = "HCP", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP), ElementName = "HCP", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP __HCP;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP __HCP;
 
         /// <summary>
         /// Sporsel
         /// Opplysninger om helsepersonellet.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP Hcp
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP Hcp
         {
             // Hcp and __HCP are the same storage. The property carries XmlIgnore so the element is
             // not written twice.
@@ -629,7 +629,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// </remarks>
         [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CV), ElementName = "TextCode", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CVCollection __TextCodeCollection;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.CVCollection __TextCodeCollection;
         /// <summary>
         /// Sporsel
         /// The amount of text that makes out the free text result.
@@ -643,7 +643,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             // The setter does not store the given list. It goes through CollectionHelper.Copy into
             // the CVCollection field, which lets any ArrayList be assigned even though the field
             // is a CVCollection.
-            set {Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools.CollectionHelper.Copy<Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CVCollection>(value,  ref __TextCodeCollection); }
+            set {Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools.CollectionHelper.Copy<Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.CVCollection>(value,  ref __TextCodeCollection); }
         }
         /// <summary>
         /// IEnumerator for TextCode-collection item.
@@ -708,14 +708,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// <remarks>
         /// Unqualified access to this field should be avoided.
         /// </remarks>
-        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP), ElementName = "HCP", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP), ElementName = "HCP", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP __HCP;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP __HCP;
         /// <summary>
         /// Opplysninger om pasientens behandlende lege
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP Hcp
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP Hcp
         {
             // Hcp and __HCP are the same storage. The property carries XmlIgnore so the element is
             // written only once, through the field.
@@ -758,14 +758,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// <remarks>
         /// Unqualified access to this field should be avoided.
         /// </remarks>
-        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP), ElementName = "HCP", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.Xml.Serialization.XmlElement(Type=typeof(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP), ElementName = "HCP", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP __HCP;
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP __HCP;
         /// <summary>
         /// Mottakendes navn
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.HCP Hcp
+        public Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.HCP Hcp
         {
             // Hcp and __HCP are the same storage. The property carries XmlIgnore so the element is
             // written only once, through the field.

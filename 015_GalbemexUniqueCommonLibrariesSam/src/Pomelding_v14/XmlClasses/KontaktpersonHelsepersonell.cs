@@ -6,14 +6,9 @@ using System.ComponentModel;
 
 using Felleskomponent=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
 using Kith=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
-using EPJAbstract= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.XmlClasses;
 using EPJCave= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJCave.XmlClasses;
-using EPJResept= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJResept.XmlClasses;
 using EPJJournalnotat= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJJournalnotat.XmlClasses;
-using EPJAktivitet= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJAktivitet.XmlClasses;
-using sykemelding=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sykemelding_v14.XmlClasses;
 using PO=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v14.XmlClasses;
-using Samhandling= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sam_v10.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 
@@ -33,7 +28,7 @@ public class KontaktpersonHelsepersonell :
 public Felleskomponent.HealthcareProfessional  __Kontaktperson;
 
 	[System.Xml.Serialization.XmlIgnore]
-	public Kith.IHealthcareProfessional HealthcareProfessional
+	public Kith::IHealthcareProfessional HealthcareProfessional
 	{
 		get { return __Kontaktperson;}
 		// A null or a Felleskomponent instance is stored as it is; any other implementation must
@@ -56,9 +51,9 @@ public Felleskomponent.HealthcareProfessional  __Kontaktperson;
 	/// Gives callers that only know the interface a fresh instance of the concrete type this class
 	/// can store without conversion.
 	/// </summary>
-	public Kith.IHealthcareProfessional CreateHealthcareProfessional()
+	public Kith::IHealthcareProfessional CreateHealthcareProfessional()
 	{
-		return new Felleskomponent.HealthcareProfessional() as Kith.IHealthcareProfessional ;
+		return new Felleskomponent.HealthcareProfessional() as Kith::IHealthcareProfessional ;
 	}
 
 [System.Xml.Serialization.XmlElement(ElementName="Merknad", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified , DataType="string")]

@@ -7,14 +7,9 @@ using System.Collections;
 
 using Felleskomponent=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
 using Kith=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
-using EPJAbstract= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.XmlClasses;
 using EPJCave= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJCave.XmlClasses;
-using EPJResept= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJResept.XmlClasses;
 using EPJJournalnotat= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJJournalnotat.XmlClasses;
-using EPJAktivitet= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJAktivitet.XmlClasses;
-using sykemelding=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sykemelding_v14.XmlClasses;
 using PO=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v14.XmlClasses;
-using Samhandling= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sam_v10.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 

@@ -6,14 +6,9 @@ using System.ComponentModel;
 
 using Felleskomponent=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
 using Kith=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
-using EPJAbstract= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.XmlClasses;
 using EPJCave= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJCave.XmlClasses;
-using EPJResept= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJResept.XmlClasses;
 using EPJJournalnotat= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJJournalnotat.XmlClasses;
-using EPJAktivitet= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJAktivitet.XmlClasses;
-using sykemelding=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sykemelding_v14.XmlClasses;
 using PO=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v14.XmlClasses;
-using Samhandling= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sam_v10.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 
@@ -28,15 +23,15 @@ public class ParorendeForesatt :
 	Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.IPersonParent
 {
 /// <summary>
-/// Slektskap and Omsorgsfunksjon both use Kith.CS; only the element name tells them apart.
+/// Slektskap and Omsorgsfunksjon both use Kith::CS; only the element name tells them apart.
 /// </summary>
-[System.Xml.Serialization.XmlElement(Type=typeof(Kith.CS ), ElementName="Slektskap", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
+[System.Xml.Serialization.XmlElement(Type=typeof(Kith::CS ), ElementName="Slektskap", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
 [EditorBrowsable(EditorBrowsableState.Advanced)]
-public Kith.CS  __Slektskap;
+public Kith::CS  __Slektskap;
 
-[System.Xml.Serialization.XmlElement(Type=typeof(Kith.CS ), ElementName="Omsorgsfunksjon", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
+[System.Xml.Serialization.XmlElement(Type=typeof(Kith::CS ), ElementName="Omsorgsfunksjon", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
 [EditorBrowsable(EditorBrowsableState.Advanced)]
-public Kith.CS  __Omsorgsfunksjon;
+public Kith::CS  __Omsorgsfunksjon;
 
 /// <summary>
 /// XmlSerializer writes this field, so it must keep the concrete Person type; the Person property
@@ -47,7 +42,7 @@ public Kith.CS  __Omsorgsfunksjon;
 public Felleskomponent.Person  __Referanseperson;
 
 	[System.Xml.Serialization.XmlIgnore]
-	public Kith.IPerson Person
+	public Kith::IPerson Person
 	{
 		get { return __Referanseperson;}
 		// A null or a Felleskomponent.Person is stored as it is; any other IPerson must implement
@@ -69,9 +64,9 @@ public Felleskomponent.Person  __Referanseperson;
 	/// <summary>
 	/// Returns a new concrete Person, which the setter stores without conversion.
 	/// </summary>
-	public Kith.IPerson CreatePerson()
+	public Kith::IPerson CreatePerson()
 	{
-		return new Felleskomponent.Person() as Kith.IPerson ;
+		return new Felleskomponent.Person() as Kith::IPerson ;
 	}
 [System.Xml.Serialization.XmlElement(ElementName="Merknad", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified , DataType="string")]
 [EditorBrowsable(EditorBrowsableState.Advanced)]

@@ -7,14 +7,9 @@ using System.Collections;
 
 using Felleskomponent=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
 using Kith=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
-using EPJAbstract= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.XmlClasses;
 using EPJCave= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJCave.XmlClasses;
-using EPJResept= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJResept.XmlClasses;
 using EPJJournalnotat= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJJournalnotat.XmlClasses;
-using EPJAktivitet= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJAktivitet.XmlClasses;
-using sykemelding=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sykemelding_v14.XmlClasses;
 using PO=Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v14.XmlClasses;
-using Samhandling= Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sam_v10.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 
@@ -51,9 +46,9 @@ public DateTime  __PlanlagtSlutt;
 public bool  __PlanlagtSluttSpecified;
 
 /// <summary>
-/// FasteUkedager is written as repeated Kith.CS elements, one for each entry in the collection.
+/// FasteUkedager is written as repeated Kith::CS elements, one for each entry in the collection.
 /// </summary>
-[System.Xml.Serialization.XmlElement(Type=typeof(Kith.CS ), ElementName="FasteUkedager", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
+[System.Xml.Serialization.XmlElement(Type=typeof(Kith::CS ), ElementName="FasteUkedager", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public CSCollection  __FasteUkedagerCollection;
 	[System.Xml.Serialization.XmlIgnore]
@@ -77,9 +72,9 @@ public CSCollection  __FasteUkedagerCollection;
 		}
 	}
 
-[System.Xml.Serialization.XmlElement(Type=typeof(Kith.PQ ), ElementName="GjentagelseIntervall", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
+[System.Xml.Serialization.XmlElement(Type=typeof(Kith::PQ ), ElementName="GjentagelseIntervall", IsNullable=false , Form=System.Xml.Schema.XmlSchemaForm.Qualified )]
 [EditorBrowsable(EditorBrowsableState.Advanced)]
-public Kith.PQ  __GjentagelseIntervall;
+public Kith::PQ  __GjentagelseIntervall;
 
 /// <summary>
 /// The element is written only when __EtterBehovSpecified is true, so false is left out unless it

@@ -3,10 +3,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     using System.Xml.Serialization;
     using System.Xml.Schema;
     using System.ComponentModel;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.TypeConverter;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Type;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 

@@ -4,10 +4,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     using System.Collections;
     using System.Xml.Schema;
     using System.ComponentModel;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.TypeConverter;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Type;
 
     /// <remarks/>
 	[System.Xml.Serialization.XmlRootAttribute("InfoMaalForventetRes", IsNullable=false)]

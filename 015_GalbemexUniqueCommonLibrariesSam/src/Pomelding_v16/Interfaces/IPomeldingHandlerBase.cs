@@ -1,6 +1,5 @@
 using System;
 using System.Xml.XPath;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.CommonUtilities;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJLegemiddel.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJJournalnotat.Interfaces;

@@ -10,7 +10,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     /// <remarks/>
     [System.Serializable]
     [System.Xml.Serialization.XmlRootAttribute(ElementName = "AvtaleOmAdmLegemidler", IsNullable=false)]
-    public class AvtaleOmAdmLegemidler : Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.ITiltaksbeskrivelseCollectionParent {
+    public class AvtaleOmAdmLegemidler : Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.ITiltaksbeskrivelseCollectionParent {
         
         /// <summary>
         /// Enumerator cached and reused by CollectionHelper.GetEnumerator for

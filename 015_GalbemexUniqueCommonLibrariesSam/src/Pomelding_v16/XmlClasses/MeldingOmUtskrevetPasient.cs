@@ -6,8 +6,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 	[System.Serializable()]
 	[System.Xml.Serialization.XmlRootAttribute(ElementName="MeldingOmUtskrevetPasient", IsNullable=false)]
 	public class MeldingOmUtskrevetPasient: 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IInfoInformasjonGittParent, 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.ITidsfestetHendelseParent
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.IInfoInformasjonGittParent, 
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.ITidsfestetHendelseParent
 	{
 		#region Document elements
 		/// <summary>

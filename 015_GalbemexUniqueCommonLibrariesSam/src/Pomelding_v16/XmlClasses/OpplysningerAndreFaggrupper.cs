@@ -9,9 +9,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 	[System.Serializable()]
 	[System.Xml.Serialization.XmlRootAttribute(ElementName="OpplysningerAndreFaggrupper", IsNullable=false)]
 	public class OpplysningerAndreFaggrupper: 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IAndreFagrapporterParent, 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IInfoVurderingerCollectionParent, 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IAnbefaltVidereTiltakCollectionParent
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.IAndreFagrapporterParent, 
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.IInfoVurderingerCollectionParent, 
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.IAnbefaltVidereTiltakCollectionParent
 	{
 
 		#region Document elements

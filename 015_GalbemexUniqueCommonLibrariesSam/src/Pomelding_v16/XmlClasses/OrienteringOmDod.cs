@@ -6,7 +6,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 	[System.Serializable()]
 	[System.Xml.Serialization.XmlRootAttribute(ElementName="OrienteringOmDod", IsNullable=false)]
 	public class OrienteringOmDod: 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.ITidsfestetHendelseParent
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.ITidsfestetHendelseParent
 	{
 
 		#region Document elements

@@ -9,7 +9,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 	[System.Serializable()]
 	[System.Xml.Serialization.XmlRootAttribute(ElementName="PlanlagtGjennomforingTiltak", IsNullable=false)]
 	public class PlanlagtGjennomforingTiltak: 
-		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IFasteUkedagerCollectionParent
+		Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.IFasteUkedagerCollectionParent
 	{
 
 		#region Fields

@@ -1,5 +1,4 @@
 using System;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.SMSLink.Interfaces;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.SMSLink.XmlClasses
 {	

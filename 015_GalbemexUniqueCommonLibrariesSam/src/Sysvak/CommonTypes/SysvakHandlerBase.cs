@@ -8,7 +8,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Mess
 
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Version1.XmlClasses;
 
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Xml.Serialization;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.AppCode.Namespaces;
 using System.Xml.Xsl;
 using System.Xml.Schema;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;

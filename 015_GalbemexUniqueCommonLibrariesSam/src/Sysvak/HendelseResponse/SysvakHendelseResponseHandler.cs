@@ -5,7 +5,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysv
 using System.Xml.Serialization;
 using System.IO;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.AppCode.Namespaces;
 using System.Xml.Xsl;
 using System.Xml.Schema;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;

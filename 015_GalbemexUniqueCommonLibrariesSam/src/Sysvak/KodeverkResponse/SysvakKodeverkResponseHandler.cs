@@ -11,10 +11,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     using System.Xml.Schema;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Representation;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.ValueRules;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.CommonTypes;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.KodeverkResponse.Interfaces;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes;

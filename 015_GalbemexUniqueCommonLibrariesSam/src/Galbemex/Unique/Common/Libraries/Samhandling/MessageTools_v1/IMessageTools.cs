@@ -1,8 +1,6 @@
 using System.IO;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using System.Xml.Serialization;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.IdentHodemelding.XmlClasses;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Foury;
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1
 {
     /// <summary>

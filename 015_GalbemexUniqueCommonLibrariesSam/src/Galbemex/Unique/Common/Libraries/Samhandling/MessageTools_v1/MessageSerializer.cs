@@ -15,7 +15,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJTilleggsinfo;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kvittering;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Fenrerel;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead;

@@ -8,6 +8,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml.Serialization;
+using Signature = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Signature;
 
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;

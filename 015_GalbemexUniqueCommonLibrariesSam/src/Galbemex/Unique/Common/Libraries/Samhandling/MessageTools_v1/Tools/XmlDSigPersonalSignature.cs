@@ -8,6 +8,9 @@ using System.IO;
 using System.Xml.Serialization;
 
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
+using Signature = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Signature;
+using SignedInfo = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.SignedInfo;
+using KeyInfo = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.KeyInfo;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
 {
