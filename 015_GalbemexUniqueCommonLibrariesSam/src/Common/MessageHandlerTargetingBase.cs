@@ -214,6 +214,22 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			return PushTarget(GetEnumerator(list, ref e));
 		}
 
+		/// <summary>
+		/// Typed form of PushTarget.
+		/// </summary>
+		protected bool PushTarget<T>(T o)
+		{
+			return PushTarget((object)o);
+		}
+
+		/// <summary>
+		/// Typed form of TargetNext: the next item is pushed as a T.
+		/// </summary>
+		protected bool TargetNext<T>(ArrayList list, ref IEnumerator e) where T : class
+		{
+			return PushTarget(GetNext<T>(list, ref e));
+		}
+
 		protected virtual CV GetCV(string oid, string V)
         {
             return _messageCode.GetCV(oid, V, true);
@@ -224,7 +240,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			return _messageCode.GetCV(oid, V);
 		}
 
-        protected virtual CV GetCV(string V, MessageCode.KithCode[] kithCodes)
+        protected virtual CV GetCV(string V, params MessageCode.KithCode[] kithCodes)
         {
             return _messageCode.GetCV(V, kithCodes);
         }
@@ -234,7 +250,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			return _messageCode.GetCS(oid, V);
 		}
 
-        protected virtual CS GetCS(string V, MessageCode.KithCode[] kithCodes)
+        protected virtual CS GetCS(string V, params MessageCode.KithCode[] kithCodes)
         {
             return _messageCode.GetCS(V, kithCodes);
         }

@@ -10,6 +10,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead;
 using System.IO;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.Common.XmlClasses;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ

@@ -14,6 +14,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Comm
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.XmlClasses;
+using IPatientParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.XmlClasses.IPatientParent;
+using IAddressParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.XmlClasses.IAddressParent;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 
@@ -2914,7 +2916,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		public virtual void AddDiagnosisTarget(string concept)
 		{
 			// With no code list given, the diagnosis-type list is used.
-			AddDiagnosisTarget(concept, ((int)MessageCode.KithCode.code_7160_TypeDiagnose).ToString());
+			AddDiagnosisTarget(concept, ((int)MessageCode.KithCode.code_7160_Icpc).ToString());
 		}
 
 		public virtual void AddDiagnosisTarget(string concept, string conceptKodeverk)

@@ -12,6 +12,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Comm
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise12.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise12.XmlClasses;
+using IPatientParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise12.XmlClasses.IPatientParent;
+using IAddressParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise12.XmlClasses.IAddressParent;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
@@ -2542,7 +2544,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public override void AddDiagnosisTarget(string concept)
         {
             // ICPC-2 is the default code list for diagnoses.
-            AddDiagnosisTarget(concept, MessageCode.KithCode.code_7160_Icpc2.ToString());
+            AddDiagnosisTarget(concept, ((int)MessageCode.KithCode.code_7170_Icpc2).ToString());
         }
 
         public override void AddDiagnosisTarget(string concept, string conceptKodeverk)

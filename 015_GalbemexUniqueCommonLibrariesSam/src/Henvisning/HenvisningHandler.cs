@@ -6,6 +6,8 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning.XmlClasses;
+using IPatientParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning.XmlClasses.IPatientParent;
+using IAddressParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning.XmlClasses.IAddressParent;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
@@ -55,7 +57,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// Henvisning11 handler. Every other namespace, including unknown ones, is parsed by this
         /// version 1.0 handler.
         /// </summary>
-        public static IHenvisningHandler CreateHandler(Stream xmlMessage, bool verifySchema)
+        public static IKithMessage CreateHandler(Stream xmlMessage, bool verifySchema)
         {
             string ns = GetMessageNamespace(xmlMessage);
             if (ns == "http://www.kith.no/xmlstds/henvisning/2012-02-15")

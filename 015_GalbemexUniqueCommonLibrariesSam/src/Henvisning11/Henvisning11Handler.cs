@@ -12,6 +12,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Comm
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses;
+using IPatientParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.IPatientParent;
+using IAddressParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Henvisning11.XmlClasses.IAddressParent;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes;
@@ -97,7 +99,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 RemoveContent(henvisning.__ServReq.__RefDocCollection);
 
                 // reserialize to get new stream
-                xmlStream = SerializeMessage(henvisning, "http://www.kith.no/xmlstds/henvisning/2012-02-15", encoding: Encoding.GetEncoding("UTF-8"));
+                xmlStream = SerializeMessage(henvisning, "http://www.kith.no/xmlstds/henvisning/2012-02-15", null, Encoding.GetEncoding("UTF-8"));
             }
 
             // reset stream for against validation

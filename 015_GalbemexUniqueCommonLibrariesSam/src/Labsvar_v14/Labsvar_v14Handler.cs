@@ -10,6 +10,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar_v14.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar_v14.XmlClasses;
+using IPatientParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar_v14.XmlClasses.IPatientParent;
+using IAddressParent = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar_v14.XmlClasses.IAddressParent;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar_v14

@@ -1207,7 +1207,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             bool removed = RemoveContent(msgHead.__DocumentCollection);
             if (msgHead.__PatientReportCollection != null)
             {
-                foreach (var patientReport in msgHead.__PatientReportCollection)
+                foreach (PatientReport patientReport in msgHead.__PatientReportCollection)
                 {
                     if (patientReport != null)
                     {
@@ -1232,7 +1232,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             bool removed = false;
             if (c != null)
             {
-                foreach (var document in c)
+                foreach (Document document in c)
                 {
                     if(document!=null && document.__RefDoc!=null && document.__RefDoc.__Content!=null)
                     {

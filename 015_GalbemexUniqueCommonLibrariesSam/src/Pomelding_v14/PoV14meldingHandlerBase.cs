@@ -884,7 +884,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             MedisinskfagligeOpplysninger mo = GetTarget <MedisinskfagligeOpplysninger>();
             RegistrertBlodtype rbt = mo.__RegistrertBlodtype;
-            blodtype = this.GetCSValue(rbt.__Blodtype);
+            blodtype = GetCSValue(rbt.__Blodtype);
             rhesusgruppe = GetCSValue(rbt.__Rhesusgruppe);
             merknad = rbt.__Merknad;
         }

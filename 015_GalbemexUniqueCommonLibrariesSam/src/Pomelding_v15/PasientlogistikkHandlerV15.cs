@@ -45,13 +45,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
       switch (nSpace)
       {
-        case Namespaces.PoPasientlogistikk_v14_2008_02_20.targetNamespace:
+        case Namespaces.PoPasientlogistikk_v14_2008_02_20.Namespace:
           // A v1.4 message is handed whole to the compatibility handler; _pasientlogistikk stays
           // null and nothing is pushed on the target stack.
           _compability_v14 = new PoV14PasientlogistikkHandlerObsolete(xmlStream, verifySchema);
           break;
 
-        case Namespaces.PoPasientlogistikk_v15_2009_06_30.targetNamespace:
+        case Namespaces.PoPasientlogistikk_v15_2009_06_30.Namespace:
         // Any namespace other than v1.4, including an unknown one, is deserialized as v1.5.
         default:
           _pasientlogistikk = DeserializeMessage<Pasientlogistikk>(xmlStream, verifySchema);
@@ -90,7 +90,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
       get
       {
         // Output is always written in the v1.5 namespace, even when the message was read as v1.4.
-        return Namespaces.PoPasientlogistikk_v15_2009_06_30.targetNamespace;
+        return Namespaces.PoPasientlogistikk_v15_2009_06_30.Namespace;
       }
     }
 

@@ -43,7 +43,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
       switch (nSpace)
       {
-        case Namespaces.PoTverrfagligEpikrise_v14_2008_02_20.targetNamespace:
+        case Namespaces.PoTverrfagligEpikrise_v14_2008_02_20.Namespace:
           // For v1.4 the root field stays null and no target is pushed.
           _compability_v14 = new PoV14TverrfagligEpikriseHandlerObsolete(xmlStream, verifySchema);
           break;
@@ -84,7 +84,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
       get
       {
         // Serialization always uses the v1.5 namespace.
-        return Namespaces.PoTverrfagligEpikrise_v15_2009_06_30.targetNamespace;
+        return Namespaces.PoTverrfagligEpikrise_v15_2009_06_30.Namespace;
       }
     }
 

@@ -11,7 +11,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     /// Internal contract for building and reading BehandlerKrav content through a moving target, in
     /// the same way as the public handlers.
     /// </summary>
-    internal interface IBehandlerKravHandler
+    internal interface IBehandlerKravHandler : Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces.IMessage
     {
         //MsgHead interface methods for BehandlerKrav messsages
         void TargetBehandlerKrav();

@@ -58,7 +58,7 @@ public class EPJJournalnotatHandler : EPJMessageHandler, IEPJJournalnotatHandler
             // from embedded resources instead of the network.
             XmlSchemaSet schemaSet = new XmlSchemaSet();
             schemaSet.XmlResolver = new Tools.XmlResourceResolver();
-            schemaSet.Add(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.EPJ.EPJJournalnotat.XmlClasses.Namespaces.EPJJournalnotat_2008_02_20.schema);
+            schemaSet.Add(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces.EPJJournalnotat_2008_02_20.schema);
             return schemaSet;
         }
     }

@@ -101,7 +101,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			{
 				XmlSchemaSet schemaSet = new XmlSchemaSet();
 				schemaSet.XmlResolver = new XmlResourceResolver();
-				schemaSet.Add(global::Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Namespaces.Sysvak.SysvakHendelseRequest_v10_2008_01_01.schema);
+				schemaSet.Add(global::Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces.SysvakHendelseRequest_v10_2008_01_01.schema);
 				return schemaSet;
 			}
 		}

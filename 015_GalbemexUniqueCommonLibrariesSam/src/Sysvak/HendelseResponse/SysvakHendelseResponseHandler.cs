@@ -93,7 +93,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				// embedded resources rather than from disk or network.
 				XmlSchemaSet schemaSet = new XmlSchemaSet();
 				schemaSet.XmlResolver = new XmlResourceResolver();
-				schemaSet.Add(global::Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Namespaces.Sysvak.SysvakHendelseResponse_v10_2008_01_01.schema);
+				schemaSet.Add(global::Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces.SysvakHendelseResponse_v10_2008_01_01.schema);
 				return schemaSet;
 			}
 		}

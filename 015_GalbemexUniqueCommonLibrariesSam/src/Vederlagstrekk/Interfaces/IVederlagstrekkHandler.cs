@@ -2,7 +2,7 @@ using System;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Vederlagstrekk.Interfaces
 {
-	internal interface IVederlagstrekkHandler
+	internal interface IVederlagstrekkHandler : Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces.IMessage
 	{
 		/// <summary>
 		/// Builds or reads a deduction report to the welfare agency; the Target methods select

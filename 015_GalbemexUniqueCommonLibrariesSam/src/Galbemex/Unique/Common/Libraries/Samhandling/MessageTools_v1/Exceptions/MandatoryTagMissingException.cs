@@ -11,5 +11,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exception
             : base("A mandatory tag was missing in the xml: " + tagName, "T99")
         {
         }
+
+        /// <summary>
+        /// The missing tag given as its path of element names, from the root down.
+        /// </summary>
+        public MandatoryTagMissingException(string[] tagPath)
+            : this(string.Join("/", tagPath))
+        {
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Text;
 using System.IO;
 using System.Xml;
 
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml.Serialization;
