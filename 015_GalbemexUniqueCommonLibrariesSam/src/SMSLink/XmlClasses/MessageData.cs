@@ -241,7 +241,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             // Unlike the handler's SerializeMessage, this result goes through RemoveByteOrderMark,
             // so its leading bytes can differ.
-            return Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools.StreamHelper.RemoveByteOrderMark(memoryStream);
+            return Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.StreamHelper.RemoveByteOrderMark(memoryStream);
         }
 
         [XmlIgnore]

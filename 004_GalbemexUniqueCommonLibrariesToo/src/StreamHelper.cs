@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 
-namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
+namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
 {
     /// <summary>
     /// Stream utilities that assume a seekable stream: ReadAll and ReadXml reset Position and read
@@ -12,6 +12,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
     public static class StreamHelper
     {
         private const int MAX_BYTES_TO_READ = 504857600;
+        // Streams longer than this are kept in a temporary file rather than in memory.
+        private const long LONG_STREAM_BYTES = 20 * 1024 * 1024;
+        private const int COPY_BUFFER_BYTES = 81920;
 
         public static byte[] ReadAll(Stream stream)
         {
@@ -157,6 +160,95 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
             }
             mes.Position = 0;
             return mes;
+        }
+
+        /// <summary>
+        /// True when the stream starts with the UTF-8 byte order mark. The position is kept.
+        /// </summary>
+        public static bool HasByteOrderMark(Stream stream)
+        {
+            long position = stream.Position;
+            try
+            {
+                stream.Position = 0;
+                return stream.ReadByte() == 239 && stream.ReadByte() == 187 && stream.ReadByte() == 191;
+            }
+            finally
+            {
+                stream.Position = position;
+            }
+        }
+
+        /// <summary>
+        /// The bytes without a leading UTF-8 byte order mark; the same array when there is none.
+        /// </summary>
+        public static byte[] RemoveByteOrderMark(byte[] bytes)
+        {
+            if (bytes.Length < 3 || bytes[0] != 239 || bytes[1] != 187 || bytes[2] != 191)
+            {
+                return bytes;
+            }
+            var result = new byte[bytes.Length - 3];
+            Array.Copy(bytes, 3, result, 0, result.Length);
+            return result;
+        }
+
+        /// <summary>
+        /// Copies from the source's current position to its end; works on streams that cannot seek.
+        /// </summary>
+        public static void CopyTo(Stream source, Stream destination)
+        {
+            var buffer = new byte[COPY_BUFFER_BYTES];
+            int read;
+            while ((read = source.Read(buffer, 0, buffer.Length)) > 0)
+            {
+                destination.Write(buffer, 0, read);
+            }
+        }
+
+        /// <summary>
+        /// Copies exactly length bytes from the source's current position.
+        /// </summary>
+        public static void CopyTo(Stream source, Stream destination, long length)
+        {
+            var buffer = new byte[COPY_BUFFER_BYTES];
+            while (length > 0)
+            {
+                int read = source.Read(buffer, 0, (int) Math.Min(buffer.Length, length));
+                if (read == 0)
+                {
+                    throw new IOException("Unable to copy the requested number of bytes from the stream. The end of the stream was reached before expected.");
+                }
+                destination.Write(buffer, 0, read);
+                length -= read;
+            }
+        }
+
+        /// <summary>
+        /// A stream to write about size bytes to: in memory when it is small, else a temporary file
+        /// that is deleted when the stream is closed.
+        /// </summary>
+        public static Stream GetSafeStream(long size)
+        {
+            if (size <= LONG_STREAM_BYTES)
+            {
+                return new MemoryStream();
+            }
+            return new FileStream(Path.GetTempFileName(), FileMode.Create, FileAccess.ReadWrite, FileShare.None,
+                                  COPY_BUFFER_BYTES, FileOptions.DeleteOnClose);
+        }
+
+        public static bool IsLongStream(Stream stream)
+        {
+            return stream.Length > LONG_STREAM_BYTES;
+        }
+
+        /// <summary>
+        /// The whole stream as base64 with a line break after each 76 characters.
+        /// </summary>
+        public static string ToBase64WithLB(Stream stream)
+        {
+            return Convert.ToBase64String(ReadAll(stream), Base64FormattingOptions.InsertLineBreaks);
         }
     }
 }

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+
+namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
+{
+    /// <summary>
+    /// Holds the process-wide outputs that Log and Log.Instance write to.
+    /// </summary>
+    public static class LogManager
+    {
+        private static readonly List<LogOutput> _defaultOutputs = new List<LogOutput>();
+
+        public static void AddDefaultOutput(LogOutput output)
+        {
+            lock (_defaultOutputs)
+            {
+                _defaultOutputs.Add(output);
+            }
+        }
+
+        internal static void Write(LogLevel logLevel, string message, Exception exception)
+        {
+            LogOutput[] outputs;
+            lock (_defaultOutputs)
+            {
+                outputs = _defaultOutputs.ToArray();
+            }
+            foreach (var output in outputs)
+            {
+                output.Write(logLevel, message, exception);
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Xunit;
+
+namespace Tests.Common
+{
+    public class LoggingTests
+    {
+        [Fact]
+        public void PerMessageLogKeepsItsLevelAndAlsoReachesTheDefaultOutputs()
+        {
+            var seen = new System.Text.StringBuilder();
+            var errorsOnly = new LogOutputEvent(LogLevel.Error);
+            errorsOnly.LogAdded += (sender, text) => seen.Append(text);
+            LogManager.AddDefaultOutput(errorsOnly);
+
+            var wrapper = LogOutputStringBuilder.GetInstanceWrapper(LogLevel.Info);
+            wrapper.Log.Debug("debug line");
+            wrapper.Log.Info("info line", null);
+            wrapper.Log.Error("error line", new InvalidOperationException("boom"));
+
+            Assert.DoesNotContain("debug line", wrapper.Output);
+            Assert.Contains(" INFO - info line", wrapper.Output);
+            Assert.Contains("ERROR - error line", wrapper.Output);
+            Assert.Contains("boom", wrapper.Output);
+            Assert.DoesNotContain("info line", seen.ToString());
+            Assert.Contains("error line", seen.ToString());
+        }
+    }
+}
