@@ -329,8 +329,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 			// Add columns
 			foreach (IndexColumn indexColumn in index.Columns)
 			{
-                // Any Order other than Asc is written as DESC.
-                indexColumns.Add(string.Format("`{0}` {1}", indexColumn.ColumnName, indexColumn.Order == Order.Asc ? "ASC" : "DESC"));
+                // Any Order other than ASCENDING is written as DESC.
+                indexColumns.Add(string.Format("`{0}` {1}", indexColumn.ColumnName, indexColumn.Order == OrderType.ASCENDING ? "ASC" : "DESC"));
 			}
 			// Create the column comma separated list
 			string indexColumnsText = String.Join(", ", indexColumns.ToArray());

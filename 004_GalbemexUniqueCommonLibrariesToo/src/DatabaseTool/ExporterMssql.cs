@@ -305,7 +305,7 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
             foreach (IndexColumn column in index.Columns)
             {
                 // Any order other than ASC is written as DESC.
-                columns.Add(string.Format("[{0}] {1}", column.ColumnName, column.Order == IndexOrder.ASC ? "ASC" : "DESC"));
+                columns.Add(string.Format("[{0}] {1}", column.ColumnName, column.Order == OrderType.ASCENDING ? "ASC" : "DESC"));
             }
             string columnText = string.Join(", ", columns.ToArray());
 

@@ -1,6 +1,7 @@
 namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Interfaces
 {
     using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValueObjects;
+    using HrmDate = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValueObjects.Date;
 
     public interface IScopedActiveHrm
     {

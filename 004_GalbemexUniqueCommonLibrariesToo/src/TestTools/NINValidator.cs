@@ -5,7 +5,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
 {
     /// <summary>
     /// Validates three number formats. Each public check first cleans its input with
-    /// NINConverter.CleanUpNinNumber.
+    /// FodselsnummerConverter.CleanUpFodselsnummer.
     /// </summary>
     public class NINValidator
     {
@@ -22,7 +22,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
 
         public bool IsRegular(string nin)
         {
-            nin = NINConverter.CleanUpNinNumber(nin);
+            nin = FodselsnummerConverter.CleanUpFodselsnummer(nin);
 
             var regex = new Regex("^[0-9]+$");
             // Int64.Parse accepts a leading sign or surrounding spaces, so the regex is also
@@ -44,7 +44,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
 
         public bool IsDnumber(string dNumber)
         {
-            dNumber = NINConverter.CleanUpNinNumber(dNumber);
+            dNumber = FodselsnummerConverter.CleanUpFodselsnummer(dNumber);
 
             var regex = new Regex("^[0-9]+$");
             if (!ValidateNumberOfDigits(dNumber, 11) || !regex.IsMatch(dNumber))
@@ -64,7 +64,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
         
         public bool IsDUFNumber(string dufNumber)
         {
-            dufNumber = NINConverter.CleanUpNinNumber(dufNumber);
+            dufNumber = FodselsnummerConverter.CleanUpFodselsnummer(dufNumber);
 
             var regex = new Regex("^[0-9]+$");
             if (!ValidateNumberOfDigits(dufNumber, 12) || !regex.IsMatch(dufNumber))
@@ -141,7 +141,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
 
         public bool IsFemale(string nin)
         {
-            nin = NINConverter.CleanUpNinNumber(nin);
+            nin = FodselsnummerConverter.CleanUpFodselsnummer(nin);
 
             var regex = new Regex("^[0-9]+$");
             if (!ValidateNumberOfDigits(nin, 11) || !regex.IsMatch(nin) || !IsRegular(nin))
@@ -157,7 +157,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
 
         public bool IsMale(string nin)
         {
-            nin = NINConverter.CleanUpNinNumber(nin);
+            nin = FodselsnummerConverter.CleanUpFodselsnummer(nin);
 
             var regex = new Regex("^[0-9]+$");
             if (!ValidateNumberOfDigits(nin, 11) || !regex.IsMatch(nin) || !IsRegular(nin))
