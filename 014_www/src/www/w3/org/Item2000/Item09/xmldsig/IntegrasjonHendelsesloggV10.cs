@@ -130,7 +130,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
             }
         }
 
-        Dictionary<XName, Type> xsdLinq.IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> xsdLinq.IXMetaData.LocalElementsDictionary
         {
             get
             {
@@ -461,7 +461,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
             }
         }
 
-        Dictionary<XName, Type> xsdLinq.IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> xsdLinq.IXMetaData.LocalElementsDictionary
         {
             get
             {
@@ -699,7 +699,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
             }
         }
 
-        Dictionary<XName, Type> xsdLinq.IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> xsdLinq.IXMetaData.LocalElementsDictionary
         {
             get
             {

@@ -278,7 +278,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         /// would affect every instance.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        System.Collections.Generic.Dictionary<XName, Type> Xml.Schema.Linq.IXMetaData.LocalElementsDictionary {
+        System.Collections.Generic.Dictionary<XName, System.Type> Xml.Schema.Linq.IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }

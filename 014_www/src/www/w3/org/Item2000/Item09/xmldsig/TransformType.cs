@@ -90,7 +90,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
 
         #region IXMetaData
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get { return localElementDictionary; }
         }
@@ -173,12 +173,12 @@ namespace www.w3.org.Item2000.Item09.xmldsig
         /// </summary>
         static TransformType()
         {
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             InitFSM();
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static FSM validationStates;

@@ -68,7 +68,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
 
         #region IXMetaData
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get { return localElementDictionary; }
         }
@@ -151,7 +151,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
         {
             // The dictionary must exist before BuildElementDictionary adds to it, or Add fails on
             // a null reference.
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             contentModel = new SequenceContentModelEntity
             (
@@ -159,7 +159,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig
             );
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;

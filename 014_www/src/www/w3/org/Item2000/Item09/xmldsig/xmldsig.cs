@@ -104,7 +104,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         private XTypedList<Reference> ReferenceField;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -122,7 +122,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         /// the process.
         /// </summary>
         static SignedInfoType() {
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             // Records the schema order CanonicalizationMethod, SignatureMethod, Reference.
             // Children set through the properties are placed according to this sequence, not in
@@ -199,7 +199,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }
@@ -334,7 +334,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
     public class SignatureMethodType : XTypedElement, IXMetaData {
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static FSM validationStates;
@@ -347,7 +347,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         }
 
         static SignatureMethodType() {
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             InitFSM();
         }
@@ -400,7 +400,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }
@@ -462,7 +462,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
     public class ReferenceType : XTypedElement, IXMetaData {
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -479,7 +479,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         /// once per process in the type initializer.
         /// </summary>
         static ReferenceType() {
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             // Children are kept in the schema sequence Transforms, DigestMethod, DigestValue,
             // whatever order the setters run in.
@@ -560,7 +560,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }

@@ -46,7 +46,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         static ActionBindingtype() {
             // The dictionary must exist before BuildElementDictionary fills it. Both run once per
             // type, so every instance shares the same element map and validation machine.
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             InitFSM();
         }

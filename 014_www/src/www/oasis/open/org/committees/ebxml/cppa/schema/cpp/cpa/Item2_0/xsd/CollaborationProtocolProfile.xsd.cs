@@ -28,7 +28,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         private XTypedList<Comment> CommentField;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -50,7 +50,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         /// both are shared by every instance and read through IXMetaData.
         /// </summary>
         static CollaborationProtocolProfile() {
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             // The sequence fixes child order as PartyInfo, SimplePart, Packaging, Signature,
             // Comment, so elements added through the typed properties are placed in this order
@@ -229,7 +229,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         /// Gives the library the child-name-to-type map it uses when wrapping child elements.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }

@@ -7,7 +7,6 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
     using System.Collections.Generic;
     using System.Xml.Serialization;
     using Xml.Schema.Linq;
-    using Xml.Schema.Linq.CodeGen;
     using Rel = www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd;
     
     
@@ -21,7 +20,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         private static bool excludedFromSignatureDefaultValue;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary = new Dictionary<XName, Type>();
+        private static Dictionary<XName, System.Type> localElementDictionary = new Dictionary<XName, System.Type>();
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -129,7 +128,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }

@@ -214,7 +214,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
             }
         }
 
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get
             {
@@ -393,7 +393,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
             }
         }
 
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get
             {
@@ -560,7 +560,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
             }
         }
 
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get
             {
@@ -719,7 +719,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
             }
         }
 
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get
             {

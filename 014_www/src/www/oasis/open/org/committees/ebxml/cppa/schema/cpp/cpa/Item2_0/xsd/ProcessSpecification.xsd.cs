@@ -23,7 +23,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         private XTypedList<www.w3.org.Item2000.Item09.xmldsig.Reference> ReferenceField;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary;
+        private static Dictionary<XName, System.Type> localElementDictionary;
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -44,7 +44,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         /// shared by all instances.
         /// </summary>
         static ProcessSpecification() {
-            localElementDictionary = new Dictionary<XName, Type>();
+            localElementDictionary = new Dictionary<XName, System.Type>();
             BuildElementDictionary();
             // The only child in the model is ds:Reference, so the cpp-cpa namespace is not used
             // for child elements here.
@@ -153,7 +153,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }

@@ -3,7 +3,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
 	using System.Diagnostics;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using System.Xml.Schema.Linq;
+	using Xml.Schema.Linq;
 	using System.Xml.Linq;
 	
     /// <summary>

@@ -19,7 +19,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         /// child names may be added only once.
         /// </summary>
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary = new Dictionary<XName, Type>();
+        private static Dictionary<XName, System.Type> localElementDictionary = new Dictionary<XName, System.Type>();
 
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -142,7 +142,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd {
         }
 
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary {
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary {
             get {
                 return localElementDictionary;
             }

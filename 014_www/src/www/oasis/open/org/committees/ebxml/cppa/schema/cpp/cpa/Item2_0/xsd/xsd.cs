@@ -34,7 +34,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
         /// and is filled exactly once by the static constructor.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary = new Dictionary<XName, Type>();
+        private static Dictionary<XName, System.Type> localElementDictionary = new Dictionary<XName, System.Type>();
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -142,7 +142,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get
             {
@@ -645,7 +645,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
         private XTypedList<www.w3.org.Item2000.Item09.xmldsig.Transform> TransformField;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static Dictionary<XName, Type> localElementDictionary = new Dictionary<XName, Type>();
+        private static Dictionary<XName, System.Type> localElementDictionary = new Dictionary<XName, System.Type>();
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static ContentModelEntity contentModel;
@@ -716,7 +716,7 @@ namespace www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        Dictionary<XName, System.Type> IXMetaData.LocalElementsDictionary
         {
             get
             {
