@@ -290,10 +290,10 @@ public class CS
 	/// <summary>
 	/// DataType="token" maps the value to the schema token type.
 	/// </summary>
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="V", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="token")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="V", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="token")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public string __V;
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="DN", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="string")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="DN", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public string __DN;
 #endregion fields
@@ -366,16 +366,16 @@ public class CS
 public class CV
 {
 	#region fields 
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="V", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="token")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="V", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="token")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public string __V;
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="S", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="token")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="S", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="token")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public string __S;
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="DN", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="string")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="DN", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public string __DN;
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="OT", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="string")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="OT", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 public string __OT;
 #endregion fields
@@ -710,7 +710,7 @@ public class Ident
 public class MO
 {
 	#region fields  
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="V", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(double), DataType="double")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="V", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="double")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public double __V;
 	/// <summary>
@@ -720,7 +720,7 @@ public class MO
 	[System.Xml.Serialization.XmlIgnore()]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public bool __VSpecified;
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="U", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Type = typeof(string), DataType="token")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="U", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="token")]
 	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 	public string __U;
 	#endregion fields
