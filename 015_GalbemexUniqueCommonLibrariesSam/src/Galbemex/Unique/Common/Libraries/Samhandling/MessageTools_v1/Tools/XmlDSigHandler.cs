@@ -4,10 +4,10 @@ using System.Text;
 using System.IO;
 using System.Xml;
 
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml.Serialization;
+using Signature = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.Signature;
 
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
