@@ -18,6 +18,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Fenr
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Fenrerel.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using ILog = Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1.ILog;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDataApplicationAdapter_v1
 {

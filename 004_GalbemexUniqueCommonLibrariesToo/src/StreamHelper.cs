@@ -16,7 +16,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         private const long LONG_STREAM_BYTES = 20 * 1024 * 1024;
         private const int COPY_BUFFER_BYTES = 81920;
 
-        public static byte[] ReadAll(Stream stream)
+        public static byte[] ReadAll(this Stream stream)
         {
             stream.Position = 0;
             long streamlength = stream.Length;

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterCommon_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1.Exceptions;
-using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1.Webservices.Client;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces;
@@ -16,6 +15,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Comm
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Fenrerel;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using ILog = Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1.ILog;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.OpusApplicationAdapter_v1
 {
@@ -53,7 +53,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.OpusAp
 				FenrerelMessage message = ((FenrerelHandler)iMessage).GetConvenienceClass();
 				switch (message.FenrerelMessageType)
 				{
-					case FenrerelMessageType.FenrerelSMSReceipt:
+					case FenrerelMessageType.SMSReceipt:
 						// We don't want to insert SMS Receipt in db
 						FenrerelSMSReceipt oktReceipt = (FenrerelSMSReceipt)message;
 						return null;

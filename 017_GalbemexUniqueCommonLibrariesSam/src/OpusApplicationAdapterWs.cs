@@ -9,6 +9,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppR
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using ILog = Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1.ILog;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.OpusApplicationAdapter_v1
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar.Interfaces;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Labsvar.Types;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Utils;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDataApplicationAdapter_v1.MessageDataAdapter
 {

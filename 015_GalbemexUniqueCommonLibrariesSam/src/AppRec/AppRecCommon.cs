@@ -28,7 +28,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			avvist = 1,
 
 			/// <summary>Ok, feil i delmelding.</summary>
-			ok_feil_i_delmelding = 2 
+			ok_feil_i_delmelding = 2,
+
+			Ok = ok,
+			OK = ok,
+			AppReceiptStatusOK = ok,
+			Error = avvist
 		}
 
 		/// <summary>

@@ -45,6 +45,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1
         SOMO_MAMMA,
         NPRUTVEKSLING,
         REKVISISJON,
-        SYKMELD
+        SYKMELD,
+        Unknown = UNKNOWN,
+        Undefined = UNKNOWN
     }
 }
