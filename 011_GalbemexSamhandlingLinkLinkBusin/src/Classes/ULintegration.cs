@@ -9,7 +9,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using DoNotAutoTestMe = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DoNotAutoTestMeAttribute;
 using ASetting = Galbemex.Samhandling.Link.LinkBusiness.Classes.ULadapter;
 using Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses;
 using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;

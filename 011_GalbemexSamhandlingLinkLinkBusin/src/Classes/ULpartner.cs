@@ -10,21 +10,6 @@ using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBLClasses
 namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 {
     /// <summary>
-    /// Types of created partners
-    /// </summary>
-    public enum enumPartnerCreationType
-    {
-        /// <summary>
-        /// The partner is created manually, e.g. from an import
-        /// </summary>
-        Manual = 0,
-        /// <summary>
-        /// The partner is created by the system (e.g. from LDAP)
-        /// </summary>
-        System = 1
-    }
-
-    /// <summary>
     /// A partner in the message exchange service, carrying contact details, an organisation
     /// register identity, agreements and planned certificate changes. It is sent over WCF as a data
     /// contract and validated for binding through IDataErrorInfo.

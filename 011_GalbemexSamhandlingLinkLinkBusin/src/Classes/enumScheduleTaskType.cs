@@ -37,6 +37,14 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         CertificatesSwitch,
         [EnumMember]
-        PartnerUpdate,        
+        PartnerUpdate,
+        // Names the server uses for the members above. They carry no EnumMember, so the contract
+        // sends the names above.
+        NotifyByEmail = NotifyByMail,
+        EbXmlResendMessages = EbXmlReliableMessaging,
+        SmsLinkReceipts = SMSLink,
+        AddressRegistryForCompaniesWantingToUse = AddReg,
+        SwitchCertificate = CertificatesSwitch,
+        UpdatePartners = PartnerUpdate,
     }
 }

@@ -334,7 +334,24 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         SymCrypt = 2,
         [EnumMember]
-        Ebxml = 3
+        Ebxml = 3,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        [EnumMember]
+        NONE = 0,
+        PLAIN = Plain,
+        at_Plain = Plain,
+        NotEbxml = Plain,
+        SYMCRYPT = SymCrypt,
+        at_SymCrypt = SymCrypt,
+        ebXML = Ebxml,
+        ebXml = Ebxml,
+        EbXml3 = Ebxml,
+        enumebXML = Ebxml,
+        EBXML_2_0 = Ebxml,
+        at_EbXml = Ebxml,
+        [EnumMember]
+        PeppolAS2 = 4,
     }
 
     /// <summary>
@@ -361,7 +378,12 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>Integration</summary>
         Integration = 1,
         /// <summary>Partner</summary>
-        Partner = 2
+        Partner = 2,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Receiver = Integration,
+        PartnerAgreement = Partner,
+        Postbox = Partner,
     }
 
     /// <summary>
@@ -375,7 +397,17 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>ebXML envelope</summary>
         ebXML = 2,
         /// <summary>EdiStor - Norwegian Tax</summary>
-        EdiStor = 3
+        EdiStor = 3,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Mime = MIME,
+        MimeEnvelope = MIME,
+        EDISTOR = EdiStor,
+        WEX = EdiStor,
+        WexEnvelope = EdiStor,
+        [EnumMember]
+        PlainMessage = 4,
+        XML = PlainMessage,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -401,7 +433,12 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         Outserver = 3,
         [EnumMember]
-        InternalEbxmlReceiptCreator = 10
+        InternalEbxmlReceiptCreator = 10,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Partner = Postbox,
+        Admin = Integration,
+        OutServer = Outserver,
     }
 
     /// <summary>
@@ -412,8 +449,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>Ikke kjent</summary>
         Unknown = 0,
         /// <summary>Meldingen er lsta og kan av den grunn ikke slettes</summary>
-        Message = 1
-
+        Message = 1,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        LGMessageId = Message,
     }
     /// <summary>
     /// Zero is the default for an unset field. NotRecognized therefore doubles as the value of an
@@ -429,7 +468,14 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         MainMessage = 2,
         [EnumMember]
-        AttachmentMessage = 3
+        AttachmentMessage = 3,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Unknown = NotRecognized,
+        Ignore = NoAttachments,
+        Hold = AttachmentMessage,
+        [EnumMember]
+        HoldDoChecksum = 4,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -440,7 +486,15 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         Inbox = 1,
         [EnumMember]
-        Outbox = 2
+        Outbox = 2,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        IN = Inbox,
+        In = Inbox,
+        IncomingMessage = Inbox,
+        OUT = Outbox,
+        Out = Outbox,
+        OutgoingMessage = Outbox,
     }
 
     /// <summary>
@@ -453,7 +507,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         EnvelopedContent = 0, //Enveloped content as sent to us by 'motparten'
         [EnumMember]
-        MessageContent = 1 //Extracted message content
+        MessageContent = 1, //Extracted message content
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        TYPE_ENVELOPED = EnvelopedContent,
+        TYPE_PAYLOAD = MessageContent,
     }
 
     /// <summary>
@@ -582,7 +640,40 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         MessageInfoOutbox = 102,
         /// <summary>Message Link</summary>
         [EnumMember]
-        MessageInfoLink = 103
+        MessageInfoLink = 103,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Recipient_Adapter_Key = DestinationAdapterInfo,
+        PartnerMessageAdapter = DestinationAdapterInfo,
+        Source_Partner_Incoming = SourcePartner,
+        Partner = DestinationPartner,
+        Sender = SourceOrg,
+        Source_Org_Incoming = SourceOrg,
+        Receiver = DestinationOrg,
+        Org = DestinationOrg,
+        EnvelopeMime = SourceEnvelopeMime,
+        SenderIntegration = SourceIntegration,
+        Source_Integration_Incoming = SourceIntegration,
+        Integration = DestinationIntegration,
+        EnvelopeEbxml = SourceEnvelopeEbXml,
+        DestinationEnvelopeEbxml = DestinationEnvelopeEbXml,
+        ENVELOPE_OUT_EBXML = DestinationEnvelopeEbXml,
+        MessageDetail = SourceMessageDetail,
+        Classification_MessageType = SourceMessageDetail,
+        LGMessageType = SourceMessageDetail,
+        enumMessageDetailFromPayload = SourceMessageDetail,
+        DETAIL_PAYLOAD_MESSAGE = DestinationMessageDetail,
+        Ebxml = SourceEbXmlInfo,
+        IncomingEbXml = SourceEbXmlInfo,
+        PROCESS_OUT_EBXML = DestinationEbXmlInfo,
+        PROCESS_OUT_PARTNER = DestinationTransport,
+        SMSLink = DestinationSMSLink,
+        AttachmentInfo = SourceAttachmentInfo,
+        EnvelopeEdiStor = SourceEnvelopeEdiStor,
+        ENVELOPE_OUT_EDISTOR = DestinationEnvelopeEdiStor,
+        Receipt = MessageInfoReceipt,
+        Receipt_Outgoing = MessageInfoReceipt,
+        HPlatform_Outgoing_Outbox = MessageInfoOutbox,
     }
 
     /// <summary>
@@ -651,7 +742,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         ReceivedMessage = 3,
         [EnumMember]
-        ReceiptReceivedForSentMessage = 4
+        ReceiptReceivedForSentMessage = 4,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        ReceiptSent = ReceiptSentForReceivedMessage,
+        ReceiptReceived = ReceiptReceivedForSentMessage,
+        [EnumMember]
+        TransportLevelReceipt = 5,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -662,7 +759,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         ReceivedPositive = 1,
         [EnumMember]
-        ReceivedNegative = 2
+        ReceivedNegative = 2,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        WAITING = NotReceived,
+        Ok = ReceivedPositive,
+        Error = ReceivedNegative,
+        Failed = ReceivedNegative,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -681,7 +784,14 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         PsWinCom = 5,
         [EnumMember]
-        FenrerelSMSReceipt = 6
+        FenrerelSMSReceipt = 6,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        AckNegative = Ebxml,
+        AppRec0501 = Apprec,
+        ApplicationReceiptOrApprec = Apprec,
+        SmsLink = Smslink,
+        SMSFenrerel = FenrerelSMSReceipt,
     }
 
     /// <summary>
@@ -699,7 +809,23 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         MiddleDeenvelopedMessage = 20,
         /// <summary>Outgoing message</summary>
         [EnumMember]
-        OutEnvelopedMessage = 30
+        OutEnvelopedMessage = 30,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Received = InRawMessage,
+        MessageInput = InRawMessage,
+        DeenvelopedMessage = MiddleDeenvelopedMessage,
+        UnwrappedL7 = MiddleDeenvelopedMessage,
+        Validated = MiddleDeenvelopedMessage,
+        Transformed = MiddleDeenvelopedMessage,
+        DeserializedAndSerialized = MiddleDeenvelopedMessage,
+        ENVELOPED = OutEnvelopedMessage,
+        Enveloped = OutEnvelopedMessage,
+        Out = OutEnvelopedMessage,
+        MessageEnvelope = OutEnvelopedMessage,
+        OutEnvelopeInfo = OutEnvelopedMessage,
+        [EnumMember]
+        MessageBackup = 40,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -716,7 +842,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         ErrorOccured = 2,
         /// <summary>Beskjeden er sendt</summary>
         [EnumMember]
-        MessageProcessingComplete = 3
+        MessageProcessingComplete = 3,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Sent = MessageProcessingComplete,
     }
 
     /// <summary>
@@ -744,7 +873,16 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         ErrorOccured = 4,
         /// <summary>Messages moved to cabinet</summary>
         [EnumMember]
-        Deleted = 5
+        Deleted = 5,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Undefined = All,
+        Received = AllExceptDeleted,
+        Processed = ProcessingDone,
+        InProcess = Processing,
+        Verifying = Processing,
+        Deviation = ErrorOccured,
+        Failed = ErrorOccured,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -778,7 +916,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         Incoming_message = 2,
         /// <summary>Outgoing message</summary>
         [EnumMember]
-        Outgoing_message = 3
+        Outgoing_message = 3,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        Manual = Manually,
+        ByAdmin = Manually,
+        Automatic = Incoming_message,
+        OutgoingMessage = Outgoing_message,
     }
 
     /// <summary>
@@ -843,6 +987,46 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>Sends receipt</summary>
         [EnumMember]
         SendReceipt = 160,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        None = NoProcess,
+        UNDEFINED = NoProcess,
+        PreStartGetIncomingMessages = GetIncomingMessage,
+        TransmissionCategoryCheck = GetIncomingMessage,
+        PreGetIncomingAttachments = AttachmentWaitForMainMessage,
+        MessageChecksumCheck = AttachmentWaitForMainMessage,
+        GetIncomingEnvelopes = GetIncomingEnvelope,
+        MessageRoutingCategoryCheck = GetIncomingEnvelope,
+        AllowedMessageType = FindSender,
+        Deenvelope = DeenvelopeMessage,
+        VerifySender = DeenvelopeMessage,
+        PreSplitMessage = ResolveAndGetAttachments,
+        ProcessAttachment = ResolveAndGetAttachments,
+        ResolveAttachments = ResolveAndGetAttachments,
+        ResolveSubMessages = ResolveAndGetAttachments,
+        NHNMultipartReceipt = SendTransportReceipts,
+        ToPartner = SendTransportReceipts,
+        mshTransferApproval = SendTransportReceipts,
+        mshTransferRefusal = SendTransportReceipts,
+        SplitMessage = FindReceiversAndSplitMessage,
+        Routing = FindReceiversAndSplitMessage,
+        ProcessRules = FindReceiversAndSplitMessage,
+        Envelope = EnvelopeMessage,
+        EnvelopeMessageForTransport = EnvelopeMessage,
+        SendToIntegration = SendMessage,
+        DeliverToDestinationIntegration = SendMessage,
+        MessageEnvelopedForTransport = SendMessage,
+        Sending = SendMessage,
+        mshMessageSend = SendMessage,
+        PreSendSMSLink = SendSMSLinkMessage,
+        GenerateResponseAndFeedback = SendSMSLinkMessage,
+        PreSendSMS = SendSMS,
+        GenerateSmsResponseAndFeedback = SendSMS,
+        RESENDNOTRANSACTIONRECEIPT = ReSendMessage,
+        mshUpdateSend = ReSendMessage,
+        ProcessRunning = ReceiveReceipt,
+        mshQuittingNegativeMessageSend = SendReceipt,
+        mshQuittingPositiveMessageSend = SendReceipt,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -865,7 +1049,22 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         ProcessComplete = 4,
         /// <summary>Venter på aktivitet fra eksternt punkt</summary>
         [EnumMember]
-        Waiting = 5
+        Waiting = 5,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        NEW = NotStarted,
+        Failed = ErrorOccured,
+        FAILED = ErrorOccured,
+        Error = ErrorOccured,
+        Errors = ErrorOccured,
+        AttachmentMissing = ErrorOccured,
+        Finished = ProcessComplete,
+        FinishedOK = ProcessComplete,
+        SUCCEEDED = ProcessComplete,
+        SUCCEDED = ProcessComplete,
+        LinkedWithApprec = ProcessComplete,
+        PENDING = Waiting,
+        RETRY = Waiting,
     }
 
     /// <summary>
@@ -916,7 +1115,57 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         CustomEdiStor = 98,
         /// <summary>Custom</summary>
         [EnumMember]
-        Custom = 99
+        Custom = 99,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        NotSet = NoProtocol,
+        INVALID = NoProtocol,
+        pt_NoProtocol = NoProtocol,
+        WebService = Webservices,
+        WEBSERVICE = Webservices,
+        WebServices = Webservices,
+        pt_WS = Webservices,
+        External = Webservices,
+        ExternalClient = Webservices,
+        EsendexWS = Webservices,
+        CommfidesWS = Webservices,
+        PostenWS = Webservices,
+        OtherIntegrationPackage = Webservices,
+        HDD = Hdd,
+        AdapterHdd = Hdd,
+        File = Hdd,
+        pt_HDD = Hdd,
+        [EnumMember]
+        FTP = 3,
+        Ftp = FTP,
+        NoarkExchange = Noark,
+        pt_NoArk = Noark,
+        POP3 = Pop3,
+        pt_Pop3 = Pop3,
+        SMTP = Smtp,
+        pt_Smtp = Smtp,
+        [EnumMember]
+        IMAP = 7,
+        pt_NoArkServer = NoarkServer,
+        HsPro = Hspro,
+        HSPro = Hspro,
+        pt_HsPro = Hspro,
+        pt_Profil = Profil,
+        BUPData = Bupdata,
+        pt_BupData = Bupdata,
+        OpusDocuBizz = Opus,
+        pt_Opus = Opus,
+        pt_Edistor = EDIStor,
+        OpusDocuBizzWs = OpusWs,
+        pt_OpusWs = OpusWs,
+        [EnumMember]
+        HdLink = 15,
+        [EnumMember]
+        KS_Manual = 16,
+        [EnumMember]
+        SMS = 17,
+        CustomB = CustomEdiStor,
+        CustomA = Custom,
     }
 
     /// <summary>
@@ -936,7 +1185,17 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         FindSenderOfMessage = 2,
         /// <summary>Find partner to send to</summary>
         [EnumMember]
-        FindPartnerEndpoint = 3
+        FindPartnerEndpoint = 3,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        FindReceiverNode = FindIntegrationEndpoints,
+        ReceiverNode = FindIntegrationEndpoints,
+        Payload = FindIntegrationEndpoints,
+        FindSenderNode = FindSenderOfMessage,
+        SenderNode = FindSenderOfMessage,
+        SenderRouting = FindSenderOfMessage,
+        Postbox = FindSenderOfMessage,
+        SERIAL = FindPartnerEndpoint,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]
@@ -1012,7 +1271,16 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         FenreRel = 5,
         [EnumMember]
-        NPR = 6
+        NPR = 6,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        KIT_H = Kith,
+        NOARK5 = Noark,
+        Fenrerel = FenreRel,
+        [EnumMember]
+        Ehandel = 7,
+        [EnumMember]
+        LINK = 8,
     }
 
     /// <summary>
@@ -1046,7 +1314,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         FenreRel = 11,
         [EnumMember]
-        AppRecReturnToSender = 12
+        AppRecReturnToSender = 12,
+        // Names the server, the GUI and the adapters use: each has the number of the member with
+        // the same meaning. A meaning no member had gets a new number.
+        StaticEndpoint = DirectLink,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]

@@ -92,7 +92,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                 // Every stored integration gets a fetch-messages schedule entry; an incoming
                 // TaskType or TaskDesc is always overwritten, and a null ScheduleEntry throws
                 // here.
-                ul_integration.ScheduleEntry.TaskType = TaskTypeEnum.FetchMessages;
+                ul_integration.ScheduleEntry.TaskType = (int)Classes.enumScheduleTaskType.Integration;
                 ul_integration.ScheduleEntry.TaskDesc = "Download messages from " + ul_integration.Name;
 
                 // Existing?

@@ -131,7 +131,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 				if (postboxToStore == null) throw new ArgumentNullException("postboxToStore");
 				// Task type and description are set on every store, so callers cannot keep another
 				// task type for a postbox schedule.
-				postboxToStore.ScheduleEntry.TaskType = (int)ScheduleEntry.enumTaskType.postBoxPolling;
+				postboxToStore.ScheduleEntry.TaskType = (int)Classes.enumScheduleTaskType.Postbox;
 				postboxToStore.ScheduleEntry.TaskDesc = "Download messages from " + postboxToStore.Name;
 				postbox obj_postbox;
 				if (postboxToStore.PostboxId > 0)
@@ -495,7 +495,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			// checked.
 			for (int i = schedules.Count - 1; i >= 0; i--)
 			{
-				if (schedules[i].task_type == (int)ScheduleEntry.enumTaskType.adapteridBasedIntegration
+				if (schedules[i].task_type == (int)Classes.enumScheduleTaskType.Integration
 					&& integrationsWFK.ContainsKey(schedules[i].schedule_id))
 				{
 					integration integration = integrationsWFK[schedules[i].schedule_id];

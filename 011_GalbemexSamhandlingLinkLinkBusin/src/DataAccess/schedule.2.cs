@@ -1,6 +1,5 @@
 using Galbemex.Samhandling.Link.LinkBusiness.DataAccess;
 using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
-using WindowsServiceBL.Interfaces;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 {

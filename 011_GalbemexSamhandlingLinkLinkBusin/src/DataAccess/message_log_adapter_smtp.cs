@@ -1,0 +1,236 @@
+namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_log_adapter_smtp")]
+	public partial class message_log_adapter_smtp : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _message_log_adapter_smtp_id;
+		
+		private int _message_log_adapter_id;
+		
+		private string _server;
+		
+		private int _port;
+		
+		private string _username;
+		
+		private string _password;
+		
+		private EntityRef<message_log_adapter> _message_log_adapter;
+		
+    #region Extensibility Method Definitions
+    partial void OnLoaded();
+    partial void OnValidate(System.Data.Linq.ChangeAction action);
+    partial void OnCreated();
+    partial void Onmessage_log_adapter_smtp_idChanging(int value);
+    partial void Onmessage_log_adapter_smtp_idChanged();
+    partial void Onmessage_log_adapter_idChanging(int value);
+    partial void Onmessage_log_adapter_idChanged();
+    partial void OnserverChanging(string value);
+    partial void OnserverChanged();
+    partial void OnportChanging(int value);
+    partial void OnportChanged();
+    partial void OnusernameChanging(string value);
+    partial void OnusernameChanged();
+    partial void OnpasswordChanging(string value);
+    partial void OnpasswordChanged();
+    #endregion
+		
+		public message_log_adapter_smtp()
+		{
+			this._message_log_adapter = default(EntityRef<message_log_adapter>);
+			OnCreated();
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_message_log_adapter_smtp_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int message_log_adapter_smtp_id
+		{
+			get
+			{
+				return this._message_log_adapter_smtp_id;
+			}
+			set
+			{
+				if ((this._message_log_adapter_smtp_id != value))
+				{
+					this.Onmessage_log_adapter_smtp_idChanging(value);
+					this.SendPropertyChanging();
+					this._message_log_adapter_smtp_id = value;
+					this.SendPropertyChanged("message_log_adapter_smtp_id");
+					this.Onmessage_log_adapter_smtp_idChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_message_log_adapter_id", DbType="Int NOT NULL")]
+		public int message_log_adapter_id
+		{
+			get
+			{
+				return this._message_log_adapter_id;
+			}
+			set
+			{
+				if ((this._message_log_adapter_id != value))
+				{
+					if (this._message_log_adapter.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.Onmessage_log_adapter_idChanging(value);
+					this.SendPropertyChanging();
+					this._message_log_adapter_id = value;
+					this.SendPropertyChanged("message_log_adapter_id");
+					this.Onmessage_log_adapter_idChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_server", DbType="NVarChar(255)")]
+		public string server
+		{
+			get
+			{
+				return this._server;
+			}
+			set
+			{
+				if ((this._server != value))
+				{
+					this.OnserverChanging(value);
+					this.SendPropertyChanging();
+					this._server = value;
+					this.SendPropertyChanged("server");
+					this.OnserverChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_port", DbType="Int NOT NULL")]
+		public int port
+		{
+			get
+			{
+				return this._port;
+			}
+			set
+			{
+				if ((this._port != value))
+				{
+					this.OnportChanging(value);
+					this.SendPropertyChanging();
+					this._port = value;
+					this.SendPropertyChanged("port");
+					this.OnportChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_username", DbType="NVarChar(255)")]
+		public string username
+		{
+			get
+			{
+				return this._username;
+			}
+			set
+			{
+				if ((this._username != value))
+				{
+					this.OnusernameChanging(value);
+					this.SendPropertyChanging();
+					this._username = value;
+					this.SendPropertyChanged("username");
+					this.OnusernameChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_password", DbType="NVarChar(255)")]
+		public string password
+		{
+			get
+			{
+				return this._password;
+			}
+			set
+			{
+				if ((this._password != value))
+				{
+					this.OnpasswordChanging(value);
+					this.SendPropertyChanging();
+					this._password = value;
+					this.SendPropertyChanged("password");
+					this.OnpasswordChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="message_log_adapter_message_log_adapter_smtp", Storage="_message_log_adapter", ThisKey="message_log_adapter_id", OtherKey="message_log_adapter_id", IsForeignKey=true, DeleteOnNull=true, DeleteRule="CASCADE")]
+		public message_log_adapter message_log_adapter
+		{
+			get
+			{
+				return this._message_log_adapter.Entity;
+			}
+			set
+			{
+				message_log_adapter previousValue = this._message_log_adapter.Entity;
+				if (((previousValue != value) 
+							|| (this._message_log_adapter.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._message_log_adapter.Entity = null;
+						previousValue.message_log_adapter_smtps.Remove(this);
+					}
+					this._message_log_adapter.Entity = value;
+					if ((value != null))
+					{
+						value.message_log_adapter_smtps.Add(this);
+						this._message_log_adapter_id = value.message_log_adapter_id;
+					}
+					else
+					{
+						this._message_log_adapter_id = default(int);
+					}
+					this.SendPropertyChanged("message_log_adapter");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

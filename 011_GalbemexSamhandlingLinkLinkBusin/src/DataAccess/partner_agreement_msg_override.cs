@@ -1,0 +1,188 @@
+namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.partner_agreement_msg_override")]
+	public partial class partner_agreement_msg_override : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _partner_agreement_msg_override_id;
+		
+		private int _partner_agreement_id;
+		
+		private int _outserver_id;
+		
+		private string _message_type;
+		
+		private EntityRef<partner_agreement> _partner_agreement;
+		
+    #region Extensibility Method Definitions
+    partial void OnLoaded();
+    partial void OnValidate(System.Data.Linq.ChangeAction action);
+    partial void OnCreated();
+    partial void Onpartner_agreement_msg_override_idChanging(int value);
+    partial void Onpartner_agreement_msg_override_idChanged();
+    partial void Onpartner_agreement_idChanging(int value);
+    partial void Onpartner_agreement_idChanged();
+    partial void Onoutserver_idChanging(int value);
+    partial void Onoutserver_idChanged();
+    partial void Onmessage_typeChanging(string value);
+    partial void Onmessage_typeChanged();
+    #endregion
+		
+		public partner_agreement_msg_override()
+		{
+			this._partner_agreement = default(EntityRef<partner_agreement>);
+			OnCreated();
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_partner_agreement_msg_override_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int partner_agreement_msg_override_id
+		{
+			get
+			{
+				return this._partner_agreement_msg_override_id;
+			}
+			set
+			{
+				if ((this._partner_agreement_msg_override_id != value))
+				{
+					this.Onpartner_agreement_msg_override_idChanging(value);
+					this.SendPropertyChanging();
+					this._partner_agreement_msg_override_id = value;
+					this.SendPropertyChanged("partner_agreement_msg_override_id");
+					this.Onpartner_agreement_msg_override_idChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_partner_agreement_id", DbType="Int NOT NULL")]
+		public int partner_agreement_id
+		{
+			get
+			{
+				return this._partner_agreement_id;
+			}
+			set
+			{
+				if ((this._partner_agreement_id != value))
+				{
+					if (this._partner_agreement.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.Onpartner_agreement_idChanging(value);
+					this.SendPropertyChanging();
+					this._partner_agreement_id = value;
+					this.SendPropertyChanged("partner_agreement_id");
+					this.Onpartner_agreement_idChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_outserver_id", DbType="Int NOT NULL")]
+		public int outserver_id
+		{
+			get
+			{
+				return this._outserver_id;
+			}
+			set
+			{
+				if ((this._outserver_id != value))
+				{
+					this.Onoutserver_idChanging(value);
+					this.SendPropertyChanging();
+					this._outserver_id = value;
+					this.SendPropertyChanged("outserver_id");
+					this.Onoutserver_idChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_message_type", DbType="NVarChar(255) NOT NULL", CanBeNull=false)]
+		public string message_type
+		{
+			get
+			{
+				return this._message_type;
+			}
+			set
+			{
+				if ((this._message_type != value))
+				{
+					this.Onmessage_typeChanging(value);
+					this.SendPropertyChanging();
+					this._message_type = value;
+					this.SendPropertyChanged("message_type");
+					this.Onmessage_typeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="partner_agreement_partner_agreement_msg_override", Storage="_partner_agreement", ThisKey="partner_agreement_id", OtherKey="partner_agreement_id", IsForeignKey=true, DeleteOnNull=true, DeleteRule="CASCADE")]
+		public partner_agreement partner_agreement
+		{
+			get
+			{
+				return this._partner_agreement.Entity;
+			}
+			set
+			{
+				partner_agreement previousValue = this._partner_agreement.Entity;
+				if (((previousValue != value) 
+							|| (this._partner_agreement.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._partner_agreement.Entity = null;
+						previousValue.partner_agreement_msg_overrides.Remove(this);
+					}
+					this._partner_agreement.Entity = value;
+					if ((value != null))
+					{
+						value.partner_agreement_msg_overrides.Add(this);
+						this._partner_agreement_id = value.partner_agreement_id;
+					}
+					else
+					{
+						this._partner_agreement_id = default(int);
+					}
+					this.SendPropertyChanged("partner_agreement");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
