@@ -117,5 +117,19 @@ namespace Tests.EbXml
             Assert.Equal(new[] { "PartyId", "PartyId", "PartyRef", "DeliveryChannel" }, Children(reloaded.PartyInfo[1].Untyped));
             Assert.Equal("cpa-80001-80002", reloaded.cpaid);
         }
+
+        [Fact]
+        public void ValidatedSettersRejectValuesTheSchemaForbids()
+        {
+            MessageHeader header = (MessageHeader)Envelope.Parse(Sample("ebxml-message.xml")).Header.Any.Single();
+            ReliableMessaging reliableMessaging = new ReliableMessaging();
+
+            Assert.Throws<Xml.Schema.Linq.LinqToXsdException>(() => header.Action.TypedValue = "");
+            Assert.Throws<Xml.Schema.Linq.LinqToXsdException>(() => reliableMessaging.MessageOrderSemantics = "Sometimes");
+            reliableMessaging.MessageOrderSemantics = "Guaranteed";
+
+            Assert.Equal("Foresporsel", header.Action.TypedValue);
+            Assert.Equal("Guaranteed", reliableMessaging.MessageOrderSemantics);
+        }
     }
 }
