@@ -132,6 +132,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             get { return MessageVersion.v12; }
         }
 
+        /// <summary>
+        /// Validation is done by serializing with the validation flag set, as in the sibling handlers.
+        /// </summary>
+        public void Validate()
+        {
+            SerializeMessage(true);
+        }
+
         #endregion
 
         #region Xml serialization
@@ -1129,6 +1137,21 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             caseNo = patientReport.__CaseNo;
         }
 
+        /// <summary>
+        /// Adds a PatientReport to the MsgHead and targets it.
+        /// </summary>
+        public void AddPatientReport(string documentConnection, string caseNo)
+        {
+            MsgHead msgHead = PushMsgHead();
+            if (msgHead.__PatientReportCollection == null)
+                msgHead.__PatientReportCollection = new PatientReportCollection();
+            PatientReport patientReport = new PatientReport();
+            patientReport.__DocumentConnection = GetCS(MessageCode.KithCode.code_4702_Dokumenttilknytning, documentConnection);
+            patientReport.__CaseNo = string.IsNullOrEmpty(caseNo) ? null : caseNo;
+            msgHead.__PatientReportCollection.Add(patientReport);
+            PushTarget(patientReport);
+        }
+
 
         public void TargetMsgHead()
         {
@@ -1184,7 +1207,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             bool removed = RemoveContent(msgHead.__DocumentCollection);
             if (msgHead.__PatientReportCollection != null)
             {
-                foreach (var patientReport in msgHead.__PatientReportCollection)
+                foreach (PatientReport patientReport in msgHead.__PatientReportCollection)
                 {
                     if (patientReport != null)
                     {
@@ -1209,7 +1232,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             bool removed = false;
             if (c != null)
             {
-                foreach (var document in c)
+                foreach (Document document in c)
                 {
                     if(document!=null && document.__RefDoc!=null && document.__RefDoc.__Content!=null)
                     {
