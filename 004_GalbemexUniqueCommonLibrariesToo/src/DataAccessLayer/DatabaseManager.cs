@@ -417,7 +417,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         #region Private methods
         private string GetStaticScript(IDataLayerBase dl)
         {
-            var allResources = dl.GetType().Assembly.GetManifestResourceNames();
+            var allResources = (dl.DbScriptAssembly ?? dl.DataLayerType.Assembly).GetManifestResourceNames();
 
             //Find potensial update scripts
             var reg = new Regex(string.Format(".*{0}-{1}-static-transaction.sql", dl.ModuleName, _dbHelper.GetMyDatabaseScriptName()));
@@ -436,7 +436,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
 
         private string GetStaticScriptNoTransaction(IDataLayerBase dl)
         {
-            var allResources = dl.GetType().Assembly.GetManifestResourceNames();
+            var allResources = (dl.DbScriptAssembly ?? dl.DataLayerType.Assembly).GetManifestResourceNames();
 
             //Find potensial update scripts
             var reg = new Regex(string.Format(".*{0}-{1}-static-notransaction.sql", dl.ModuleName, _dbHelper.GetMyDatabaseScriptName()));
