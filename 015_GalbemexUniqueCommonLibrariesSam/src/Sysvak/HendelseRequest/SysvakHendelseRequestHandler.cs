@@ -6,7 +6,6 @@ using System.IO;
 using System.Xml.Serialization;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MessageCodes;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.AppCode.Namespaces;
 using System.Xml.Xsl;
 using System.Xml.Schema;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Felleskomponent1.XmlClasses;
@@ -102,7 +101,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			{
 				XmlSchemaSet schemaSet = new XmlSchemaSet();
 				schemaSet.XmlResolver = new XmlResourceResolver();
-				schemaSet.Add(global::Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Namespaces.Sysvak.SysvakHendelseRequest_v10_2008_01_01.schema);
+				schemaSet.Add(global::Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Namespaces.SysvakHendelseRequest_v10_2008_01_01.schema);
 				return schemaSet;
 			}
 		}
