@@ -1,0 +1,234 @@
+using System;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Dialogmelding;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead.Interfaces;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using Xunit;
+using M = Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages;
+
+namespace Tests.MessageTools
+{
+    public class MessageToolsTests
+    {
+        private const string Fnr = "01017010170";
+
+        // Each family: built by its handler, checked against its shipped XSD on the way out, detected
+        // from its namespace on the way back with and without schema validation, and previewed as
+        // HTML where the family has a stylesheet of its own.
+        [Theory]
+        [InlineData(typeof(M.Dialogmelding.DialogmeldingHandler), false)]
+        [InlineData(typeof(M.Henvisning.HenvisningHandler), true)]
+        [InlineData(typeof(M.Henvisning11.Henvisning11Handler), true)]
+        [InlineData(typeof(M.Epikrise.EpikriseHandler), true)]
+        [InlineData(typeof(M.Epikrise12.Epikrise12Handler), true)]
+        [InlineData(typeof(M.Labsvar.LabsvarHandler), true)]
+        [InlineData(typeof(M.Labsvar_v14.Labsvar_v14Handler), true)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14InnleggelsesrapportHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v15.PasientlogistikkHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.MeldingFravarHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v16.InnleggelsesrapportHandler), false)]
+        [InlineData(typeof(M.Pomelding_v16.TverrfagligEpikriseHandler), false)]
+        [InlineData(typeof(M.EPJ.EPJEkstrakt.EPJEkstraktHandler), false)]
+        [InlineData(typeof(M.EPJ.EPJCave.EPJCaveHandler), false)]
+        [InlineData(typeof(M.EPJ.EPJJournalnotat.EPJJournalnotatHandler), false)]
+        [InlineData(typeof(M.EPJ.EPJLegemiddel.EPJLegemiddelHandler), false)]
+        [InlineData(typeof(M.Sysvak.HendelseRequest.SysvakHendelseRequestHandler), false)]
+        [InlineData(typeof(M.Sysvak.HendelseResponse.SysvakHendelseResponseHandler), false)]
+        [InlineData(typeof(M.Sysvak.KodeverkRequest.SysvakKodeverkRequestHandler), false)]
+        [InlineData(typeof(M.Sysvak.KodeverkResponse.SysvakKodeverkResponseHandler), false)]
+        [InlineData(typeof(M.Sysvak.SokRequest.SysvakSokRequestHandler), false)]
+        [InlineData(typeof(M.Sysvak.SokResponse.SysvakSokResponseHandler), false)]
+        [InlineData(typeof(M.BehandlerKrav.BehandlerKravHandler), false)]
+        [InlineData(typeof(M.Vederlagstrekk.VederlagstrekkHandler), true)]
+        [InlineData(typeof(M.Rekvisisjon.RekvisisjonHandler), true)]
+        [InlineData(typeof(M.Fenrerel.FenrerelHandler), true)]
+        public void FamilyBuildsValidatesAndIsDetectedBack(Type handlerType, bool previews)
+        {
+            var message = (IMessage)Activator.CreateInstance(handlerType);
+            message.Validate();
+            MemoryStream xml = message.SerializeMessage(true);
+
+            IMessage parsed = MessageSerializer.DeserializeMessageAutoDetect(xml, true);
+            Assert.Equal(message.MessageType, parsed.MessageType);
+            Assert.Equal(message.MessageType, MessageSerializer.DeserializeMessageAutoDetect(xml, false).MessageType);
+
+            if (previews)
+                Assert.Contains("<html>", parsed.Preview());
+        }
+
+        [Fact]
+        public void MsgHeadCarriesDialogmeldingAndPreviewsIt()
+        {
+            MsgHeadHandler msgHead = BuildMsgHead();
+
+            var parsed = (IMsgHeadHandler)MessageSerializer.DeserializeMessageAutoDetect(msgHead.SerializeMessage(true), true);
+            Assert.Equal(MessageType.HODEMELDING, parsed.MessageType);
+            Assert.Equal(Fnr, parsed.Fodselsnummer);
+            Assert.Equal(MessageType.DIALOGMELDING, MessageSerializer.GetMessageTypeFromString("dialog_notat"));
+
+            MemoryStream payload;
+            parsed.GetPayloadAtIndex(0, out payload);
+            Assert.Equal(MessageType.DIALOGMELDING, MessageSerializer.DeserializeMessageAutoDetect(payload, true).MessageType);
+            Assert.Contains("Svar på blodprøve er normalt", parsed.Preview());
+            MessageValidator.Validate(parsed, false);
+        }
+
+        [Fact]
+        public void MessageValidatorRejectsAnInvalidFodselsnummerUnlessAccepted()
+        {
+            MsgHeadHandler msgHead = BuildMsgHead("01017012345");
+
+            var e = Assert.Throws<FatalAndNegativeAppRecException>(() => MessageValidator.Validate(msgHead, false));
+            Assert.Equal("E36", e.AppRecError.__V);
+            MessageValidator.Validate(msgHead, true);
+        }
+
+        [Fact]
+        public void AppRecForIncomingMessageIsPositiveOrNegativeWithErrorCode()
+        {
+            MsgHeadHandler incoming = BuildMsgHead();
+
+            IAppRecHandler ok = CreateAppRec(incoming, AppRecCommon.AppRecStatus.ok, null);
+            IAppRecHandler rejected = CreateAppRec(incoming, AppRecCommon.AppRecStatus.avvist, "E36");
+
+            string error;
+            Assert.Equal(AppRecCommon.Status.Ok, ok.GetStatus(out error));
+            Assert.Equal(AppRecCommon.Status.Avvist, rejected.GetStatus(out error));
+            Assert.Equal("Pasientens identitet mangler eller er ugyldig", error);
+            string msgType, id;
+            DateTime issued;
+            rejected.GetOriginalMsgId(out msgType, out issued, out id);
+            Assert.Equal(incoming.MessageId, id);
+            Assert.Equal("DIALOG_NOTAT", msgType);
+        }
+
+        [Fact]
+        public void AppRec11IsReadByItsOwnHandler()
+        {
+            const string xml = "<AppRec xmlns=\"http://www.kith.no/xmlstds/apprec/2012-02-15\"><MsgType V=\"APPREC\" DN=\"Apprec\" />"
+                + "<MIGversion>v1.1 2012-02-15</MIGversion><GenDate>2026-01-02T03:04:05</GenDate><Id>r1</Id><Status V=\"2\" DN=\"Avvist\" />"
+                + "<Error V=\"T99\" DN=\"Annen feil i meldingens innhold\" S=\"2.16.578.1.12.4.1.1.8221\" />"
+                + "<OriginalMsgId><MsgType V=\"DIALOG_NOTAT\" DN=\"Dialog notat\" /><IssueDate>2026-01-02T03:00:00</IssueDate><Id>m1</Id></OriginalMsgId></AppRec>";
+
+            IAppRecHandler appRec = AppRecCommon.CreateHandler(new MemoryStream(Encoding.UTF8.GetBytes(xml)), true);
+
+            Assert.Equal(MessageVersion.v11, appRec.MessageVersion);
+            string error;
+            Assert.Equal(AppRecCommon.Status.Avvist, appRec.GetStatus(out error));
+            string msgType, id;
+            DateTime issued;
+            appRec.GetOriginalMsgId(out msgType, out issued, out id);
+            Assert.Equal("m1", id);
+        }
+
+        [Fact]
+        public void SchemaErrorIsReportedAsInvalid()
+        {
+            var dialog = new DialogmeldingHandler();
+            dialog.AddNotatTarget(null, null, "Blodprøve", "Normalt", null, null, DateTime.Today);
+            string xml = Encoding.UTF8.GetString(dialog.SerializeMessage(true).ToArray()).Replace("<Tema>", "<Ukjent>x</Ukjent><Tema>");
+            var stream = new MemoryStream(Encoding.UTF8.GetBytes(xml));
+
+            Assert.Throws<SchemaValidationFailedException>(() => MessageSerializer.DeserializeMessageAutoDetect(stream, true));
+            Assert.Equal(MessageType.DIALOGMELDING, MessageSerializer.DeserializeMessageAutoDetect(stream, false).MessageType);
+        }
+
+        [Fact]
+        public void MsgHeadSignatureVerifiesUntilTheMessageChanges()
+        {
+            X509Certificate2 cert = MakeCertificate();
+            MsgHeadHandler msgHead = BuildMsgHead();
+
+            msgHead.Sign(cert);
+            Assert.True(msgHead.IsSigned);
+            Assert.True(msgHead.VerifySignature(cert));
+
+            msgHead.TargetReceiver();
+            msgHead.AddComMethod("EDI");
+            Assert.False(msgHead.VerifySignature(cert));
+        }
+
+        [Fact]
+        public void ValidatorChecksNorwegianIdNumbers()
+        {
+            Assert.True(Validator.IsFodselsnummer(Fnr));
+            Assert.False(Validator.IsFodselsnummer("01017010171"));
+            Assert.True(Validator.IsDnummer("41017010083"));
+            Assert.False(Validator.IsFodselsnummer("41017010083"));
+        }
+
+        private static MsgHeadHandler BuildMsgHead(string fnr = Fnr)
+        {
+            var dialog = new DialogmeldingHandler();
+            dialog.AddNotatTarget(null, null, "Blodprøve", "Svar på blodprøve er normalt", null, null, DateTime.Today);
+
+            var msgHead = new MsgHeadHandler();
+            msgHead.AddMsgInfoTarget("DIALOG_NOTAT", "P", null, "J", null, null);
+            msgHead.TargetSender();
+            msgHead.AddOrganisationTarget("Legekontoret", null);
+            msgHead.AddOrgIdent("12345", "HER");
+            msgHead.TargetReceiver();
+            msgHead.AddOrganisationTarget("Sykehuset", null);
+            msgHead.AddOrgIdent("67890", "HER");
+            msgHead.TargetMsgInfo();
+            msgHead.AddPatientTarget("Nordmann", null, "Ola", null, null, null);
+            msgHead.AddPersonIdent(fnr, "FNR");
+            msgHead.AddDocumentTarget(null, null, null, null, null, null, null, null, null);
+            msgHead.AddRefDocTarget(DateTime.Now, "XML", null, "text/xml", null, null, null);
+            msgHead.AddPayload(dialog.SerializeMessage(true));
+            return msgHead;
+        }
+
+        // A self-signed RSA certificate with its private key, loaded from PKCS#12 as a signer's would be.
+        private static X509Certificate2 MakeCertificate()
+        {
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
+            var generator = new X509V3CertificateGenerator();
+            var name = new X509Name("CN=MessageTools test");
+            generator.SetSerialNumber(BigInteger.One);
+            generator.SetIssuerDN(name);
+            generator.SetSubjectDN(name);
+            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(DateTime.UtcNow.AddDays(1));
+            generator.SetPublicKey(pair.Public);
+            var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private));
+            var store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("key", new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(certificate) });
+            var pfx = new MemoryStream();
+            store.Save(pfx, "pw".ToCharArray(), new SecureRandom());
+            return new X509Certificate2(pfx.ToArray(), "pw", X509KeyStorageFlags.Exportable);
+        }
+
+        private static IAppRecHandler CreateAppRec(MsgHeadHandler incoming, AppRecCommon.AppRecStatus status, string error)
+        {
+            var support = (IAppRecSupport)incoming;
+            Assert.True(support.CreateAppRec);
+            IAppRecHandler appRec = AppRecCommon.CreateHandler(incoming.MessageType, incoming.MessageVersion);
+            appRec.AddAppRec("Link", "1.0", DateTime.Now, status);
+            if (error != null)
+                appRec.AddError(error, null);
+            support.SetAppRecSender(appRec);
+            support.SetAppRecReceiver(appRec);
+            support.SetOriginalMsgId(appRec);
+            return AppRecCommon.CreateHandler(appRec.SerializeMessage(true), true);
+        }
+    }
+}
