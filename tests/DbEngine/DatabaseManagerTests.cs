@@ -2,6 +2,9 @@ using System;
 using System.Data.Common;
 using System.Linq;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool.ModelGeneric;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool.ModelGenericDiff;
 using Xunit;
 
 namespace Tests.DbEngine
@@ -177,6 +180,47 @@ namespace Tests.DbEngine
                 }
                 dl.ReloadDataContext();
                 Assert.Equal(2, dl.CountActive("committed"));
+            }
+            dm.DropDatabase();
+        }
+
+        /// <summary>The test module's item table at 1.0, and at 1.1 with its created column.</summary>
+        private static Database ModuleModel(bool version11)
+        {
+            var item = new Table { Name = "dbe_item", PrimaryKeys = { "item_id" } };
+            item.Columns.Add(new Column(item) { Name = "item_id", ColumnType = ColumnType.INT32, IsAutoIncrement = true });
+            item.Columns.Add(new Column(item) { Name = "name", ColumnType = ColumnType.TEXT, Length = 50 });
+            item.Columns.Add(new Column(item) { Name = "active", ColumnType = ColumnType.INT1, DefaultValue = "1" });
+            if (version11)
+            {
+                item.Columns.Add(new Column(item) { Name = "created", ColumnType = ColumnType.DATETIME, IsNullable = true });
+            }
+            var version = new Table { Name = "dbe_version", PrimaryKeys = { "version" } };
+            version.Columns.Add(new Column(version) { Name = "version", ColumnType = ColumnType.TEXT, Length = 255 });
+            var database = new Database();
+            database.Tables.Add(item);
+            database.Tables.Add(version);
+            return database;
+        }
+
+        [Fact]
+        public void TheDiffOfTwoModuleVersionsUpgradesTheDatabase()
+        {
+            NewDatabase("Diff", typeof(DbEngineTestDataLayerV10)).UpdateAll(true);
+
+            var diff = new DiffGeneratorGeneric().GetDiff(ModuleModel(false), ModuleModel(true));
+            var changed = diff.ChangedTables.Single();
+            Assert.Equal("dbe_item", changed.Target.Name);
+            Assert.Equal("created", changed.ChangedColumns.Single().Target.Name);
+            var exporter = new ExporterMssql { VersionTable = "dbe_version", VersionColumn = "version", VersionValue = "1.1" };
+            Execute("Diff", exporter.ExportChangeSql(diff));
+
+            var dm = new DatabaseManager(ConnectionString("Diff"), DatabaseType.MSSQL);
+            dm.Add(typeof(DbEngineTestDataLayer));
+            Assert.Empty(dm.GetModulesNeedingUpdate());
+            using (var dl = new DbEngineTestDataLayer(ConnectionString("Diff")))
+            {
+                Assert.NotNull(dl.GetItem(dl.AddItem("dated")).created);
             }
             dm.DropDatabase();
         }
