@@ -46,8 +46,15 @@ namespace SqlServerStandIn
             { "image", "bytea" }, { "rowversion", "bytea" }, { "uniqueidentifier", "uuid" }, { "money", "numeric" }, { "datetimeoffset", "timestamptz" },
         };
 
+        private static readonly HashSet<string> TypeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "bigint", "int", "smallint", "decimal", "numeric", "float", "real", "date", "time", "char", "varchar", "text", "xml" };
+
         private static readonly HashSet<string> SessionOptions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "NOCOUNT", "ANSI_NULLS", "QUOTED_IDENTIFIER", "ANSI_PADDING", "ANSI_WARNINGS", "ARITHABORT", "CONCAT_NULL_YIELDS_NULL", "XACT_ABORT", "NUMERIC_ROUNDABORT", "DATEFORMAT", "LANGUAGE" };
+
+        /// <summary>Table hints and the storage options of keys and indexes: PostgreSQL has none of them.</summary>
+        private static readonly HashSet<string> WithOptions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "NOLOCK", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "PAD_INDEX", "STATISTICS_NORECOMPUTE", "IGNORE_DUP_KEY", "ALLOW_ROW_LOCKS", "ALLOW_PAGE_LOCKS", "FILLFACTOR", "DATA_COMPRESSION" };
 
         private static readonly HashSet<string> DatabaseOptions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "READ_COMMITTED_SNAPSHOT", "ALLOW_SNAPSHOT_ISOLATION", "SINGLE_USER", "MULTI_USER", "RECOVERY" };
@@ -55,7 +62,7 @@ namespace SqlServerStandIn
         public static RewriteResult Rewrite(string tsql)
         {
             var result = new RewriteResult();
-            var tokens = MoveTopToLimit(RewriteExpressions(SeparateStatements(Tokenize(tsql))));
+            var tokens = MoveTopToLimit(RewriteExpressions(UnquoteTypes(SeparateStatements(Tokenize(tsql)))));
             var statements = new List<string>();
             foreach (var statement in Split(tokens, ";"))
             {
@@ -241,6 +248,22 @@ namespace SqlServerStandIn
             return o;
         }
 
+        /// <summary>[int] after a column's name (or AS) is the type int, as scripted by SQL Server's tools.</summary>
+        private static List<Token> UnquoteTypes(List<Token> t)
+        {
+            Token previous = null;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Kind == Kind.Name && previous != null && (previous.Kind == Kind.Name || previous.Is("AS")))
+                {
+                    var name = t[i].Text.Trim('"');
+                    if (TypeNames.Contains(name) || Types.ContainsKey(name)) t[i] = new Token(Kind.Word, name);
+                }
+                if (t[i].Significant) previous = t[i];
+            }
+            return t;
+        }
+
         /// <summary>Functions, conversions, identity columns and data types.</summary>
         private static List<Token> RewriteExpressions(List<Token> t)
         {
@@ -298,9 +321,23 @@ namespace SqlServerStandIn
                 {
                     i = next;
                 }
-                else if (word == "WITH" && call && t[NextSignificant(t, next + 1)].Is("NOLOCK"))
+                else if (word == "WITH" && call && WithOptions.Contains(t[NextSignificant(t, next + 1)].Text))
                 {
                     i = MatchingClose(t, next);
+                }
+                else if ((word == "WITH" && next < t.Count && (t[next].Is("CHECK") || t[next].Is("NOCHECK"))) || word == "COLLATE")
+                {
+                    i = next;
+                }
+                else if ((word == "KEY" || word == "UNIQUE") && t[KeyColumns(t, next)].Is("("))
+                {
+                    // A key's columns take no ASC or DESC, and PostgreSQL has no clustered keys.
+                    int open = KeyColumns(t, next);
+                    int close = MatchingClose(t, open);
+                    o.Add(token);
+                    o.Add(new Token(Kind.Space, " "));
+                    o.AddRange(RewriteExpressions(t.GetRange(open, close - open + 1).Where(x => !x.Is("ASC") && !x.Is("DESC")).ToList()));
+                    i = close;
                 }
                 else if (Types.ContainsKey(word) && !call)
                 {
@@ -320,6 +357,12 @@ namespace SqlServerStandIn
                 }
             }
             return o;
+        }
+
+        private static int KeyColumns(List<Token> t, int next)
+        {
+            while (next < t.Count - 1 && (t[next].Is("CLUSTERED") || t[next].Is("NONCLUSTERED"))) next = NextSignificant(t, next + 1);
+            return Math.Min(next, t.Count - 1);
         }
 
         /// <summary>SELECT TOP (n) ... becomes SELECT ... LIMIT n, at the end of its own query.</summary>
@@ -388,9 +431,60 @@ namespace SqlServerStandIn
                 t.AddRange(Words(" WITH (FORCE)"));
                 return t;
             }
+            if (first == "ALTER" && second == "TABLE") return RewriteAlterTable(t, sig);
             if (first == "EXEC" || first == "EXECUTE") return RewriteExec(sig);
             if (first == "IF") return RewriteIf(t, result);
             return t;
+        }
+
+        /// <summary>
+        /// ALTER TABLE t ADD CONSTRAINT c DEFAULT v FOR col, ALTER TABLE t ALTER COLUMN col type
+        /// [NOT] NULL and ALTER TABLE t CHECK CONSTRAINT c in PostgreSQL's words.
+        /// </summary>
+        private static List<Token> RewriteAlterTable(List<Token> t, List<Token> sig)
+        {
+            int table = 2;
+            while (table + 2 < sig.Count && sig[table + 1].Is(".")) table += 2;
+            if (table + 1 >= sig.Count) return t;
+            var head = Words("ALTER TABLE " + string.Join(".", sig.GetRange(2, table - 1).Where(x => !x.Is(".")).Select(x => x.Text)) + " ");
+            var rest = sig.GetRange(table + 1, sig.Count - table - 1);
+            if (rest[0].Is("CHECK") || rest[0].Is("NOCHECK")) return null;
+            int defaultAt = rest.FindIndex(x => x.Is("DEFAULT"));
+            int forAt = rest.FindLastIndex(x => x.Is("FOR"));
+            if (rest[0].Is("ADD") && rest.Count > 3 && rest[1].Is("CONSTRAINT") && defaultAt == 3 && forAt > defaultAt)
+            {
+                head.AddRange(Words("ALTER COLUMN " + rest[forAt + 1].Text + " SET DEFAULT "));
+                head.AddRange(Spaced(rest.GetRange(defaultAt + 1, forAt - defaultAt - 1)));
+                return head;
+            }
+            if (rest.Count > 3 && rest[0].Is("ALTER") && rest[1].Is("COLUMN"))
+            {
+                var column = rest[2].Text;
+                var type = rest.GetRange(3, rest.Count - 3);
+                string nullable = null;
+                if (type[type.Count - 1].Is("NULL"))
+                {
+                    bool not = type.Count > 1 && type[type.Count - 2].Is("NOT");
+                    nullable = not ? " SET NOT NULL" : " DROP NOT NULL";
+                    type = type.GetRange(0, type.Count - (not ? 2 : 1));
+                }
+                head.AddRange(Words("ALTER COLUMN " + column + " TYPE "));
+                head.AddRange(Spaced(type));
+                if (nullable != null) head.AddRange(Words(", ALTER COLUMN " + column + nullable));
+                return head;
+            }
+            return t;
+        }
+
+        private static List<Token> Spaced(List<Token> sig)
+        {
+            var o = new List<Token>();
+            foreach (var token in sig)
+            {
+                if (o.Count > 0 && token.Kind == Kind.Word && o[o.Count - 1].Kind == Kind.Word) o.Add(new Token(Kind.Space, " "));
+                o.Add(token);
+            }
+            return o;
         }
 
         /// <summary>EXEC proc @name = value, ... -> SELECT proc(name => value, ...)</summary>

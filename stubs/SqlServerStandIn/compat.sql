@@ -16,6 +16,10 @@ DO $$BEGIN
     CREATE OPERATOR dbo.= (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_eq_int);
     CREATE OPERATOR dbo.<> (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_ne_int);
   END IF;
+  -- T-SQL joins strings with +.
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprnamespace = 'dbo'::regnamespace) THEN
+    CREATE OPERATOR dbo.+ (LEFTARG = text, RIGHTARG = text, PROCEDURE = textcat);
+  END IF;
 END$$;
 
 -- Built-in functions of T-SQL.
