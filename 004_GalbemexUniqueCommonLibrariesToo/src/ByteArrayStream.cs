@@ -9,6 +9,11 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
     /// </summary>
     public class ByteArrayStream : MemoryStream
     {
+        public ByteArrayStream()
+            : this(new byte[0])
+        {
+        }
+
         public ByteArrayStream(byte[] buffer)
             : base(buffer, 0, buffer.Length, true, true)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using schemas.xmlsoap.org.soap.envelope;
 using www.oasis.open.org.committees.ebxml.msg.schema.msg.header.Item2_0;
-using www.oasis.openebxml.org.TRP.msg_header.Item100.SOAPFaultDetail.xsd;
 using System.Xml.Schema;
 using System.IO;
 using System.Xml.Xsl;
@@ -10,7 +9,6 @@ using System.Xml.Serialization;
 using System.Security.Cryptography.X509Certificates;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;
-using Galbemex.Unique.Common.Libraries.Message.MessageTools_v1;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 {

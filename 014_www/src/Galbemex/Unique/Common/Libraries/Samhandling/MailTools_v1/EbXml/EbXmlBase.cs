@@ -6,6 +6,7 @@ using System.IO;
 using System.Xml.Schema;
 using System.Xml;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 using System.Reflection;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml

@@ -1,5 +1,4 @@
 using www.oasis.open.org.committees.ebxml.msg.schema.msg.header.Item2_0;
-using www.oasis.openebxml.org.TRP.msg_header.Item100.SOAPFaultDetail.xsd;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using System.Xml.Linq;
 

@@ -16,6 +16,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;
 using Reference = www.oasis.open.org.committees.ebxml.msg.schema.msg.header.Item2_0.xsd.Reference;
+using Manifest = www.oasis.open.org.committees.ebxml.msg.schema.msg.header.Item2_0.xsd.Manifest;
 using XRoot = www.oasis.open.org.committees.ebxml.msg.schema.msg.header.Item2_0.xsd.XRoot;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml

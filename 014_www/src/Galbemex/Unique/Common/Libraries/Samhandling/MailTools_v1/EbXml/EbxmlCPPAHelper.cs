@@ -6,6 +6,7 @@ using System.Xml;
 using System.Reflection;
 using System.IO;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 using www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml

@@ -1,5 +1,4 @@
 using www.oasis.open.org.committees.ebxml.cppa.schema.cpp.cpa.Item2_0.xsd;
-using Galbemex.Unique.Common.Libraries.Samhandling.SamGeneralTools_v1;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 {
