@@ -29,7 +29,8 @@ CREATE OR REPLACE FUNCTION dbo.sysdatetime() RETURNS timestamp AS 'SELECT localt
 CREATE OR REPLACE FUNCTION dbo.scope_identity() RETURNS bigint AS 'SELECT lastval()' LANGUAGE sql VOLATILE;
 CREATE OR REPLACE FUNCTION dbo.newid() RETURNS uuid AS 'SELECT gen_random_uuid()' LANGUAGE sql VOLATILE;
 CREATE OR REPLACE FUNCTION dbo.len(text) RETURNS integer AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
+-- Strings here are nvarchar: two bytes a character.
+CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT 2 * length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.datalength(bytea) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.charindex(text, text) RETURNS integer AS 'SELECT strpos($2, $1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.object_id(text) RETURNS integer AS 'SELECT to_regclass(lower($1))::oid::integer' LANGUAGE sql STABLE;
