@@ -36,26 +36,61 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
                 _lastConnections[connectionString] = connection;
                 return connection;
             }
-            var key = transaction.TransactionInformation.LocalIdentifier + "|" + connectionString;
             lock (TransactionConnections)
             {
-                if (!TransactionConnections.TryGetValue(key, out connection))
+                if (!TransactionConnections.TryGetValue(Key(transaction, connectionString), out connection))
                 {
                     if (!_lastConnections.TryGetValue(connectionString, out connection))
                     {
                         connection = CreateConnection(connectionString);
                     }
-                    TransactionConnections.Add(key, connection);
-                    transaction.TransactionCompleted += (sender, e) =>
-                    {
-                        lock (TransactionConnections)
-                        {
-                            TransactionConnections.Remove(key);
-                        }
-                    };
+                    Assign(transaction, connectionString, connection);
                 }
                 return connection;
             }
+        }
+
+        /// <summary>
+        /// Called before a transaction of its own (RequiresNew) begins inside the ambient one: the
+        /// connections this thread was last given stay with the ambient transaction, and the new
+        /// transaction gets connections of its own.
+        /// </summary>
+        public static void AssignCurrentTransaction()
+        {
+            var transaction = Transaction.Current;
+            if (transaction == null || _lastConnections == null)
+            {
+                return;
+            }
+            lock (TransactionConnections)
+            {
+                foreach (var last in _lastConnections)
+                {
+                    if (!TransactionConnections.ContainsKey(Key(transaction, last.Key)))
+                    {
+                        Assign(transaction, last.Key, last.Value);
+                    }
+                }
+            }
+            _lastConnections.Clear();
+        }
+
+        private static string Key(Transaction transaction, string connectionString)
+        {
+            return transaction.TransactionInformation.LocalIdentifier + "|" + connectionString;
+        }
+
+        private static void Assign(Transaction transaction, string connectionString, IDbConnection connection)
+        {
+            var key = Key(transaction, connectionString);
+            TransactionConnections.Add(key, connection);
+            transaction.TransactionCompleted += (sender, e) =>
+            {
+                lock (TransactionConnections)
+                {
+                    TransactionConnections.Remove(key);
+                }
+            };
         }
 
         private static IDbConnection CreateConnection(string connectionString)
