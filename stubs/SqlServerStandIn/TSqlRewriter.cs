@@ -170,14 +170,22 @@ namespace SqlServerStandIn
         {
             var parts = new List<List<Token>> { new List<Token>() };
             int depth = 0;
-            foreach (var token in t)
+            for (int i = 0; i < t.Count; i++)
             {
-                if (token.Is("(")) depth++;
-                else if (token.Is(")")) depth--;
-                if (depth == 0 && token.Is(separator)) { parts.Add(new List<Token>()); continue; }
-                parts[parts.Count - 1].Add(token);
+                if (t[i].Is("(") || t[i].Is("CASE") || IsBlockBegin(t, i)) depth++;
+                else if (t[i].Is(")") || t[i].Is("END")) depth--;
+                if (depth == 0 && t[i].Is(separator)) { parts.Add(new List<Token>()); continue; }
+                parts[parts.Count - 1].Add(t[i]);
             }
             return parts;
+        }
+
+        /// <summary>BEGIN of a BEGIN ... END block, not of BEGIN TRAN.</summary>
+        private static bool IsBlockBegin(List<Token> t, int i)
+        {
+            if (!t[i].Is("BEGIN")) return false;
+            int next = NextSignificant(t, i + 1);
+            return next >= t.Count || !(t[next].Is("TRAN") || t[next].Is("TRANSACTION"));
         }
 
         private static List<Token> Trim(List<Token> t)
@@ -203,12 +211,33 @@ namespace SqlServerStandIn
             int depth = 0;
             string first = null;
             bool sawValues = false, awaitingIfBody = false;
+            var blocks = new Stack<bool>();
             Token previous = null;
             for (int i = 0; i < t.Count; i++)
             {
                 var token = t[i];
                 if (token.Is("(")) depth++;
                 else if (token.Is(")")) depth--;
+                if (depth == 0 && (token.Is("CASE") || IsBlockBegin(t, i)))
+                {
+                    // The statements of a BEGIN ... END block are separated inside it, and its END ends the last.
+                    blocks.Push(token.Is("BEGIN"));
+                    if (token.Is("BEGIN"))
+                    {
+                        o.Add(token);
+                        previous = token;
+                        first = null;
+                        continue;
+                    }
+                }
+                else if (depth == 0 && token.Is("END") && blocks.Count > 0 && blocks.Pop())
+                {
+                    if (!previous.Is(";") && !previous.Is("BEGIN")) o.Add(new Token(Kind.Symbol, ";"));
+                    o.Add(token);
+                    previous = token;
+                    first = "END";
+                    continue;
+                }
                 if (token.Significant && depth == 0 && token.Kind == Kind.Word)
                 {
                     bool lineStart = i == 0 || (t[i - 1].Kind == Kind.Space && t[i - 1].Text.Contains("\n"));
@@ -525,7 +554,7 @@ namespace SqlServerStandIn
             {
                 if (t[i].Is("(")) depth++;
                 else if (t[i].Is(")")) depth--;
-                else if (depth == 0 && t[i].Kind == Kind.Word && (StatementStarts.Contains(t[i].Text) || t[i].Is("SELECT"))) bodyStart = i;
+                else if (depth == 0 && t[i].Kind == Kind.Word && (StatementStarts.Contains(t[i].Text) || t[i].Is("SELECT") || t[i].Is("BEGIN"))) bodyStart = i;
             }
             if (bodyStart < 0) return t;
             var condition = Trim(t.GetRange(1, bodyStart - 1));
@@ -564,9 +593,33 @@ namespace SqlServerStandIn
             o.AddRange(Words("DO $$BEGIN IF "));
             o.AddRange(condition);
             o.AddRange(Words(" THEN "));
-            o.AddRange(body);
-            o.AddRange(Words("; END IF; END$$"));
+            if (body.Count > 0 && body[0].Is("BEGIN"))
+            {
+                // A block's statements, each rewritten, between the block's own BEGIN and END.
+                int end = body.FindLastIndex(x => x.Is("END"));
+                foreach (var inner in Split(body.GetRange(1, end - 1), ";"))
+                {
+                    var statement = RewriteStatement(inner, result);
+                    if (statement == null) continue;
+                    o.AddRange(Perform(statement));
+                    o.AddRange(Words(";\n"));
+                }
+            }
+            else
+            {
+                o.AddRange(Perform(body));
+                o.AddRange(Words(";"));
+            }
+            o.AddRange(Words(" END IF; END$$"));
             return o;
+        }
+
+        /// <summary>In a DO block a SELECT whose rows nobody reads is a PERFORM.</summary>
+        private static List<Token> Perform(List<Token> statement)
+        {
+            var t = Trim(statement);
+            if (t.Count > 0 && t[0].Is("SELECT")) t[0] = new Token(Kind.Word, "PERFORM");
+            return t;
         }
 
         private static int TopLevelIndex(List<Token> t, string word)

@@ -33,7 +33,7 @@ CREATE OR REPLACE FUNCTION dbo.len(text) RETURNS integer AS 'SELECT length(rtrim
 CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT 2 * length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.datalength(bytea) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.charindex(text, text) RETURNS integer AS 'SELECT strpos($2, $1)' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION dbo.object_id(text) RETURNS integer AS 'SELECT to_regclass(lower($1))::oid::integer' LANGUAGE sql STABLE;
+CREATE OR REPLACE FUNCTION dbo.object_id(text) RETURNS integer AS $$SELECT to_regclass(lower(translate($1, '[]', '')))::oid::integer$$ LANGUAGE sql STABLE;
 CREATE OR REPLACE FUNCTION dbo.datepart_unit(text) RETURNS text AS $$
   SELECT CASE lower($1) WHEN 'yy' THEN 'year' WHEN 'yyyy' THEN 'year' WHEN 'mm' THEN 'month' WHEN 'm' THEN 'month'
     WHEN 'dd' THEN 'day' WHEN 'd' THEN 'day' WHEN 'wk' THEN 'week' WHEN 'ww' THEN 'week' WHEN 'hh' THEN 'hour'
@@ -69,6 +69,9 @@ CREATE OR REPLACE VIEW sys.databases AS
 CREATE OR REPLACE VIEW sys.tables AS
   SELECT c.relname::text AS name, c.oid::integer AS object_id FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
   WHERE c.relkind IN ('r', 'p') AND n.nspname IN ('dbo', 'public');
+CREATE OR REPLACE VIEW sys.objects AS
+  SELECT c.relname::text AS name, c.oid::integer AS object_id, CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END AS type
+  FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace WHERE c.relkind IN ('r', 'p', 'v') AND n.nspname IN ('dbo', 'public');
 CREATE OR REPLACE VIEW sys.columns AS
   SELECT a.attrelid::integer AS object_id, a.attname::text AS name FROM pg_attribute a WHERE a.attnum > 0 AND NOT a.attisdropped;
 CREATE OR REPLACE VIEW sys.server_principals AS SELECT rolname::text AS name FROM pg_roles;
