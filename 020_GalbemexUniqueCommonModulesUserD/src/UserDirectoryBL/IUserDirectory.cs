@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using Galbemex.Unique.Common.Modules.UserDirectory_v1.Dal;
+using Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryDA;
 using Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBLClasses;
-using Galbemex.Unique.Common.Tools.CommonTools_v1;
-using Galbemex.Unique.Common.Tools.CryptoTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;
 
 namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBL
 {
