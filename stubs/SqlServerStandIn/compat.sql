@@ -16,6 +16,10 @@ DO $$BEGIN
     CREATE OPERATOR dbo.= (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_eq_int);
     CREATE OPERATOR dbo.<> (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_ne_int);
   END IF;
+  -- T-SQL joins strings with +.
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprnamespace = 'dbo'::regnamespace) THEN
+    CREATE OPERATOR dbo.+ (LEFTARG = text, RIGHTARG = text, PROCEDURE = textcat);
+  END IF;
 END$$;
 
 -- Built-in functions of T-SQL.
@@ -25,7 +29,8 @@ CREATE OR REPLACE FUNCTION dbo.sysdatetime() RETURNS timestamp AS 'SELECT localt
 CREATE OR REPLACE FUNCTION dbo.scope_identity() RETURNS bigint AS 'SELECT lastval()' LANGUAGE sql VOLATILE;
 CREATE OR REPLACE FUNCTION dbo.newid() RETURNS uuid AS 'SELECT gen_random_uuid()' LANGUAGE sql VOLATILE;
 CREATE OR REPLACE FUNCTION dbo.len(text) RETURNS integer AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
+-- Strings here are nvarchar: two bytes a character.
+CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT 2 * length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.datalength(bytea) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.charindex(text, text) RETURNS integer AS 'SELECT strpos($2, $1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.object_id(text) RETURNS integer AS 'SELECT to_regclass(lower($1))::oid::integer' LANGUAGE sql STABLE;
