@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using Galbemex.Unique.Common.Libraries.Tools.CommonLog4net;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Xunit;
 
@@ -6,6 +8,26 @@ namespace Tests.Common
 {
     public class LoggingTests
     {
+        [Fact]
+        public void LogManagerHandsEntriesToLog4Net()
+        {
+            var console = Console.Out;
+            var captured = new StringWriter();
+            Console.SetOut(captured);
+            try
+            {
+                LogOutputLog4Net.DefaultConfiguration();
+                LogManager.AddDefaultOutput(new LogOutputLog4Net());
+                Log.Warn("log4net warning line", new InvalidOperationException("inner problem"));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains(" WARN - log4net warning line", captured.ToString());
+            Assert.Contains("inner problem", captured.ToString());
+        }
+
         [Fact]
         public void PerMessageLogKeepsItsLevelAndAlsoReachesTheDefaultOutputs()
         {

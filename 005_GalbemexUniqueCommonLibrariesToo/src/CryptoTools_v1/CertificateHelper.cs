@@ -59,17 +59,27 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1
                 }
             }
 
-            var cert = new X509Certificate2(ReadCertificate(certificatePEM).GetEncoded());
-            if (!string.IsNullOrEmpty(privateKeyPEM))
+            var bcCert = ReadCertificate(certificatePEM);
+            X509Certificate2 cert;
+            if (string.IsNullOrEmpty(privateKeyPEM))
+            {
+                cert = new X509Certificate2(bcCert.GetEncoded());
+            }
+            else
             {
                 var privateKey = ReadPrivateKey(privateKeyPEM, null);
-                if (!PublicKeyMatches(ConvertToBC(cert), privateKey))
+                if (!PublicKeyMatches(bcCert, privateKey))
                 {
                     throw new CryptographicException("The private key does not belong to the certificate (" + CryptoExceptionType.CertAndPrivateKeyNoMatch + ").");
                 }
-                var rsa = new RSACryptoServiceProvider { PersistKeyInCsp = false };
-                rsa.ImportParameters(DotNetUtilities.ToRSAParameters(privateKey));
-                cert.PrivateKey = rsa;
+                // The pair goes through a PKCS#12 container, the one form every runtime imports
+                // a certificate with its private key from.
+                var store = new Pkcs12StoreBuilder().Build();
+                store.SetKeyEntry("key", new AsymmetricKeyEntry(privateKey), new[] { new X509CertificateEntry(bcCert) });
+                var pfx = new MemoryStream();
+                var password = Guid.NewGuid().ToString("N");
+                store.Save(pfx, password.ToCharArray(), new SecureRandom());
+                cert = new X509Certificate2(pfx.ToArray(), password, X509KeyStorageFlags.Exportable);
             }
 
             lock (_cache)
