@@ -70,6 +70,9 @@ namespace SqlServerStandIn
             if (CommandType == CommandType.StoredProcedure)
             {
                 _inner.CommandText = _commandText.ToLowerInvariant();
+                // Npgsql names each argument in quotes; names are folded to lower case, as SQL Server
+                // matches them without regard to case.
+                foreach (NpgsqlParameter parameter in _inner.Parameters) parameter.ParameterName = parameter.ParameterName.ToLowerInvariant();
                 return;
             }
             var rewritten = TSqlRewriter.Rewrite(_commandText);
@@ -89,7 +92,15 @@ namespace SqlServerStandIn
         public override int ExecuteNonQuery()
         {
             Rewrite();
-            return _inner.ExecuteNonQuery();
+            if (CommandType != CommandType.StoredProcedure) return _inner.ExecuteNonQuery();
+            // A procedure's rows affected: the function standing in for it returns a row for each
+            // row it changes.
+            int rows = 0;
+            using (var reader = _inner.ExecuteReader())
+            {
+                while (reader.Read()) rows++;
+            }
+            return rows;
         }
 
         public override object ExecuteScalar()
