@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.Threading;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.OpusApplicationAdapter_v1;
 
 namespace OpusMessageReceiver
@@ -36,7 +37,13 @@ namespace OpusMessageReceiver
         {
             var host = new ServiceHost(this, address);
             host.AddServiceEndpoint(typeof(IMessageReceiver), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
-            host.Open();
+            // Mono's ServiceHost.Open leaves a transaction scope current on the thread that opens it,
+            // so it opens on a thread of its own.
+            Exception error = null;
+            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { error = e; } });
+            opening.Start();
+            opening.Join();
+            if (error != null) throw error;
             return host;
         }
 

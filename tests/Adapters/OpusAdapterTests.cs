@@ -28,9 +28,9 @@ namespace Tests.Adapters
 
             string error;
             Assert.Equal(AppRecCommon.Status.Ok, appRec.GetStatus(out error));
-            var row = AdapterData.Rows(db, "SELECT PersonalNo, ExternalMessageTypeId, MessageGUID, RefToParentGUID, RefToConversationGUID, SenderTopOrg, ReceiverTopOrg, ApprecStatus, xmlMessage FROM NoNAVResponseMessage").Single();
-            Assert.Equal(new object[] { "15037510081", "DIALOG_NOTAT", "6f1c2d3e-0000-4000-8000-000000000001", "6f1c2d3e-0000-4000-8000-000000000000", "6f1c2d3e-0000-4000-8000-0000000000cc", "Byen legekontor", "BUP Byen", DBNull.Value }, row.Take(8).ToArray());
-            Assert.Equal(stream.ToArray(), (byte[])row[8]);
+            var row = AdapterData.Rows(db, "SELECT BirthDate, PersonalNo, ExternalMessageTypeId, MessageGUID, RefToParentGUID, RefToConversationGUID, SenderTopOrg, ReceiverTopOrg, ApprecStatus, xmlMessage FROM NoNAVResponseMessage").Single();
+            Assert.Equal(new object[] { new DateTime(1975, 3, 15), "10081", "DIALOG_NOTAT", "6f1c2d3e-0000-4000-8000-000000000001", "6f1c2d3e-0000-4000-8000-000000000000", "6f1c2d3e-0000-4000-8000-0000000000cc", "Byen legekontor", "BUP Byen", DBNull.Value }, row.Take(9).ToArray());
+            Assert.Equal(stream.ToArray(), (byte[])row[9]);
         }
 
         [Fact]

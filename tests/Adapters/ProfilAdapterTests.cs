@@ -23,9 +23,9 @@ namespace Tests.Adapters
 
             string error;
             Assert.Equal(AppRecCommon.Status.Ok, appRec.GetStatus(out error));
-            var row = AdapterData.Rows(_db, "SELECT PERSNR, MELDINGS_TYPE, MELDINGS_ID, FORRIGE_ID, DIALOG_ID, TIL_ORG, AUT_HERID, APPREC_STATUS, MELDING FROM OM_INNBOKS").Single();
-            Assert.Equal(new object[] { "15037510081", "DIALOG_NOTAT", "6f1c2d3e-0000-4000-8000-000000000001", "6f1c2d3e-0000-4000-8000-000000000000", "6f1c2d3e-0000-4000-8000-0000000000cc", "BUP Byen", "222", DBNull.Value }, row.Take(8).ToArray());
-            Assert.Equal(stream.ToArray(), (byte[])row[8]);
+            var row = AdapterData.Rows(_db, "SELECT FODT_DATO, PERSNR, MELDINGS_TYPE, MELDINGS_ID, FORRIGE_ID, DIALOG_ID, TIL_ORG, TIL_ORG2, AUT_HERID, APPREC_STATUS, MELDING FROM OM_INNBOKS").Single();
+            Assert.Equal(new object[] { new DateTime(1975, 3, 15), "10081", "DIALOG_NOTAT", "6f1c2d3e-0000-4000-8000-000000000001", "6f1c2d3e-0000-4000-8000-000000000000", "6f1c2d3e-0000-4000-8000-0000000000cc", "BUP Byen", "Poliklinikk", "223", DBNull.Value }, row.Take(10).ToArray());
+            Assert.Equal(stream.ToArray(), (byte[])row[10]);
         }
 
         [Fact]
