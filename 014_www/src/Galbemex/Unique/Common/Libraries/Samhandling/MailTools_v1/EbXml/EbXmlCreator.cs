@@ -436,8 +436,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
             var o = Attachments[referenceId];
 
             // If the stream is considered long, we will resort to using Bounty Castle because 
-            // Bounty has kinda better support for streaming.
-            if (StreamHelper.IsLongStream(o))
+            // Bounty has kinda better support for streaming. Under Mono, EnvelopedCms wraps the
+            // content in an extra OCTET STRING that other CMS readers keep, so Bouncy Castle is used.
+            if (StreamHelper.IsLongStream(o) || Type.GetType("Mono.Runtime") != null)
             {
                 log.Info("Message is considered to be long and will be encrypted using Bouncy Castle for streaming support.");
 

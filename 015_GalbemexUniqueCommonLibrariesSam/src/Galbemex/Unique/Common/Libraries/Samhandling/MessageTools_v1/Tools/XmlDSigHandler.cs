@@ -84,6 +84,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
 
                 // Create a SignedXml object and attach it to the document
                 SignedXml signedXml = new SignedXml(xmlDoc);
+                // The ebXML signature's XPath transform must be accepted; Mono's SignedXml does not
+                // count it among the safe transforms by default.
+                signedXml.SafeCanonicalizationMethods.Add("http://www.w3.org/TR/1999/REC-xpath-19991116");
 
                 // Retreive the value of the "Signature" element in the message
                 XmlNodeList signatureNodes = xmlDoc.GetElementsByTagName("Signature", "http://www.w3.org/2000/09/xmldsig#");
@@ -154,6 +157,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
                 // CheckSignature only. The class lock keeps other instances from overwriting it
                 // meanwhile.
                 AttachmentRequestCreator.Attachments = attachments;
+                SetAttachmentTargets(signedXml);
 
                 //Verify DigitalSignature
                 return signedXml.CheckSignature(cert, true);
@@ -163,6 +167,30 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
                 // Cleared on every exit, including exceptions, so the streams are not left in
                 // place for the next call.
                 AttachmentRequestCreator.Attachments = null;
+            }
+        }
+
+        /// <summary>
+        /// Mono's SignedXml does not fetch external references itself, so each "cid:" reference is
+        /// given its attachment, as AttachmentRequestCreator serves it, as the stream to digest.
+        /// Where the runtime has no such field it resolves the reference itself.
+        /// </summary>
+        private static void SetAttachmentTargets(SignedXml signedXml)
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            System.Reflection.FieldInfo target = typeof(Reference).GetField("_refTarget", flags);
+            System.Reflection.FieldInfo targetType = typeof(Reference).GetField("_refTargetType", flags);
+            if (target == null || targetType == null)
+            {
+                return;
+            }
+            foreach (Reference reference in signedXml.SignedInfo.References)
+            {
+                if (reference.Uri != null && reference.Uri.StartsWith("cid:", StringComparison.OrdinalIgnoreCase))
+                {
+                    target.SetValue(reference, System.Net.WebRequest.Create(new Uri(reference.Uri)).GetResponse().GetResponseStream());
+                    targetType.SetValue(reference, Enum.ToObject(targetType.FieldType, 0));
+                }
             }
         }
 
@@ -294,6 +322,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
                 }
 
                 // Compute the signature.
+                SetAttachmentTargets(signedXml);
                 signedXml.ComputeSignature();
             }
             finally

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+
+namespace Tests.MailTools
+{
+    /// <summary>Self-signed RSA certificates with their private keys, made for each test run.</summary>
+    internal static class TestCertificates
+    {
+        public static X509Certificate2 Create(string subject)
+        {
+            var random = new SecureRandom();
+            var keyGenerator = new RsaKeyPairGenerator();
+            keyGenerator.Init(new KeyGenerationParameters(random, 1024));
+            AsymmetricCipherKeyPair key = keyGenerator.GenerateKeyPair();
+
+            var generator = new X509V3CertificateGenerator();
+            var name = new X509Name(subject);
+            generator.SetSerialNumber(BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+            generator.SetIssuerDN(name);
+            generator.SetSubjectDN(name);
+            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            generator.SetPublicKey(key.Public);
+            var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", key.Private, random));
+
+            // Through PKCS#12, since Mono cannot set X509Certificate2.PrivateKey.
+            var store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("key", new AsymmetricKeyEntry(key.Private), new[] { new X509CertificateEntry(certificate) });
+            var pfx = new MemoryStream();
+            store.Save(pfx, "test".ToCharArray(), random);
+            return new X509Certificate2(pfx.ToArray(), "test", X509KeyStorageFlags.Exportable);
+        }
+    }
+}
