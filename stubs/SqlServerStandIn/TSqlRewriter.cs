@@ -46,8 +46,15 @@ namespace SqlServerStandIn
             { "image", "bytea" }, { "rowversion", "bytea" }, { "uniqueidentifier", "uuid" }, { "money", "numeric" }, { "datetimeoffset", "timestamptz" },
         };
 
+        private static readonly HashSet<string> TypeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "bigint", "int", "smallint", "decimal", "numeric", "float", "real", "date", "time", "char", "varchar", "text", "xml" };
+
         private static readonly HashSet<string> SessionOptions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "NOCOUNT", "ANSI_NULLS", "QUOTED_IDENTIFIER", "ANSI_PADDING", "ANSI_WARNINGS", "ARITHABORT", "CONCAT_NULL_YIELDS_NULL", "XACT_ABORT", "NUMERIC_ROUNDABORT", "DATEFORMAT", "LANGUAGE" };
+
+        /// <summary>Table hints and the storage options of keys and indexes: PostgreSQL has none of them.</summary>
+        private static readonly HashSet<string> WithOptions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "NOLOCK", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "PAD_INDEX", "STATISTICS_NORECOMPUTE", "IGNORE_DUP_KEY", "ALLOW_ROW_LOCKS", "ALLOW_PAGE_LOCKS", "FILLFACTOR", "DATA_COMPRESSION" };
 
         private static readonly HashSet<string> DatabaseOptions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "READ_COMMITTED_SNAPSHOT", "ALLOW_SNAPSHOT_ISOLATION", "SINGLE_USER", "MULTI_USER", "RECOVERY" };
@@ -55,7 +62,7 @@ namespace SqlServerStandIn
         public static RewriteResult Rewrite(string tsql)
         {
             var result = new RewriteResult();
-            var tokens = MoveTopToLimit(RewriteExpressions(SeparateStatements(Tokenize(tsql))));
+            var tokens = MoveTopToLimit(RewriteExpressions(UnquoteTypes(SeparateStatements(Tokenize(tsql)))));
             var statements = new List<string>();
             foreach (var statement in Split(tokens, ";"))
             {
@@ -163,14 +170,22 @@ namespace SqlServerStandIn
         {
             var parts = new List<List<Token>> { new List<Token>() };
             int depth = 0;
-            foreach (var token in t)
+            for (int i = 0; i < t.Count; i++)
             {
-                if (token.Is("(")) depth++;
-                else if (token.Is(")")) depth--;
-                if (depth == 0 && token.Is(separator)) { parts.Add(new List<Token>()); continue; }
-                parts[parts.Count - 1].Add(token);
+                if (t[i].Is("(") || t[i].Is("CASE") || IsBlockBegin(t, i)) depth++;
+                else if (t[i].Is(")") || t[i].Is("END")) depth--;
+                if (depth == 0 && t[i].Is(separator)) { parts.Add(new List<Token>()); continue; }
+                parts[parts.Count - 1].Add(t[i]);
             }
             return parts;
+        }
+
+        /// <summary>BEGIN of a BEGIN ... END block, not of BEGIN TRAN.</summary>
+        private static bool IsBlockBegin(List<Token> t, int i)
+        {
+            if (!t[i].Is("BEGIN")) return false;
+            int next = NextSignificant(t, i + 1);
+            return next >= t.Count || !(t[next].Is("TRAN") || t[next].Is("TRANSACTION"));
         }
 
         private static List<Token> Trim(List<Token> t)
@@ -196,12 +211,33 @@ namespace SqlServerStandIn
             int depth = 0;
             string first = null;
             bool sawValues = false, awaitingIfBody = false;
+            var blocks = new Stack<bool>();
             Token previous = null;
             for (int i = 0; i < t.Count; i++)
             {
                 var token = t[i];
                 if (token.Is("(")) depth++;
                 else if (token.Is(")")) depth--;
+                if (depth == 0 && (token.Is("CASE") || IsBlockBegin(t, i)))
+                {
+                    // The statements of a BEGIN ... END block are separated inside it, and its END ends the last.
+                    blocks.Push(token.Is("BEGIN"));
+                    if (token.Is("BEGIN"))
+                    {
+                        o.Add(token);
+                        previous = token;
+                        first = null;
+                        continue;
+                    }
+                }
+                else if (depth == 0 && token.Is("END") && blocks.Count > 0 && blocks.Pop())
+                {
+                    if (!previous.Is(";") && !previous.Is("BEGIN")) o.Add(new Token(Kind.Symbol, ";"));
+                    o.Add(token);
+                    previous = token;
+                    first = "END";
+                    continue;
+                }
                 if (token.Significant && depth == 0 && token.Kind == Kind.Word)
                 {
                     bool lineStart = i == 0 || (t[i - 1].Kind == Kind.Space && t[i - 1].Text.Contains("\n"));
@@ -239,6 +275,22 @@ namespace SqlServerStandIn
                 o.Add(token);
             }
             return o;
+        }
+
+        /// <summary>[int] after a column's name (or AS) is the type int, as scripted by SQL Server's tools.</summary>
+        private static List<Token> UnquoteTypes(List<Token> t)
+        {
+            Token previous = null;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Kind == Kind.Name && previous != null && (previous.Kind == Kind.Name || previous.Is("AS")))
+                {
+                    var name = t[i].Text.Trim('"');
+                    if (TypeNames.Contains(name) || Types.ContainsKey(name)) t[i] = new Token(Kind.Word, name);
+                }
+                if (t[i].Significant) previous = t[i];
+            }
+            return t;
         }
 
         /// <summary>Functions, conversions, identity columns and data types.</summary>
@@ -298,9 +350,23 @@ namespace SqlServerStandIn
                 {
                     i = next;
                 }
-                else if (word == "WITH" && call && t[NextSignificant(t, next + 1)].Is("NOLOCK"))
+                else if (word == "WITH" && call && WithOptions.Contains(t[NextSignificant(t, next + 1)].Text))
                 {
                     i = MatchingClose(t, next);
+                }
+                else if ((word == "WITH" && next < t.Count && (t[next].Is("CHECK") || t[next].Is("NOCHECK"))) || word == "COLLATE")
+                {
+                    i = next;
+                }
+                else if ((word == "KEY" || word == "UNIQUE") && t[KeyColumns(t, next)].Is("("))
+                {
+                    // A key's columns take no ASC or DESC, and PostgreSQL has no clustered keys.
+                    int open = KeyColumns(t, next);
+                    int close = MatchingClose(t, open);
+                    o.Add(token);
+                    o.Add(new Token(Kind.Space, " "));
+                    o.AddRange(RewriteExpressions(t.GetRange(open, close - open + 1).Where(x => !x.Is("ASC") && !x.Is("DESC")).ToList()));
+                    i = close;
                 }
                 else if (Types.ContainsKey(word) && !call)
                 {
@@ -320,6 +386,12 @@ namespace SqlServerStandIn
                 }
             }
             return o;
+        }
+
+        private static int KeyColumns(List<Token> t, int next)
+        {
+            while (next < t.Count - 1 && (t[next].Is("CLUSTERED") || t[next].Is("NONCLUSTERED"))) next = NextSignificant(t, next + 1);
+            return Math.Min(next, t.Count - 1);
         }
 
         /// <summary>SELECT TOP (n) ... becomes SELECT ... LIMIT n, at the end of its own query.</summary>
@@ -388,9 +460,60 @@ namespace SqlServerStandIn
                 t.AddRange(Words(" WITH (FORCE)"));
                 return t;
             }
+            if (first == "ALTER" && second == "TABLE") return RewriteAlterTable(t, sig);
             if (first == "EXEC" || first == "EXECUTE") return RewriteExec(sig);
             if (first == "IF") return RewriteIf(t, result);
             return t;
+        }
+
+        /// <summary>
+        /// ALTER TABLE t ADD CONSTRAINT c DEFAULT v FOR col, ALTER TABLE t ALTER COLUMN col type
+        /// [NOT] NULL and ALTER TABLE t CHECK CONSTRAINT c in PostgreSQL's words.
+        /// </summary>
+        private static List<Token> RewriteAlterTable(List<Token> t, List<Token> sig)
+        {
+            int table = 2;
+            while (table + 2 < sig.Count && sig[table + 1].Is(".")) table += 2;
+            if (table + 1 >= sig.Count) return t;
+            var head = Words("ALTER TABLE " + string.Join(".", sig.GetRange(2, table - 1).Where(x => !x.Is(".")).Select(x => x.Text)) + " ");
+            var rest = sig.GetRange(table + 1, sig.Count - table - 1);
+            if (rest[0].Is("CHECK") || rest[0].Is("NOCHECK")) return null;
+            int defaultAt = rest.FindIndex(x => x.Is("DEFAULT"));
+            int forAt = rest.FindLastIndex(x => x.Is("FOR"));
+            if (rest[0].Is("ADD") && rest.Count > 3 && rest[1].Is("CONSTRAINT") && defaultAt == 3 && forAt > defaultAt)
+            {
+                head.AddRange(Words("ALTER COLUMN " + rest[forAt + 1].Text + " SET DEFAULT "));
+                head.AddRange(Spaced(rest.GetRange(defaultAt + 1, forAt - defaultAt - 1)));
+                return head;
+            }
+            if (rest.Count > 3 && rest[0].Is("ALTER") && rest[1].Is("COLUMN"))
+            {
+                var column = rest[2].Text;
+                var type = rest.GetRange(3, rest.Count - 3);
+                string nullable = null;
+                if (type[type.Count - 1].Is("NULL"))
+                {
+                    bool not = type.Count > 1 && type[type.Count - 2].Is("NOT");
+                    nullable = not ? " SET NOT NULL" : " DROP NOT NULL";
+                    type = type.GetRange(0, type.Count - (not ? 2 : 1));
+                }
+                head.AddRange(Words("ALTER COLUMN " + column + " TYPE "));
+                head.AddRange(Spaced(type));
+                if (nullable != null) head.AddRange(Words(", ALTER COLUMN " + column + nullable));
+                return head;
+            }
+            return t;
+        }
+
+        private static List<Token> Spaced(List<Token> sig)
+        {
+            var o = new List<Token>();
+            foreach (var token in sig)
+            {
+                if (o.Count > 0 && token.Kind == Kind.Word && o[o.Count - 1].Kind == Kind.Word) o.Add(new Token(Kind.Space, " "));
+                o.Add(token);
+            }
+            return o;
         }
 
         /// <summary>EXEC proc @name = value, ... -> SELECT proc(name => value, ...)</summary>
@@ -431,7 +554,7 @@ namespace SqlServerStandIn
             {
                 if (t[i].Is("(")) depth++;
                 else if (t[i].Is(")")) depth--;
-                else if (depth == 0 && t[i].Kind == Kind.Word && (StatementStarts.Contains(t[i].Text) || t[i].Is("SELECT"))) bodyStart = i;
+                else if (depth == 0 && t[i].Kind == Kind.Word && (StatementStarts.Contains(t[i].Text) || t[i].Is("SELECT") || t[i].Is("BEGIN"))) bodyStart = i;
             }
             if (bodyStart < 0) return t;
             var condition = Trim(t.GetRange(1, bodyStart - 1));
@@ -470,9 +593,33 @@ namespace SqlServerStandIn
             o.AddRange(Words("DO $$BEGIN IF "));
             o.AddRange(condition);
             o.AddRange(Words(" THEN "));
-            o.AddRange(body);
-            o.AddRange(Words("; END IF; END$$"));
+            if (body.Count > 0 && body[0].Is("BEGIN"))
+            {
+                // A block's statements, each rewritten, between the block's own BEGIN and END.
+                int end = body.FindLastIndex(x => x.Is("END"));
+                foreach (var inner in Split(body.GetRange(1, end - 1), ";"))
+                {
+                    var statement = RewriteStatement(inner, result);
+                    if (statement == null) continue;
+                    o.AddRange(Perform(statement));
+                    o.AddRange(Words(";\n"));
+                }
+            }
+            else
+            {
+                o.AddRange(Perform(body));
+                o.AddRange(Words(";"));
+            }
+            o.AddRange(Words(" END IF; END$$"));
             return o;
+        }
+
+        /// <summary>In a DO block a SELECT whose rows nobody reads is a PERFORM.</summary>
+        private static List<Token> Perform(List<Token> statement)
+        {
+            var t = Trim(statement);
+            if (t.Count > 0 && t[0].Is("SELECT")) t[0] = new Token(Kind.Word, "PERFORM");
+            return t;
         }
 
         private static int TopLevelIndex(List<Token> t, string word)

@@ -16,6 +16,10 @@ DO $$BEGIN
     CREATE OPERATOR dbo.= (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_eq_int);
     CREATE OPERATOR dbo.<> (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_ne_int);
   END IF;
+  -- T-SQL joins strings with +.
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprnamespace = 'dbo'::regnamespace) THEN
+    CREATE OPERATOR dbo.+ (LEFTARG = text, RIGHTARG = text, PROCEDURE = textcat);
+  END IF;
 END$$;
 
 -- Built-in functions of T-SQL.
@@ -25,10 +29,11 @@ CREATE OR REPLACE FUNCTION dbo.sysdatetime() RETURNS timestamp AS 'SELECT localt
 CREATE OR REPLACE FUNCTION dbo.scope_identity() RETURNS bigint AS 'SELECT lastval()' LANGUAGE sql VOLATILE;
 CREATE OR REPLACE FUNCTION dbo.newid() RETURNS uuid AS 'SELECT gen_random_uuid()' LANGUAGE sql VOLATILE;
 CREATE OR REPLACE FUNCTION dbo.len(text) RETURNS integer AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
+-- Strings here are nvarchar: two bytes a character.
+CREATE OR REPLACE FUNCTION dbo.datalength(text) RETURNS integer AS 'SELECT 2 * length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.datalength(bytea) RETURNS integer AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.charindex(text, text) RETURNS integer AS 'SELECT strpos($2, $1)' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION dbo.object_id(text) RETURNS integer AS 'SELECT to_regclass(lower($1))::oid::integer' LANGUAGE sql STABLE;
+CREATE OR REPLACE FUNCTION dbo.object_id(text) RETURNS integer AS $$SELECT to_regclass(lower(translate($1, '[]', '')))::oid::integer$$ LANGUAGE sql STABLE;
 CREATE OR REPLACE FUNCTION dbo.datepart_unit(text) RETURNS text AS $$
   SELECT CASE lower($1) WHEN 'yy' THEN 'year' WHEN 'yyyy' THEN 'year' WHEN 'mm' THEN 'month' WHEN 'm' THEN 'month'
     WHEN 'dd' THEN 'day' WHEN 'd' THEN 'day' WHEN 'wk' THEN 'week' WHEN 'ww' THEN 'week' WHEN 'hh' THEN 'hour'
@@ -64,6 +69,9 @@ CREATE OR REPLACE VIEW sys.databases AS
 CREATE OR REPLACE VIEW sys.tables AS
   SELECT c.relname::text AS name, c.oid::integer AS object_id FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
   WHERE c.relkind IN ('r', 'p') AND n.nspname IN ('dbo', 'public');
+CREATE OR REPLACE VIEW sys.objects AS
+  SELECT c.relname::text AS name, c.oid::integer AS object_id, CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END AS type
+  FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace WHERE c.relkind IN ('r', 'p', 'v') AND n.nspname IN ('dbo', 'public');
 CREATE OR REPLACE VIEW sys.columns AS
   SELECT a.attrelid::integer AS object_id, a.attname::text AS name FROM pg_attribute a WHERE a.attnum > 0 AND NOT a.attisdropped;
 CREATE OR REPLACE VIEW sys.server_principals AS SELECT rolname::text AS name FROM pg_roles;
