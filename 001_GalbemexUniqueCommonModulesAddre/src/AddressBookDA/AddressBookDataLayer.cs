@@ -7,7 +7,6 @@ using System.Transactions;
 
 using Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookBLClasses;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.StringLibrary;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 namespace Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookDA {

@@ -1,6 +1,8 @@
-using System.Data.SqlClient;
+using System.Data;
+using System.Data.Common;
 using System.Threading;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBL
 {
@@ -32,26 +34,27 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBL
         {
             try
             {
-                using (var connection = new SqlConnection(_connectionString))
+                using (var connection = DbProviderFactories.GetFactory(DbProviderInvariantNames.MSSQL).CreateConnection())
                 {
+                    connection.ConnectionString = _connectionString;
                     connection.Open();
 
                     var command = connection.CreateCommand();
                     command.CommandText = _commandText;
-                    command.Parameters.AddWithValue("@Time", System.DateTime.Now);
-                    command.Parameters.AddWithValue("@Logger", string.Empty);    // Not used at the moment
-                    command.Parameters.AddWithValue("@Level", LogLevelString(logLevel));
-                    command.Parameters.AddWithValue("@Thread", Thread.CurrentThread.ManagedThreadId);
-                    command.Parameters.AddWithValue("@Message", message);
+                    AddWithValue(command, "@Time", System.DateTime.Now);
+                    AddWithValue(command, "@Logger", string.Empty);    // Not used at the moment
+                    AddWithValue(command, "@Level", LogLevelString(logLevel));
+                    AddWithValue(command, "@Thread", Thread.CurrentThread.ManagedThreadId);
+                    AddWithValue(command, "@Message", message);
                     if (exception != null)
                     {
                         // Type, message and stack trace are flattened into one text column; inner
                         // exceptions are not included.
-                        command.Parameters.AddWithValue("@Exception", string.Format("{0}: {1}\r\n{2}", exception.GetType(), exception.Message, exception.StackTrace));
+                        AddWithValue(command, "@Exception", string.Format("{0}: {1}\r\n{2}", exception.GetType(), exception.Message, exception.StackTrace));
                     }
                     else
                     {
-                        command.Parameters.AddWithValue("@Exception", System.DBNull.Value);
+                        AddWithValue(command, "@Exception", System.DBNull.Value);
                     }
 
                     command.ExecuteNonQuery();
@@ -64,6 +67,14 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBL
                 var firstMessage = string.Format("{0} [{1}] {2,5} - {3}", System.DateTime.Now.ToString("s").Replace('T', ' '), Thread.CurrentThread.ManagedThreadId, logLevel, "Error occurred while logging");
                 System.Console.Write("{0}:\r\n{1}", firstMessage, databaseException);
             }
+        }
+
+        private static void AddWithValue(IDbCommand command, string name, object value)
+        {
+            var parameter = command.CreateParameter();
+            parameter.ParameterName = name;
+            parameter.Value = value;
+            command.Parameters.Add(parameter);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceDA
 	using System;
 	using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
 	using System.Transactions;
-	using Galbemex.Unique.Common.Modules.CommonTools_v1;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 
@@ -49,7 +49,7 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceDA
 			OnCreated();
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_log_startup_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_log_startup_id", AutoSync=Core.AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int log_startup_id
 		{
 			get
@@ -257,7 +257,7 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceDA
             OnCreated();
         }
 
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_schedule_id", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_schedule_id", AutoSync = Core.AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
         public int schedule_id
         {
             get
