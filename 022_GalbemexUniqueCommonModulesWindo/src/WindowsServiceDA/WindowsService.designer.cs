@@ -721,7 +721,7 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceDA
             if (rh == null || lh == null) { throw new Exception("Input parameter lh or rh was null in data access to business class transform."); }
             rh.ServiceId = lh.service_id;
             rh.Name = lh.service_name;
-            rh.ServerConfigReloadCounter = lh.service_config_reload_counter ?? 1;
+            rh.ServerConfigReloadCounter = lh.service_config_reload_counter ?? 0;
 
             rh.ServiceData.Clear();
             foreach (xWS_service_data dl in lh.xWS_service_datas)
