@@ -86,6 +86,19 @@ namespace Tests.DbEngine
         }
 
         [Fact]
+        public void AFailedUpgradeIsReportedAndRolledBackWhole()
+        {
+            var dm = NewDatabase("Broken", typeof(DbEngineBrokenDataLayer));
+            var reported = new System.Collections.Generic.List<string>();
+
+            Assert.False(dm.GuiUpdate((script, error, message) => reported.Add(script + (error ? " failed" : ""))));
+
+            Assert.Equal(new[] { "Create Database", "DbEngineBroken-mssql-0-1.0.sql", "DbEngineBroken-mssql-1.0-1.1.sql failed" }, reported);
+            Assert.Equal("0", dm.QueryVersionString("dbb_"));
+            dm.DropDatabase();
+        }
+
+        [Fact]
         public void ADatabaseNewerThanTheModuleIsRefused()
         {
             var dm = NewDatabase("Newer");

@@ -60,6 +60,17 @@ namespace Tests.DbEngine
         public override string RequiredModuleVersion { get { return "1.0"; } }
     }
 
+    /// <summary>A module whose 1.0-1.1 script forgets to set the version it brings.</summary>
+    public class DbEngineBrokenDataLayer : DataLayerBase<DbEngineTestDataContext>
+    {
+        public DbEngineBrokenDataLayer(string connectionString) : base(connectionString) { }
+
+        public override string RequiredModuleVersion { get { return "1.1"; } }
+        public override string ModuleName { get { return "DbEngineBroken"; } }
+        public override string ModulePrefix { get { return "dbb_"; } }
+        public override Assembly DbScriptAssembly { get { return null; } }
+    }
+
     public class DbEngineTestDataContext : DataContext
     {
         public DbEngineTestDataContext(IDbConnection connection) : base(connection, new AttributeMappingSource()) { }

@@ -1,0 +1,1 @@
+ALTER TABLE [dbo].[dbb_version] ADD [note] NVARCHAR(10) NULL
