@@ -48,6 +48,7 @@ namespace Tests.MessageTools
         [InlineData(typeof(M.EPJ.EPJCave.EPJCaveHandler), false)]
         [InlineData(typeof(M.EPJ.EPJJournalnotat.EPJJournalnotatHandler), false)]
         [InlineData(typeof(M.EPJ.EPJLegemiddel.EPJLegemiddelHandler), false)]
+        [InlineData(typeof(M.EPJ.EPJTilleggsinfo.EPJTilleggsinfoHandler), false)]
         [InlineData(typeof(M.Sysvak.HendelseRequest.SysvakHendelseRequestHandler), false)]
         [InlineData(typeof(M.Sysvak.HendelseResponse.SysvakHendelseResponseHandler), false)]
         [InlineData(typeof(M.Sysvak.KodeverkRequest.SysvakKodeverkRequestHandler), false)]
@@ -87,6 +88,19 @@ namespace Tests.MessageTools
             Assert.Equal(MessageType.DIALOGMELDING, MessageSerializer.DeserializeMessageAutoDetect(payload, true).MessageType);
             Assert.Contains("Svar på blodprøve er normalt", parsed.Preview());
             MessageValidator.Validate(parsed, false);
+        }
+
+        [Fact]
+        public void EpjMsgHeadAndSmsLinkAreReadBack()
+        {
+            var epj = new M.EPJ.EPJMsgHeadHandler();
+            epj.AddMsgInfoTarget("EPJ-EKSTRAKT", "P", null, "J", null, null);
+            epj.AddTopLevelDocument(new M.EPJ.EPJCave.EPJCaveHandler());
+            Assert.Equal(MessageType.EPJMSGHEAD, MessageSerializer.DeserializeMessageAutoDetect(epj.SerializeMessage(true), true).MessageType);
+
+            var sms = new M.SMSLink.SMSLinkHandler(Guid.NewGuid(), "Link", "4799999999", DateTime.Now, "Time i morgen");
+            IMessage parsed = MessageSerializer.DeserializeMessage(MessageType.SMSLINK, sms.SerializeMessage(false), false);
+            Assert.Contains("Time i morgen", Encoding.UTF8.GetString(parsed.SerializeMessage(false).ToArray()));
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 	
 	/// <remarks/>
 	[Serializable]
-	[System.Xml.Serialization.XmlRootAttribute("tilleggsinfoEPJKomponent", Namespace="http://www.kith.no/xmlstds", IsNullable=false)]
+	[System.Xml.Serialization.XmlRootAttribute("tilleggsinfoEPJKomponent", IsNullable=false)]
 	public class tilleggsinfoEPJKomponent : Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.ConvertToTypeBase, IMetaInfoContainer
 	{
 		/// <remarks/>
@@ -25,11 +25,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		[EditorBrowsable(EditorBrowsableState.Advanced)] public string __komponenttype;
 		
 		/// <remarks/>
-		[System.Xml.Serialization.XmlAttributeAttribute("komponentID", Namespace="http://www.kith.no/xmlstds", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+		[System.Xml.Serialization.XmlAttributeAttribute("komponentID", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 		[EditorBrowsable(EditorBrowsableState.Advanced)] public string __komponentID;
 		
 		/// <remarks/>
-		[System.Xml.Serialization.XmlAttributeAttribute("referanseViktigTilleggsinfo", Namespace="http://www.kith.no/xmlstds", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+		[System.Xml.Serialization.XmlAttributeAttribute("referanseViktigTilleggsinfo", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 		[EditorBrowsable(EditorBrowsableState.Advanced)] public string __referanseViktigTilleggsinfo;
 		
 		/// <remarks/>
