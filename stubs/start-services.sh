@@ -24,7 +24,7 @@ for db in template1 postgres; do
 done
 
 out=stubs/SqlServerStandIn/bin/Release/net48
-dotnet build stubs/SqlServerStandIn/SqlServerStandIn.csproj -c Release -v q -nologo >/dev/null
+dotnet build stubs/SqlServerStandIn/SqlServerStandIn.csproj -c Release -v q -nologo
 $as_root gacutil -i "$out/SqlServerStandIn.dll" >/dev/null
 gacdir=$(dirname "$(find /usr/lib/mono/gac/SqlServerStandIn -name SqlServerStandIn.dll | head -1)")
 for dll in "$out"/*.dll; do [ "$(basename "$dll")" = SqlServerStandIn.dll ] || $as_root cp "$dll" "$gacdir/"; done
