@@ -25,11 +25,11 @@ done
 
 out=stubs/SqlServerStandIn/bin/Release/net48
 dotnet build stubs/SqlServerStandIn/SqlServerStandIn.csproj -c Release -v q -nologo
-$as_root gacutil -i "$out/SqlServerStandIn.dll" >/dev/null
-gacdir=$(dirname "$(find /usr/lib/mono/gac/SqlServerStandIn -name SqlServerStandIn.dll | head -1)")
-for dll in "$out"/*.dll; do [ "$(basename "$dll")" = SqlServerStandIn.dll ] || $as_root cp "$dll" "$gacdir/"; done
-
 token=$(sn -T "$out/SqlServerStandIn.dll" | sed -n 's/.*Public Key Token: *//p' | tr -d '\r')
+# Files that programs may have loaded are replaced only when they changed.
+gacdir=/usr/lib/mono/gac/SqlServerStandIn/1.0.0.0__$token
+cmp -s "$out/SqlServerStandIn.dll" "$gacdir/SqlServerStandIn.dll" || $as_root gacutil -i "$out/SqlServerStandIn.dll" >/dev/null
+for dll in "$out"/*.dll; do cmp -s "$dll" "$gacdir/$(basename "$dll")" || $as_root cp "$dll" "$gacdir/"; done
 $as_root python3 - "SqlServerStandIn, Version=1.0.0.0, Culture=neutral, PublicKeyToken=$token" <<'EOF'
 import re, sys
 path = '/etc/mono/4.5/machine.config'
