@@ -17,13 +17,23 @@ namespace Tests.Adapters
         internal const string Provider = "System.Data.SqlClient";
         private const string Server = "Data Source=.;Integrated Security=True;";
 
+        /// <summary>
+        /// The database is named after this process too, as other runs of the tests may share the
+        /// server; DropDatabase drops it.
+        /// </summary>
         internal static string CreateDatabase(string name, string script)
         {
+            name += "_" + System.Diagnostics.Process.GetCurrentProcess().Id;
             Execute(Server, "DROP DATABASE IF EXISTS " + name);
             Execute(Server, "CREATE DATABASE " + name);
             string connectionString = Server + "Initial Catalog=" + name;
             Execute(connectionString, Text(script));
             return connectionString;
+        }
+
+        internal static void DropDatabase(string connectionString)
+        {
+            Execute(Server, "DROP DATABASE " + new DbConnectionStringBuilder { ConnectionString = connectionString }["Initial Catalog"]);
         }
 
         internal static string Text(string name)

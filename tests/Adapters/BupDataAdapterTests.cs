@@ -14,10 +14,15 @@ namespace Tests.Adapters
     /// BupDataApplicationAdapter on a BupData database of its own on the SQL Server stand-in
     /// (Data/bupdata.sql): institution 7 is HER id 222, patient 41 has case 900 with ANNE responsible.
     /// </summary>
-    public class BupDataAdapterTests
+    public class BupDataAdapterTests : IDisposable
     {
         private const string SentMessageId = "6f1c2d3e-0000-4000-8000-0000000000f1";
         private readonly string _db = AdapterData.CreateDatabase("adapters_bupdata", "bupdata.sql");
+
+        public void Dispose()
+        {
+            AdapterData.DropDatabase(_db);
+        }
 
         private static string Status(IAppRecHandler appRec, out string error, out string originalId)
         {
@@ -50,7 +55,7 @@ namespace Tests.Adapters
         public void MessageToNoKnownInstitutionIsNotFiledAndGetsANegativeReceipt()
         {
             MemoryStream stream;
-            var message = AdapterData.Parse(AdapterData.Text("dialogmelding.xml").Replace("<Id>222</Id>", "<Id>999</Id>"), out stream);
+            var message = AdapterData.Parse(AdapterData.Text("dialogmelding.xml").Replace("<Id>22", "<Id>99"), out stream);
 
             var appRec = new BupDataApplicationAdapter(_db, AdapterData.Provider, "7").SaveMessage("conversation-1", message, stream, null, false);
 

@@ -15,20 +15,26 @@ namespace Tests.Adapters
     /// OpusApplicationAdapter on an Opus database of its own on the SQL Server stand-in
     /// (Data/opus.sql), and OpusApplicationAdapterWs on the Opus web service stand-in.
     /// </summary>
-    public class OpusAdapterTests
+    public class OpusAdapterTests : IDisposable
     {
+        private readonly string _db = AdapterData.CreateDatabase("adapters_opus", "opus.sql");
+
+        public void Dispose()
+        {
+            AdapterData.DropDatabase(_db);
+        }
+
         [Fact]
         public void SaveMessageStoresTheMessageAndReturnsAPositiveReceipt()
         {
-            string db = AdapterData.CreateDatabase("adapters_opus", "opus.sql");
             MemoryStream stream;
             var message = AdapterData.Parse(AdapterData.Text("dialogmelding.xml"), out stream);
 
-            var appRec = new OpusApplicationAdapter(db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, null, false);
+            var appRec = new OpusApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, null, false);
 
             string error;
             Assert.Equal(AppRecCommon.Status.Ok, appRec.GetStatus(out error));
-            var row = AdapterData.Rows(db, "SELECT BirthDate, PersonalNo, ExternalMessageTypeId, MessageGUID, RefToParentGUID, RefToConversationGUID, SenderTopOrg, ReceiverTopOrg, ApprecStatus, xmlMessage FROM NoNAVResponseMessage").Single();
+            var row = AdapterData.Rows(_db, "SELECT BirthDate, PersonalNo, ExternalMessageTypeId, MessageGUID, RefToParentGUID, RefToConversationGUID, SenderTopOrg, ReceiverTopOrg, ApprecStatus, xmlMessage FROM NoNAVResponseMessage").Single();
             Assert.Equal(new object[] { new DateTime(1975, 3, 15), "10081", "DIALOG_NOTAT", "6f1c2d3e-0000-4000-8000-000000000001", "6f1c2d3e-0000-4000-8000-000000000000", "6f1c2d3e-0000-4000-8000-0000000000cc", "Byen legekontor", "BUP Byen", DBNull.Value }, row.Take(9).ToArray());
             Assert.Equal(stream.ToArray(), (byte[])row[9]);
         }
@@ -36,14 +42,13 @@ namespace Tests.Adapters
         [Fact]
         public void IncomingReceiptIsStoredAndSetsTheEdiStatusOfThePayment()
         {
-            string db = AdapterData.CreateDatabase("adapters_opus", "opus.sql");
             MemoryStream stream;
             var appRec = AdapterData.Parse(AdapterData.Text("apprec.xml"), out stream);
 
-            Assert.Null(new OpusApplicationAdapter(db, AdapterData.Provider).SaveMessage("conversation-1", appRec, stream, null, false));
+            Assert.Null(new OpusApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", appRec, stream, null, false));
 
-            Assert.Equal("2", AdapterData.Rows(db, "SELECT ApprecStatus FROM NoNAVResponseMessage").Single()[0]);
-            Assert.Equal("A", AdapterData.Rows(db, "SELECT EDIStatus FROM lnkBetalingEDI").Single()[0]);
+            Assert.Equal("2", AdapterData.Rows(_db, "SELECT ApprecStatus FROM NoNAVResponseMessage").Single()[0]);
+            Assert.Equal("A", AdapterData.Rows(_db, "SELECT EDIStatus FROM lnkBetalingEDI").Single()[0]);
         }
 
         private static Uri FreeAddress()

@@ -9,9 +9,14 @@ using Xunit;
 namespace Tests.Adapters
 {
     /// <summary>ProfilApplicationAdapter on a Profil database of its own on the SQL Server stand-in (Data/profil.sql).</summary>
-    public class ProfilAdapterTests
+    public class ProfilAdapterTests : IDisposable
     {
         private readonly string _db = AdapterData.CreateDatabase("adapters_profil", "profil.sql");
+
+        public void Dispose()
+        {
+            AdapterData.DropDatabase(_db);
+        }
 
         [Fact]
         public void SaveMessagePutsTheMessageInTheInboxAndReturnsAPositiveReceipt()
