@@ -11,7 +11,12 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         ORACLE,
         SQLITE,
         POSTGRESQL,
-        MARIADB
+        MARIADB,
+        // Names LinkBusiness's ULDBConnection uses: SQL Server, and the OLE DB kinds it cannot open.
+        MicrosoftSqlServer = MSSQL,
+        OleDbDsn = 7,
+        OleDbFile = 8,
+        OleDbGeneric = 9
     };
 
     /// <summary>

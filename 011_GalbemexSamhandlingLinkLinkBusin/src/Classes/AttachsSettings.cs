@@ -4,10 +4,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	using System.Collections.ObjectModel;
 	using System.Runtime.Serialization;
 	using System.Xml.Serialization;
-	using Galbemex.Unique.Common.Libraries.MessageTools_v1;
 	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-	using Galbemex.Unique.Common.Libraries.Windows.WindowsService_v1;
-	using Galbemex.Unique.Common.Libraries.CryptoTools_v1;
 	
 	/// <summary>
 	/// Describes how attachments are found for a message, either by handler type or by custom

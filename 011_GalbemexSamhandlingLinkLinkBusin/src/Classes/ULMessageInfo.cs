@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
 using System.Data.Linq;
-using Galbemex.Samhandling.Link.LinkBusiness.BusinessClasses;
 
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses;

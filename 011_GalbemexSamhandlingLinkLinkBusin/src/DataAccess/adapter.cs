@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.adapter")]
-	public partial class adapter : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class adapter : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<adapter, ULadapter>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -374,6 +375,111 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.adapter1 = null;
+		}
+
+		/// <summary>
+		/// Stores the settings of ProtocolType only: the POP3, SMTP, disk, Noark and external
+		/// client settings in their own rows, any other kind as XML in adapter_xml. The rows of a
+		/// kind the adapter had before are replaced.
+		/// </summary>
+		public void populateFromUL(ULadapter ms)
+		{
+			adapter_id = ms.AdapterId;
+			adapter_type = EnumSerializer<enumProtocolType>.convertEnum(ms.ProtocolType);
+			adapter_pop3s.Clear();
+			adapter_smtps.Clear();
+			adapter_hdds.Clear();
+			adapter_noarks.Clear();
+			adapter_external_clients.Clear();
+			adapter_xmls.Clear();
+			switch (ms.ProtocolType)
+			{
+				case enumProtocolType.Pop3:
+					adapter_pop3s.Add(new adapter_pop3 { server = ms.AdapterPop3.Server, port = ms.AdapterPop3.Port, username = ms.AdapterPop3.Username, password = ms.AdapterPop3.Password });
+					break;
+				case enumProtocolType.Smtp:
+					adapter_smtps.Add(new adapter_smtp { server = ms.AdapterSmtp.Server, port = ms.AdapterSmtp.Port, username = ms.AdapterSmtp.Username, password = ms.AdapterSmtp.Password, enable_ssl = ms.AdapterSmtp.EnableSsl });
+					break;
+				case enumProtocolType.Hdd:
+					adapter_hdds.Add(new adapter_hdd { directory = ms.AdapterHdd.Directory, is_override_message_type = ms.AdapterHdd.IsOverrideMessageType, override_message_type = ms.AdapterHdd.OverrideMessageType, is_store_on_disk = ms.AdapterHdd.IsStoreOnDisk, store_on_disk_directory = ms.AdapterHdd.StoreOnDiskDirectory });
+					break;
+				case enumProtocolType.Noark:
+					adapter_noarks.Add(new adapter_noark { server = ms.AdapterNoarkExchange.Server, port = ms.AdapterNoarkExchange.Port, path = ms.AdapterNoarkExchange.Path });
+					break;
+				case enumProtocolType.NoarkServer:
+					adapter_noarks.Add(new adapter_noark { port = ms.AdapterNoarkExchangeServer.Port });
+					break;
+				case enumProtocolType.Webservices:
+					adapter_external_clients.Add(new adapter_external_client { username = ms.AdapterExternalClient.Username, password = ms.AdapterExternalClient.Password });
+					break;
+				case enumProtocolType.FTP:
+				case enumProtocolType.EDIStor:
+				case enumProtocolType.CustomEdiStor:
+					adapter_xmls.Add(adapter_xml.populateFromUL(ms.AdapterFtp));
+					break;
+				case enumProtocolType.Hspro:
+					adapter_xmls.Add(adapter_xml.populateFromUL(ms.AdapterHspro));
+					break;
+				case enumProtocolType.Profil:
+					adapter_xmls.Add(adapter_xml.populateFromUL(ms.AdapterProfil));
+					break;
+				case enumProtocolType.Bupdata:
+					adapter_xmls.Add(adapter_xml.populateFromUL(ms.AdapterBupdata));
+					break;
+				case enumProtocolType.Opus:
+					adapter_xmls.Add(adapter_xml.populateFromUL(ms.AdapterOpus));
+					break;
+				case enumProtocolType.OpusWs:
+					adapter_xmls.Add(adapter_xml.populateFromUL(ms.AdapterOpusWs));
+					break;
+			}
+		}
+
+		public void populateToUL(ULadapter ms)
+		{
+			ms.AdapterId = adapter_id;
+			ms.ProtocolType = EnumSerializer<enumProtocolType>.convertEnum(adapter_type);
+			foreach (var item in adapter_pop3s)
+				ms.AdapterPop3 = new ULadapterPop3 { Server = item.server, Port = item.port, Username = item.username, Password = item.password };
+			foreach (var item in adapter_smtps)
+				ms.AdapterSmtp = new ULadapterSmtp { Server = item.server, Port = item.port, Username = item.username, Password = item.password, EnableSsl = item.enable_ssl };
+			foreach (var item in adapter_hdds)
+				ms.AdapterHdd = new ULadapterHdd { Directory = item.directory, IsOverrideMessageType = item.is_override_message_type, OverrideMessageType = item.override_message_type, IsStoreOnDisk = item.is_store_on_disk, StoreOnDiskDirectory = item.store_on_disk_directory };
+			foreach (var item in adapter_noarks)
+			{
+				if (ms.ProtocolType == enumProtocolType.NoarkServer)
+					ms.AdapterNoarkExchangeServer = new ULadapterNoarkExchangeServer { Port = item.port };
+				else
+					ms.AdapterNoarkExchange = new ULadapterNoarkExchange { Server = item.server, Port = item.port, Path = item.path };
+			}
+			foreach (var item in adapter_external_clients)
+				ms.AdapterExternalClient = new ULadapterExternalClient { Username = item.username, Password = item.password };
+			foreach (var item in adapter_xmls)
+			{
+				switch (ms.ProtocolType)
+				{
+					case enumProtocolType.FTP:
+					case enumProtocolType.EDIStor:
+					case enumProtocolType.CustomEdiStor:
+						ms.AdapterFtp = item.populateToUL<ULadapterFtp>();
+						break;
+					case enumProtocolType.Hspro:
+						ms.AdapterHspro = item.populateToUL<ULadapterHspro>();
+						break;
+					case enumProtocolType.Profil:
+						ms.AdapterProfil = item.populateToUL<ULadapterProfil>();
+						break;
+					case enumProtocolType.Bupdata:
+						ms.AdapterBupdata = item.populateToUL<ULadapterBupdata>();
+						break;
+					case enumProtocolType.Opus:
+						ms.AdapterOpus = item.populateToUL<ULadapterOpus>();
+						break;
+					case enumProtocolType.OpusWs:
+						ms.AdapterOpusWs = item.populateToUL<ULadapterOpusWs>();
+						break;
+				}
+			}
 		}
 	}
 }

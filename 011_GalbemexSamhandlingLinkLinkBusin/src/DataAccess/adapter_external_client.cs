@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.adapter_external_client")]

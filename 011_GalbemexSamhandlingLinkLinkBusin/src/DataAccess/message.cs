@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message")]
@@ -620,6 +621,233 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.message = null;
+		}
+
+		/// <summary>
+		/// Stores a satellite of the message: a message_info of the satellite's type that holds
+		/// the row. A locked satellite survives ClearExceptLocked when the message is restarted.
+		/// </summary>
+		public void AddSatellite(object satellite, enumMessageInfoSatelliteType satelliteType, bool locked = false)
+		{
+			var info = new message_info
+				{
+					message_info_type = EnumSerializer<enumMessageInfoSatelliteType>.convertEnum(satelliteType),
+					created_time = DateTime.Now,
+					last_modified = DateTime.Now,
+					is_locked = locked
+				};
+			if (satellite is message_info_adapter)
+				info.message_info_adapters.Add((message_info_adapter)satellite);
+			else if (satellite is message_info_attachment)
+				info.message_info_attachments.Add((message_info_attachment)satellite);
+			else if (satellite is message_info_ebxml)
+				info.message_info_ebxmls.Add((message_info_ebxml)satellite);
+			else if (satellite is message_info_envelope)
+				info.message_info_envelopes.Add((message_info_envelope)satellite);
+			else if (satellite is message_info_integration)
+				info.message_info_integrations.Add((message_info_integration)satellite);
+			else if (satellite is message_info_link)
+				info.message_info_links.Add((message_info_link)satellite);
+			else if (satellite is message_info_message_detail)
+				info.message_info_message_details.Add((message_info_message_detail)satellite);
+			else if (satellite is message_info_metadata)
+				info.message_info_metadatas.Add((message_info_metadata)satellite);
+			else if (satellite is message_info_org)
+				info.message_info_orgs.Add((message_info_org)satellite);
+			else if (satellite is message_info_outbox)
+				info.message_info_outboxes.Add((message_info_outbox)satellite);
+			else if (satellite is message_info_partner)
+				info.message_info_partners.Add((message_info_partner)satellite);
+			else if (satellite is message_info_receipt)
+				info.message_info_receipts.Add((message_info_receipt)satellite);
+			else if (satellite is message_info_sms_psw)
+				info.message_info_sms_psws.Add((message_info_sms_psw)satellite);
+			else if (satellite is message_info_smslink)
+				info.message_info_smslinks.Add((message_info_smslink)satellite);
+			else if (satellite is message_info_transport)
+				info.message_info_transports.Add((message_info_transport)satellite);
+			else if (satellite is message_process)
+				info.message_processes.Add((message_process)satellite);
+			else
+				throw new ArgumentException(string.Format("Not a satellite row ({0}).", satellite == null ? "null" : satellite.GetType().Name), "satellite");
+			message_infos.Add(info);
+		}
+
+		/// <summary>
+		/// The message's satellites of one type that are not deleted, oldest first.
+		/// </summary>
+		private IEnumerable<message_info> Infos(enumMessageInfoSatelliteType satelliteType)
+		{
+			int type = EnumSerializer<enumMessageInfoSatelliteType>.convertEnum(satelliteType);
+			return message_infos.Where(a => a.message_info_type == type && !a.is_deleted).OrderBy(a => a.message_info_id);
+		}
+
+		public message_info_adapter SourceAdapterInfo()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceAdapterInfo).SelectMany(a => a.message_info_adapters).LastOrDefault();
+		}
+
+		public message_info_adapter DestinationAdapterInfo()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationAdapterInfo).SelectMany(a => a.message_info_adapters).LastOrDefault();
+		}
+
+		public message_info_partner SourcePartner()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourcePartner).SelectMany(a => a.message_info_partners).LastOrDefault();
+		}
+
+		public message_info_partner DestinationPartner()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationPartner).SelectMany(a => a.message_info_partners).LastOrDefault();
+		}
+
+		public message_info_org SourceOrg()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceOrg).SelectMany(a => a.message_info_orgs).LastOrDefault();
+		}
+
+		public message_info_org DestinationOrg()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationOrg).SelectMany(a => a.message_info_orgs).LastOrDefault();
+		}
+
+		public message_info_integration SourceIntegration()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceIntegration).SelectMany(a => a.message_info_integrations).LastOrDefault();
+		}
+
+		public message_info_integration DestinationIntegration()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationIntegration).SelectMany(a => a.message_info_integrations).LastOrDefault();
+		}
+
+		public message_info_envelope SourceEnvelopeMime()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceEnvelopeMime).SelectMany(a => a.message_info_envelopes).LastOrDefault();
+		}
+
+		public message_info_envelope DestinationEnvelopeMime()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationEnvelopeMime).SelectMany(a => a.message_info_envelopes).LastOrDefault();
+		}
+
+		public message_info_envelope SourceEnvelopeEbXml()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceEnvelopeEbXml).SelectMany(a => a.message_info_envelopes).LastOrDefault();
+		}
+
+		public message_info_envelope DestinationEnvelopeEbXml()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationEnvelopeEbXml).SelectMany(a => a.message_info_envelopes).LastOrDefault();
+		}
+
+		public message_info_envelope SourceEnvelopeEdiStor()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceEnvelopeEdiStor).SelectMany(a => a.message_info_envelopes).LastOrDefault();
+		}
+
+		public message_info_envelope DestinationEnvelopeEdiStor()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationEnvelopeEdiStor).SelectMany(a => a.message_info_envelopes).LastOrDefault();
+		}
+
+		public message_info_message_detail SourceMessageDetail()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceMessageDetail).SelectMany(a => a.message_info_message_details).LastOrDefault();
+		}
+
+		public message_info_message_detail DestinationMessageDetail()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationMessageDetail).SelectMany(a => a.message_info_message_details).LastOrDefault();
+		}
+
+		public message_info_ebxml SourceEbXmlDirective()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceEbXmlInfo).SelectMany(a => a.message_info_ebxmls).LastOrDefault();
+		}
+
+		public message_info_ebxml DestinationEbXmlDirective()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationEbXmlInfo).SelectMany(a => a.message_info_ebxmls).LastOrDefault();
+		}
+
+		public message_info_transport SourceTransport()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceTransport).SelectMany(a => a.message_info_transports).LastOrDefault();
+		}
+
+		public message_info_transport DestinationTransport()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationTransport).SelectMany(a => a.message_info_transports).LastOrDefault();
+		}
+
+		public message_info_smslink SourceSMSLink()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceSMSLink).SelectMany(a => a.message_info_smslinks).LastOrDefault();
+		}
+
+		public message_info_smslink DestinationSMSLink()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationSMSLink).SelectMany(a => a.message_info_smslinks).LastOrDefault();
+		}
+
+		public message_info_sms_psw SourcePSWinCom()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourcePSWinCom).SelectMany(a => a.message_info_sms_psws).LastOrDefault();
+		}
+
+		public message_info_sms_psw DestinationPSWinCom()
+		{
+			return Infos(enumMessageInfoSatelliteType.DestinationPSWinCom).SelectMany(a => a.message_info_sms_psws).LastOrDefault();
+		}
+
+		public message_info_attachment SourceAttachmentInfo()
+		{
+			return Infos(enumMessageInfoSatelliteType.SourceAttachmentInfo).SelectMany(a => a.message_info_attachments).LastOrDefault();
+		}
+
+		public message_info_outbox MessageInfoOutbox()
+		{
+			return Infos(enumMessageInfoSatelliteType.MessageInfoOutbox).SelectMany(a => a.message_info_outboxes).LastOrDefault();
+		}
+
+		public IEnumerable<message_info_receipt> MessageInfoReceipt()
+		{
+			return Infos(enumMessageInfoSatelliteType.MessageInfoReceipt).SelectMany(a => a.message_info_receipts).ToList();
+		}
+
+		public IEnumerable<message_process> MessageInfoProcess()
+		{
+			return Infos(enumMessageInfoSatelliteType.MessageInfoProcess).SelectMany(a => a.message_processes).ToList();
+		}
+
+		public IEnumerable<message_info_link> MessageInfoLink()
+		{
+			return Infos(enumMessageInfoSatelliteType.MessageInfoLink).SelectMany(a => a.message_info_links).ToList();
+		}
+
+		/// <summary>
+		/// Undoes what processing added, so the message can run again from its first stage: the
+		/// satellites and stored parts that are not locked are marked deleted.
+		/// </summary>
+		public void ClearExceptLocked()
+		{
+			foreach (var info in message_infos.Where(a => !a.is_locked && !a.is_deleted))
+				info.MarkDeleted();
+			foreach (var store in message_has_message_stores.Where(a => !a.is_locked))
+				store.is_deleted = true;
+		}
+
+		/// <summary>
+		/// Marks this message and every message split from it deleted.
+		/// </summary>
+		public void MarkDeletedTree()
+		{
+			is_deleted = true;
+			last_modified = DateTime.Now;
+			foreach (var child in messages)
+				child.MarkDeletedTree();
 		}
 	}
 }

@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_has_message_store")]
-	public partial class message_has_message_store : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class message_has_message_store : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<message_has_message_store, ULMessagePartsCollection>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -272,6 +273,24 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		public void populateFromUL(ULMessagePartsCollection ms)
+		{
+			message_stage = EnumSerializer<enumMessageStage>.convertEnum(ms.MessageStage);
+			is_deleted = ms.IsDeleted;
+		}
+
+		/// <summary>
+		/// The stage of the parts and the stamp of their store; the parts themselves are read
+		/// through the store.
+		/// </summary>
+		public void populateToUL(ULMessagePartsCollection ms)
+		{
+			ms.MessageStage = EnumSerializer<enumMessageStage>.convertEnum(message_stage);
+			ms.IsDeleted = is_deleted;
+			if (this.message_store != null)
+				this.message_store.populateToUL(ms);
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_info")]
@@ -26,6 +27,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		private System.DateTime _created_time;
 		
 		private System.DateTime _last_modified;
+		
+		private bool _is_locked;
 		
 		private bool _is_deleted;
 		
@@ -79,6 +82,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
     partial void Oncreated_timeChanged();
     partial void Onlast_modifiedChanging(System.DateTime value);
     partial void Onlast_modifiedChanged();
+    partial void Onis_lockedChanging(bool value);
+    partial void Onis_lockedChanged();
     partial void Onis_deletedChanging(bool value);
     partial void Onis_deletedChanged();
     partial void Onis_deleted_timeChanging(System.Nullable<System.DateTime> value);
@@ -207,6 +212,26 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 					this._last_modified = value;
 					this.SendPropertyChanged("last_modified");
 					this.Onlast_modifiedChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_is_locked", DbType="Bit NOT NULL")]
+		public bool is_locked
+		{
+			get
+			{
+				return this._is_locked;
+			}
+			set
+			{
+				if ((this._is_locked != value))
+				{
+					this.Onis_lockedChanging(value);
+					this.SendPropertyChanging();
+					this._is_locked = value;
+					this.SendPropertyChanged("is_locked");
+					this.Onis_lockedChanged();
 				}
 			}
 		}
@@ -703,6 +728,33 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.message_info = null;
+		}
+
+		/// <summary>
+		/// The fields every satellite shares: its satellite type and its stamp.
+		/// </summary>
+		public void populateFromUL(ULMessageInfoSatellite ms)
+		{
+			message_info_type = EnumSerializer<enumMessageInfoSatelliteType>.convertEnum(ms.MessageInfoSatelliteType);
+			created_time = ms.CreatedTime;
+			last_modified = ms.LastModified;
+			is_deleted = ms.IsDeleted;
+			is_deleted_time = ms.IsDeletedTime;
+		}
+
+		public void populateToUL(ULMessageInfoSatellite ms)
+		{
+			ms.MessageInfoSatelliteType = EnumSerializer<enumMessageInfoSatelliteType>.convertEnum(message_info_type);
+			ms.CreatedTime = created_time;
+			ms.LastModified = last_modified;
+			ms.IsDeleted = is_deleted;
+			ms.IsDeletedTime = is_deleted_time;
+		}
+
+		public void MarkDeleted()
+		{
+			is_deleted = true;
+			is_deleted_time = DateTime.Now;
 		}
 	}
 }

@@ -11,6 +11,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
     using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 
     using Galbemex.Unique.Common.Libraries.Tools;
+    using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_info_adapter")]
 	public partial class message_info_adapter : INotifyPropertyChanging, INotifyPropertyChanged,IPopulate<message_info_adapter, ULMessageInfoAdapter>

@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_info_transport")]
-	public partial class message_info_transport : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class message_info_transport : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<message_info_transport, ULMessageInfoTransport>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -303,6 +304,28 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		public void populateFromUL(ULMessageInfoTransport ms)
+		{
+			max_number_retries = ms.MaxNumberRetries;
+			counter_retries = ms.CounterRetries;
+			retry_wait_time_seconds = ms.RetryWaitTimeSeconds;
+			receipt_type = EnumSerializer<enumMessageReceiptType>.convertEnum(ms.ReceiptType);
+			is_transport_done = ms.IsTransportDone;
+			date_last_resent = ms.DateLastSent;
+		}
+
+		public void populateToUL(ULMessageInfoTransport ms)
+		{
+			if (this.message_info != null)
+				this.message_info.populateToUL(ms);
+			ms.MaxNumberRetries = max_number_retries;
+			ms.CounterRetries = counter_retries;
+			ms.RetryWaitTimeSeconds = retry_wait_time_seconds;
+			ms.ReceiptType = EnumSerializer<enumMessageReceiptType>.convertEnum(receipt_type);
+			ms.IsTransportDone = is_transport_done;
+			ms.DateLastSent = date_last_resent;
 		}
 	}
 }

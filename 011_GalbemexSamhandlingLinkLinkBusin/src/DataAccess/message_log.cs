@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_log")]
-	public partial class message_log : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class message_log : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<message_log, ULMessageLog>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -207,6 +208,21 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		public void populateFromUL(ULMessageLog ms)
+		{
+			created_time = ms.CreatedTime;
+			log_text = ms.LogText;
+			is_error_entry = ms.IsErrorEntry;
+		}
+
+		public void populateToUL(ULMessageLog ms)
+		{
+			ms.CreatedTime = created_time;
+			ms.LastModified = created_time;
+			ms.LogText = log_text;
+			ms.IsErrorEntry = is_error_entry;
 		}
 	}
 }

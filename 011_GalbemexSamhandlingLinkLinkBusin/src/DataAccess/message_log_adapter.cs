@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_log_adapter")]
-	public partial class message_log_adapter : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class message_log_adapter : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<message_log_adapter, ULAdapterSatellite>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -351,6 +352,116 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.message_log_adapter = null;
+		}
+
+		/// <summary>
+		/// Like adapter: the settings of ProtocolType go to their own row, other kinds as XML.
+		/// </summary>
+		public void populateFromUL(ULAdapterSatellite ms)
+		{
+			original_adapter_id = ms.OriginalAdapterId;
+			protocol_type = EnumSerializer<enumProtocolType>.convertEnum(ms.ProtocolType);
+			switch (ms.ProtocolType)
+			{
+				case enumProtocolType.Pop3:
+					if (ms.AdapterPop3 != null)
+						message_log_adapter_pop3s.Add(new message_log_adapter_pop3 { server = ms.AdapterPop3.Server, port = ms.AdapterPop3.Port, username = ms.AdapterPop3.Username, password = ms.AdapterPop3.Password });
+					break;
+				case enumProtocolType.Smtp:
+					if (ms.AdapterSmtp != null)
+						message_log_adapter_smtps.Add(new message_log_adapter_smtp { server = ms.AdapterSmtp.Server, port = ms.AdapterSmtp.Port, username = ms.AdapterSmtp.Username, password = ms.AdapterSmtp.Password });
+					break;
+				case enumProtocolType.Hdd:
+					if (ms.AdapterHdd != null)
+						message_log_adapter_hdds.Add(new message_log_adapter_hdd { directory = ms.AdapterHdd.Directory, is_override_message_type = ms.AdapterHdd.IsOverrideMessageType, override_message_type = ms.AdapterHdd.OverrideMessageType, file_fname = ms.AdapterHdd.FileName, file_created_time = ms.AdapterHdd.FileCreatedDate });
+					break;
+				case enumProtocolType.Noark:
+					if (ms.AdapterNoarkExchange != null)
+						message_log_adapter_noarks.Add(new message_log_adapter_noark { url = ms.AdapterNoarkExchange.Url });
+					break;
+				case enumProtocolType.NoarkServer:
+					if (ms.AdapterNoarkExchangeServer != null)
+						message_log_adapter_noarks.Add(new message_log_adapter_noark { port = ms.AdapterNoarkExchangeServer.Port });
+					break;
+				case enumProtocolType.Webservices:
+					if (ms.AdapterExternalClient != null)
+						message_log_adapter_external_clients.Add(new message_log_adapter_external_client { username = ms.AdapterExternalClient.Username, password = ms.AdapterExternalClient.Password });
+					break;
+				default:
+					object settings = SettingsOf(ms);
+					if (settings != null)
+						message_log_adapter_xmls.Add(new message_log_adapter_xml { xmldocument = Serializer.SerializeObject(settings) });
+					break;
+			}
+		}
+
+		private static object SettingsOf(ULAdapterSatellite ms)
+		{
+			switch (ms.ProtocolType)
+			{
+				case enumProtocolType.FTP:
+				case enumProtocolType.EDIStor:
+				case enumProtocolType.CustomEdiStor:
+					return ms.AdapterFtp;
+				case enumProtocolType.Hspro:
+					return ms.AdapterHsPro;
+				case enumProtocolType.Profil:
+					return ms.AdapterProfil;
+				case enumProtocolType.Bupdata:
+					return ms.AdapterBUPData;
+				case enumProtocolType.Opus:
+					return ms.AdapterOpus;
+				case enumProtocolType.OpusWs:
+					return ms.AdapterOpusWs;
+			}
+			return null;
+		}
+
+		public void populateToUL(ULAdapterSatellite ms)
+		{
+			ms.OriginalAdapterId = original_adapter_id;
+			ms.ProtocolType = EnumSerializer<enumProtocolType>.convertEnum(protocol_type);
+			foreach (var item in message_log_adapter_pop3s)
+				ms.AdapterPop3 = new ULAdapterSatellitePop3 { Server = item.server, Port = item.port, Username = item.username, Password = item.password };
+			foreach (var item in message_log_adapter_smtps)
+				ms.AdapterSmtp = new ULAdapterSatelliteSmtp { Server = item.server, Port = item.port, Username = item.username, Password = item.password };
+			foreach (var item in message_log_adapter_hdds)
+				ms.AdapterHdd = new ULAdapterSatelliteHdd { Directory = item.directory, IsOverrideMessageType = item.is_override_message_type, OverrideMessageType = item.override_message_type, FileName = item.file_fname, FileCreatedDate = item.file_created_time };
+			foreach (var item in message_log_adapter_noarks)
+			{
+				if (ms.ProtocolType == enumProtocolType.NoarkServer)
+					ms.AdapterNoarkExchangeServer = new ULAdapterSatelliteNoarkExchangeServer { Port = item.port };
+				else
+					ms.AdapterNoarkExchange = new ULAdapterSatelliteNoarkExchange { Url = item.url };
+			}
+			foreach (var item in message_log_adapter_external_clients)
+				ms.AdapterExternalClient = new ULAdapterSatelliteExternalClient { Username = item.username, Password = item.password };
+			foreach (var item in message_log_adapter_xmls)
+			{
+				switch (ms.ProtocolType)
+				{
+					case enumProtocolType.FTP:
+					case enumProtocolType.EDIStor:
+					case enumProtocolType.CustomEdiStor:
+						ms.AdapterFtp = Serializer.DeserializeObject<ULAdapterSatelliteFtp>(item.xmldocument);
+						break;
+					case enumProtocolType.Hspro:
+						ms.AdapterHsPro = Serializer.DeserializeObject<ULAdapterSatelliteHsPro>(item.xmldocument);
+						break;
+					case enumProtocolType.Profil:
+						ms.AdapterProfil = Serializer.DeserializeObject<ULAdapterSatelliteProfil>(item.xmldocument);
+						break;
+					case enumProtocolType.Bupdata:
+						ms.AdapterBUPData = Serializer.DeserializeObject<ULAdapterSatelliteBUPData>(item.xmldocument);
+						break;
+					case enumProtocolType.Opus:
+						ms.AdapterOpus = Serializer.DeserializeObject<ULAdapterSatelliteOpus>(item.xmldocument);
+						break;
+					case enumProtocolType.OpusWs:
+						ms.AdapterOpusWs = Serializer.DeserializeObject<ULAdapterSatelliteOpusWs>(item.xmldocument);
+						break;
+				}
+			}
 		}
 	}
 }

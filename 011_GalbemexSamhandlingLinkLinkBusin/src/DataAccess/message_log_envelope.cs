@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_log_envelope")]
@@ -243,6 +244,53 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.message_log_envelope = null;
+		}
+
+		public void populateFromUL(ULEnvelopeMime ms)
+		{
+			envelope_type = EnumSerializer<enumEnvelopeType>.convertEnum(enumEnvelopeType.MIME);
+			var mime = new message_log_envelope_mime();
+			message_log_envelope_mimes.Add(mime);
+			mime.populateFromUL(ms);
+		}
+
+		public void populateFromUL(ULenvelopeEbXml ms)
+		{
+			envelope_type = EnumSerializer<enumEnvelopeType>.convertEnum(enumEnvelopeType.ebXML);
+			var ebxml = new message_log_envelope_ebxml();
+			message_log_envelope_ebxmls.Add(ebxml);
+			ebxml.populateFromUL(ms);
+		}
+
+		public void populateFromUL(ULEnvelopeEdiStor ms)
+		{
+			envelope_type = EnumSerializer<enumEnvelopeType>.convertEnum(enumEnvelopeType.EdiStor);
+			var edistor = new message_log_envelope_edistor();
+			message_log_envelope_edistors.Add(edistor);
+			edistor.populateFromUL(ms);
+		}
+
+		/// <summary>
+		/// The envelope of envelope_type, or null when its row is missing.
+		/// </summary>
+		public ULEnvelope populateToUL()
+		{
+			ULEnvelope envelope = null;
+			switch (EnumSerializer<enumEnvelopeType>.convertEnum(envelope_type))
+			{
+				case enumEnvelopeType.MIME:
+					envelope = message_log_envelope_mimes.Select(a => a.populateToUL()).FirstOrDefault();
+					break;
+				case enumEnvelopeType.ebXML:
+					envelope = message_log_envelope_ebxmls.Select(a => a.populateToUL()).FirstOrDefault();
+					break;
+				case enumEnvelopeType.EdiStor:
+					envelope = message_log_envelope_edistors.Select(a => a.populateToUL()).FirstOrDefault();
+					break;
+			}
+			if (envelope != null)
+				envelope.EnvelopeId = message_log_envelope_id;
+			return envelope;
 		}
 	}
 }

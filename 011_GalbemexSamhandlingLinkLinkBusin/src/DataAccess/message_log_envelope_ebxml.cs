@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_log_envelope_ebxml")]
@@ -20,8 +21,6 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		private int _message_log_envelope_ebxml_id;
 		
 		private int _message_log_envelope_id;
-		
-		private byte _ebxml_direction;
 		
 		private string _cpa_id;
 		
@@ -71,8 +70,6 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
     partial void Onmessage_log_envelope_ebxml_idChanged();
     partial void Onmessage_log_envelope_idChanging(int value);
     partial void Onmessage_log_envelope_idChanged();
-    partial void Onebxml_directionChanging(byte value);
-    partial void Onebxml_directionChanged();
     partial void Oncpa_idChanging(string value);
     partial void Oncpa_idChanged();
     partial void OnserviceChanging(string value);
@@ -156,26 +153,6 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 					this._message_log_envelope_id = value;
 					this.SendPropertyChanged("message_log_envelope_id");
 					this.Onmessage_log_envelope_idChanged();
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ebxml_direction", DbType="TinyInt NOT NULL")]
-		public byte ebxml_direction
-		{
-			get
-			{
-				return this._ebxml_direction;
-			}
-			set
-			{
-				if ((this._ebxml_direction != value))
-				{
-					this.Onebxml_directionChanging(value);
-					this.SendPropertyChanging();
-					this._ebxml_direction = value;
-					this.SendPropertyChanged("ebxml_direction");
-					this.Onebxml_directionChanged();
 				}
 			}
 		}
@@ -627,6 +604,84 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.message_log_envelope_ebxml = null;
+		}
+
+		/// <summary>
+		/// The direction decides the row of roles (incoming or outgoing); the party ids go to the
+		/// ident rows with the list they came from as their type.
+		/// </summary>
+		public void populateFromUL(ULenvelopeEbXml ms)
+		{
+			cpa_id = ms.CpaId;
+			service = ms.Service;
+			service_type = ms.ServiceType;
+			action = ms.Action;
+			ebxml_message_id = ms.EbXmlMessageId;
+			ebxml_conversation_id = ms.EbXmlConversationId;
+			ref_to_ebxml_message_id = ms.RefToEbXmlMessageId;
+			raw = ms.Raw == null ? null : Convert.ToBase64String(ms.Raw);
+			enable_duplicate_elimination = ms.EnableDuplicateElimination;
+			request_acknowledgement = ms.RequestAcknowledgement;
+			request_signed_acknowledgement = ms.RequestSignedAcknowledgement;
+			has_payload = ms.HasPayload;
+			has_acknowledgment = ms.HasAcknowledgment;
+			is_error = ms.IsError;
+			is_soap_fault = ms.IsSOAPFault;
+			is_signed = ms.IsSigned;
+			var incoming = ms as ULenvelopeDataEbXmlIncoming;
+			if (incoming != null)
+			{
+				var row = new message_log_envelope_ebxml_incoming();
+				message_log_envelope_ebxml_incomings.Add(row);
+				row.populateFromUL(incoming);
+				AddIdents(incoming.TheirSenderPartyIds, enumEbxmlIdentType.TheirSenderPartyIds);
+				AddIdents(incoming.OurReceiverPartyIds, enumEbxmlIdentType.OurReceiverPartyIds);
+			}
+			var outgoing = ms as ULenvelopeDataEbXmlOutgoing;
+			if (outgoing != null)
+			{
+				var row = new message_log_envelope_ebxml_outgoing();
+				message_log_envelope_ebxml_outgoings.Add(row);
+				row.populateFromUL(outgoing);
+				AddIdents(outgoing.OurSenderPartyIds, enumEbxmlIdentType.OurSenderPartyIds);
+				AddIdents(outgoing.TheirReceiverPartyIds, enumEbxmlIdentType.TheirReceiverPartyIds);
+			}
+		}
+
+		private void AddIdents(IEnumerable<ULident> idents, enumEbxmlIdentType type)
+		{
+			if (idents == null)
+				return;
+			foreach (ULident ident in idents)
+				message_log_envelope_ebxml_idents.Add(new message_log_envelope_ebxml_ident { type_id = ident.TypeId, ident = ident.Ident, ebxml_ident_type = EnumSerializer<enumEbxmlIdentType>.convertEnum(type) });
+		}
+
+		public ULenvelopeEbXml populateToUL()
+		{
+			ULenvelopeEbXml ms;
+			if (message_log_envelope_ebxml_incomings.Count > 0)
+				ms = message_log_envelope_ebxml_incomings[0].populateToUL();
+			else if (message_log_envelope_ebxml_outgoings.Count > 0)
+				ms = message_log_envelope_ebxml_outgoings[0].populateToUL();
+			else
+				return null;
+			ms.CpaId = cpa_id;
+			ms.Service = service;
+			ms.ServiceType = service_type;
+			ms.Action = action;
+			ms.EbXmlMessageId = ebxml_message_id;
+			ms.EbXmlConversationId = ebxml_conversation_id;
+			ms.RefToEbXmlMessageId = ref_to_ebxml_message_id;
+			ms.Raw = raw == null ? null : Convert.FromBase64String(raw);
+			ms.EnableDuplicateElimination = enable_duplicate_elimination;
+			ms.RequestAcknowledgement = request_acknowledgement;
+			ms.RequestSignedAcknowledgement = request_signed_acknowledgement;
+			ms.HasPayload = has_payload;
+			ms.HasAcknowledgment = has_acknowledgment;
+			ms.IsError = is_error;
+			ms.IsSOAPFault = is_soap_fault;
+			ms.IsSigned = is_signed;
+			return ms;
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message_log_partner_agreement")]
@@ -295,6 +296,57 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.message_log_partner_agreement = null;
+		}
+
+		/// <summary>
+		/// The agreement a message went under, as it stood then.
+		/// </summary>
+		public void populateFromUL(ULPartnerAgreementSatellite ms)
+		{
+			partner_agreement_id = ms.PartnerAgreementId;
+			agreement_type = EnumSerializer<enumAgreementType>.convertEnum(ms.AgreementType);
+			if (ms.OutserverMessageTypeOverride != null)
+				foreach (var o in ms.OutserverMessageTypeOverride)
+					message_log_partner_agreement_msgs.Add(new message_log_partner_agreement_msg { outserver_id = o.OutserverId, message_type = o.MessageType });
+			if (ms.DoubleSigningMessages != null)
+				foreach (var d in ms.DoubleSigningMessages)
+					message_log_partner_agreement_double_signings.Add(new message_log_partner_agreement_double_signing { message_type = d.MessageType });
+			var symCrypt = ms as ULPartnerAgreementSymCryptSatellite;
+			if (symCrypt != null)
+			{
+				var row = new message_log_partner_agreement_symcrypt();
+				message_log_partner_agreement_symcrypts.Add(row);
+				row.populateFromUL(symCrypt.SymCryptSetting);
+			}
+			var ebxml = ms as ULPartnerAgreementEbxmlSatellite;
+			if (ebxml != null)
+				message_log_partner_agreement_ebxmls.Add(new message_log_partner_agreement_ebxml { cpa_id = ebxml.CpaId });
+		}
+
+		public ULPartnerAgreementSatellite populateToUL()
+		{
+			ULPartnerAgreementSatellite ms;
+			switch (EnumSerializer<enumAgreementType>.convertEnum(agreement_type))
+			{
+				case enumAgreementType.SymCrypt:
+					var symCrypt = new ULPartnerAgreementSymCryptSatellite();
+					foreach (var row in message_log_partner_agreement_symcrypts)
+						symCrypt.SymCryptSetting = row.populateToUL();
+					ms = symCrypt;
+					break;
+				case enumAgreementType.Ebxml:
+					ms = new ULPartnerAgreementEbxmlSatellite { CpaId = message_log_partner_agreement_ebxmls.Select(a => a.cpa_id).FirstOrDefault() };
+					break;
+				default:
+					ms = new ULPartnerAgreementPlainSatellite();
+					break;
+			}
+			ms.PartnerAgreementId = partner_agreement_id;
+			ms.OutserverMessageTypeOverride = new System.Collections.ObjectModel.ObservableCollection<ULOutserverMessageTypeOverride>(
+				message_log_partner_agreement_msgs.Select(o => new ULOutserverMessageTypeOverride { OutserverId = o.outserver_id, MessageType = o.message_type }));
+			ms.DoubleSigningMessages = new System.Collections.ObjectModel.ObservableCollection<ULDoubleSigningMessages>(
+				message_log_partner_agreement_double_signings.Select(d => new ULDoubleSigningMessages { MessageType = d.message_type }));
+			return ms;
 		}
 	}
 }

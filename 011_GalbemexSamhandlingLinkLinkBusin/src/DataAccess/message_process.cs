@@ -4,6 +4,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 {

@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.org")]
-	public partial class org : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class org : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<org, ULorg>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -411,6 +412,39 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.org = null;
+		}
+
+		/// <summary>
+		/// The routing is stored apart (storeOrgRouting), and the planned certificate change
+		/// lives in scheduled_certificate_change.
+		/// </summary>
+		public void populateFromUL(ULorg ms)
+		{
+			org_id = ms.OrgId;
+			org_name = ms.Name;
+			email_address = ms.EmailAddress;
+			certificate = ms.Certificate;
+			certificate_signing = ms.CertificateSigning;
+			private_key = ms.PrivateKey;
+			private_key_signing = ms.PrivateKeySigning;
+			her_registry_username = ms.HerRegistryUsername;
+			her_registry_password = ms.HerRegistryPassword;
+			org_idents.Clear();
+			org_idents.AddRange(Serializer.ConvertList<org_ident, ULident>(ms.OrgIdents));
+		}
+
+		public void populateToUL(ULorg ms)
+		{
+			ms.OrgId = org_id;
+			ms.Name = org_name;
+			ms.EmailAddress = email_address;
+			ms.Certificate = certificate;
+			ms.CertificateSigning = certificate_signing;
+			ms.PrivateKey = private_key;
+			ms.PrivateKeySigning = private_key_signing;
+			ms.HerRegistryUsername = her_registry_username;
+			ms.HerRegistryPassword = her_registry_password;
+			ms.OrgIdents = Serializer.ConvertListObservable<org_ident, ULident>(org_idents);
 		}
 	}
 }

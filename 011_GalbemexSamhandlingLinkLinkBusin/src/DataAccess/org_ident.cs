@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.org_ident")]
-	public partial class org_ident : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class org_ident : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<org_ident, ULident>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -183,6 +184,18 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		public void populateFromUL(ULident ms)
+		{
+			type_id = ms.TypeId;
+			ident = ms.Ident;
+		}
+
+		public void populateToUL(ULident ms)
+		{
+			ms.TypeId = type_id;
+			ms.Ident = ident;
 		}
 	}
 }

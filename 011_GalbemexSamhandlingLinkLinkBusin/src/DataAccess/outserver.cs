@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.outserver")]
-	public partial class outserver : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class outserver : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<outserver, ULoutserver>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -183,6 +184,25 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		public void populateFromUL(ULoutserver ms)
+		{
+			outserver_id = ms.OutserverId;
+			name = ms.Name;
+			is_default_outserver = ms.IsDefaultOutserver;
+			if (this.adapter == null)
+				this.adapter = new adapter().fromUL<adapter, ULadapter>(ms.Adapter);
+			else
+				this.adapter.populateFromUL(ms.Adapter);
+		}
+
+		public void populateToUL(ULoutserver ms)
+		{
+			ms.OutserverId = outserver_id;
+			ms.Name = name;
+			ms.IsDefaultOutserver = is_default_outserver;
+			ms.Adapter = this.adapter.toUL<adapter, ULadapter>();
 		}
 	}
 }

@@ -9,10 +9,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.partner")]
-	public partial class partner : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class partner : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<partner, ULpartner>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -562,6 +563,62 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.partner = null;
+		}
+
+		/// <summary>
+		/// The agreements are replaced by those of ms; the planned certificate change lives in
+		/// scheduled_certificate_change.
+		/// </summary>
+		public void populateFromUL(ULpartner ms)
+		{
+			partner_id = ms.PartnerId;
+			name = ms.Name;
+			email_address = ms.EmailAddress;
+			certificate = ms.Certificate;
+			certificate_signing = ms.CertificateSigning;
+			partner_guid = ms.PartnerGuid;
+			public_name = ms.PublicName;
+			ldap_url = ms.LdapUrl;
+			ext_address = ms.ExtAddress;
+			ext_zip = ms.ExtZip;
+			ext_county = ms.ExtCounty;
+			ext_phone = ms.ExtPhone;
+			ext_fax = ms.ExtFax;
+			ext_contact_person = ms.ExtContactPerson;
+			ext_notes = ms.ExtNotes;
+			last_updated = ms.LastUpdated;
+			auto_update = ms.AutoUpdate;
+			auto_created = ms.AutoCreated.HasValue ? EnumSerializer<enumPartnerCreationType>.convertEnum(ms.AutoCreated.Value) : (byte?)null;
+			partner_agreements.Clear();
+			foreach (ULPartnerAgreement agreement in ms.PartnerAgreements)
+			{
+				var pa = new partner_agreement();
+				partner_agreements.Add(pa);
+				pa.populateFromUL(agreement);
+			}
+		}
+
+		public void populateToUL(ULpartner ms)
+		{
+			ms.PartnerId = partner_id;
+			ms.Name = name;
+			ms.EmailAddress = email_address;
+			ms.Certificate = certificate;
+			ms.CertificateSigning = certificate_signing;
+			ms.PartnerGuid = partner_guid;
+			ms.PublicName = public_name;
+			ms.LdapUrl = ldap_url;
+			ms.ExtAddress = ext_address;
+			ms.ExtZip = ext_zip;
+			ms.ExtCounty = ext_county;
+			ms.ExtPhone = ext_phone;
+			ms.ExtFax = ext_fax;
+			ms.ExtContactPerson = ext_contact_person;
+			ms.ExtNotes = ext_notes;
+			ms.LastUpdated = last_updated;
+			ms.AutoUpdate = auto_update;
+			ms.AutoCreated = auto_created.HasValue ? EnumSerializer<enumPartnerCreationType>.convertEnum(auto_created.Value) : (enumPartnerCreationType?)null;
+			ms.PartnerAgreements = new System.Collections.ObjectModel.ObservableCollection<ULPartnerAgreement>(partner_agreements.Select(a => a.populateToUL()));
 		}
 	}
 }

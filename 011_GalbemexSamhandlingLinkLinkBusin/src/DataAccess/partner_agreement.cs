@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.partner_agreement")]
@@ -432,6 +433,85 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.partner_agreement = null;
+		}
+
+		/// <summary>
+		/// The kind of agreement is kept in agreement_type; its settings go to the row of that kind
+		/// (partner_agreement_symcrypt or partner_agreement_ebxml). The org and partner names are
+		/// read from the associations.
+		/// </summary>
+		public void populateFromUL(ULPartnerAgreement ms)
+		{
+			partner_agreement_id = ms.PartnerAgreementId;
+			org_id = ms.OrgId;
+			outserver_id = ms.OutserverId;
+			is_default_outgoing = ms.IsDefaultOutgoing;
+			created = ms.Created;
+			created_by = ms.CreatedBy.HasValue ? EnumSerializer<enumPartnerCreationType>.convertEnum(ms.CreatedBy.Value) : (byte?)null;
+			agreement_type = EnumSerializer<enumAgreementType>.convertEnum(ms.AgreementType);
+			partner_agreement_msg_overrides.Clear();
+			if (ms.OutserverMessageTypeOverride != null)
+				foreach (var o in ms.OutserverMessageTypeOverride)
+					partner_agreement_msg_overrides.Add(new partner_agreement_msg_override { outserver_id = o.OutserverId, message_type = o.MessageType });
+			partner_agreement_double_signings.Clear();
+			if (ms.DoubleSigningMessages != null)
+				foreach (var d in ms.DoubleSigningMessages)
+					partner_agreement_double_signings.Add(new partner_agreement_double_signing { message_type = d.MessageType });
+			partner_agreement_symcrypts.Clear();
+			partner_agreement_ebxmls.Clear();
+			var symCrypt = ms as ULPartnerAgreementSymCrypt;
+			if (symCrypt != null)
+			{
+				var row = new partner_agreement_symcrypt();
+				partner_agreement_symcrypts.Add(row);
+				row.populateFromUL(symCrypt.SymCryptSetting);
+			}
+			var ebxml = ms as ULPartnerAgreementEbxml;
+			if (ebxml != null)
+			{
+				var row = new partner_agreement_ebxml();
+				partner_agreement_ebxmls.Add(row);
+				row.populateFromUL(ebxml);
+			}
+		}
+
+		public ULPartnerAgreement populateToUL()
+		{
+			ULPartnerAgreement ms;
+			switch (EnumSerializer<enumAgreementType>.convertEnum(agreement_type))
+			{
+				case enumAgreementType.SymCrypt:
+					var symCrypt = new ULPartnerAgreementSymCrypt();
+					foreach (var row in partner_agreement_symcrypts)
+						symCrypt.SymCryptSetting = row.populateToUL();
+					ms = symCrypt;
+					break;
+				case enumAgreementType.Ebxml:
+					var ebxml = new ULPartnerAgreementEbxml();
+					foreach (var row in partner_agreement_ebxmls)
+						row.populateToUL(ebxml);
+					ms = ebxml;
+					break;
+				default:
+					ms = new ULPartnerAgreementPlain();
+					break;
+			}
+			ms.PartnerAgreementId = partner_agreement_id;
+			ms.OrgId = org_id;
+			ms.PartnerId = partner_id;
+			if (this.org != null)
+				ms.OrgName = this.org.org_name;
+			if (this.partner != null)
+				ms.PartnerName = this.partner.name;
+			ms.OutserverId = outserver_id;
+			ms.IsDefaultOutgoing = is_default_outgoing;
+			ms.Created = created;
+			ms.CreatedBy = created_by.HasValue ? EnumSerializer<enumPartnerCreationType>.convertEnum(created_by.Value) : (enumPartnerCreationType?)null;
+			ms.OutserverMessageTypeOverride = new System.Collections.ObjectModel.ObservableCollection<ULOutserverMessageTypeOverride>(
+				partner_agreement_msg_overrides.Select(o => new ULOutserverMessageTypeOverride { OutserverId = o.outserver_id, MessageType = o.message_type }));
+			ms.DoubleSigningMessages = new System.Collections.ObjectModel.ObservableCollection<ULDoubleSigningMessages>(
+				partner_agreement_double_signings.Select(d => new ULDoubleSigningMessages { MessageType = d.message_type }));
+			return ms;
 		}
 	}
 }

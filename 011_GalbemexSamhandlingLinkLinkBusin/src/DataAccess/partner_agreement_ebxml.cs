@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.partner_agreement_ebxml")]
@@ -320,6 +321,39 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		/// <summary>
+		/// A defined CPP template is referred to by its key; the CPA itself is kept as Base64.
+		/// </summary>
+		public void populateFromUL(ULPartnerAgreementEbxml ms)
+		{
+			partner_agreement_ebxml_id = ms.EbxmlCpaId;
+			cpa_id = ms.CpaId;
+			party_name_partner = ms.PartyNamePartner;
+			party_name_org = ms.PartyNameOrg;
+			if (ms.Cppa != null)
+			{
+				xml_cpa_base64 = ms.Cppa.XmlCpaBase64;
+				process_id = EnumSerializer<enumEbxmlProcess>.convertEnum(ms.Cppa.Process);
+				template_ebxml_cpp_id = ms.Cppa.CppTemplate == null ? (int?)null : ms.Cppa.CppTemplate.CppTemplateId;
+			}
+		}
+
+		public void populateToUL(ULPartnerAgreementEbxml ms)
+		{
+			ms.EbxmlCpaId = partner_agreement_ebxml_id;
+			ms.CpaId = cpa_id;
+			ms.PartyNamePartner = party_name_partner;
+			ms.PartyNameOrg = party_name_org;
+			ms.Cppa = new ULCppa { XmlCpaBase64 = xml_cpa_base64, Process = EnumSerializer<enumEbxmlProcess>.convertEnum(process_id) };
+			if (this.template_ebxml_cpp != null)
+			{
+				ms.Cppa.CppTemplate = new ULPartnerAgreementEbxmlTemplate();
+				this.template_ebxml_cpp.populateToUL(ms.Cppa.CppTemplate);
+			}
+			else if (template_ebxml_cpp_id.HasValue)
+				ms.Cppa.CppTemplate = new ULPartnerAgreementEbxmlTemplate { CppTemplateId = template_ebxml_cpp_id.Value };
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.partner_agreement_symcrypt")]
@@ -259,6 +260,41 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.partner_agreement_symcrypt = null;
+		}
+
+		public void populateFromUL(ULSymCryptSetting ms)
+		{
+			algorithm = EnumSerializer<enumSymCryptAlgorithm>.convertEnum(ms.Algorithm);
+			key = ms.Key;
+			do_key_hash = ms.DoKeyHash;
+			key_hash_algorithm = EnumSerializer<enumKeyHashAlgorithm>.convertEnum(ms.KeyHashAlgorithm);
+			partner_agreement_symcrypt_des.Clear();
+			if (ms.DESSetting != null)
+				partner_agreement_symcrypt_des.Add(new partner_agreement_symcrypt_de
+					{
+						iv = ms.DESSetting.IV,
+						cipher_mode = (byte)ms.DESSetting.CipherMode,
+						padding_algorithm = EnumSerializer<enumPaddingAlgorithm>.convertEnum(ms.DESSetting.PaddingAlgorithm)
+					});
+		}
+
+		public ULSymCryptSetting populateToUL()
+		{
+			var ms = new ULSymCryptSetting
+				{
+					Algorithm = EnumSerializer<enumSymCryptAlgorithm>.convertEnum(algorithm),
+					Key = key,
+					DoKeyHash = do_key_hash,
+					KeyHashAlgorithm = EnumSerializer<enumKeyHashAlgorithm>.convertEnum(key_hash_algorithm)
+				};
+			foreach (var de in partner_agreement_symcrypt_des)
+				ms.DESSetting = new ULSymCryptDESSetting
+					{
+						IV = de.iv == null ? null : de.iv.ToArray(),
+						CipherMode = (System.Security.Cryptography.CipherMode)de.cipher_mode,
+						PaddingAlgorithm = EnumSerializer<enumPaddingAlgorithm>.convertEnum(de.padding_algorithm)
+					};
+			return ms;
 		}
 	}
 }

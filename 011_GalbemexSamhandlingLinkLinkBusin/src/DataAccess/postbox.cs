@@ -8,11 +8,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.postbox")]
-	public partial class postbox : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class postbox : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<postbox, ULpostbox>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -26,8 +28,6 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		private int _schedule_id;
 		
 		private System.Nullable<int> _routing_id;
-		
-		private bool _enable_incoming_attachment;
 		
 		private System.Nullable<bool> _create_partner_byIncoming;
 		
@@ -53,8 +53,6 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
     partial void Onschedule_idChanged();
     partial void Onrouting_idChanging(System.Nullable<int> value);
     partial void Onrouting_idChanged();
-    partial void Onenable_incoming_attachmentChanging(bool value);
-    partial void Onenable_incoming_attachmentChanged();
     partial void Oncreate_partner_byIncomingChanging(System.Nullable<bool> value);
     partial void Oncreate_partner_byIncomingChanged();
     #endregion
@@ -176,26 +174,6 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 					this._routing_id = value;
 					this.SendPropertyChanged("routing_id");
 					this.Onrouting_idChanged();
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_enable_incoming_attachment", DbType="Bit NOT NULL")]
-		public bool enable_incoming_attachment
-		{
-			get
-			{
-				return this._enable_incoming_attachment;
-			}
-			set
-			{
-				if ((this._enable_incoming_attachment != value))
-				{
-					this.Onenable_incoming_attachmentChanging(value);
-					this.SendPropertyChanging();
-					this._enable_incoming_attachment = value;
-					this.SendPropertyChanged("enable_incoming_attachment");
-					this.Onenable_incoming_attachmentChanged();
 				}
 			}
 		}
@@ -365,6 +343,33 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.postbox = null;
+		}
+
+		/// <summary>
+		/// The routing is stored apart (storePostboxRouting); only its key is kept here.
+		/// </summary>
+		public void populateFromUL(ULpostbox ms)
+		{
+			postbox_id = ms.PostboxId;
+			name = ms.Name;
+			create_partner_byIncoming = ms.CreatePartnerByIncoming;
+			if (this.schedule == null)
+				this.schedule = new schedule().fromUL<schedule, ScheduleEntry>(ms.ScheduleEntry);
+			else
+				this.schedule.populateFromUL(ms.ScheduleEntry);
+			if (this.adapter == null)
+				this.adapter = new adapter().fromUL<adapter, ULadapter>(ms.Adapter);
+			else
+				this.adapter.populateFromUL(ms.Adapter);
+		}
+
+		public void populateToUL(ULpostbox ms)
+		{
+			ms.PostboxId = postbox_id;
+			ms.Name = name;
+			ms.CreatePartnerByIncoming = create_partner_byIncoming.GetValueOrDefault();
+			ms.ScheduleEntry = this.schedule.toUL<schedule, ScheduleEntry>();
+			ms.Adapter = this.adapter.toUL<adapter, ULadapter>();
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.routing")]
@@ -262,6 +263,59 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.routing = null;
+		}
+
+		/// <summary>
+		/// The routing tree: its nodes in order, then the default node, each node with its
+		/// endpoints and its child routing. The nodes of a stored routing are replaced.
+		/// </summary>
+		public void populateFromUL(ULrouting ms)
+		{
+			routing_type = EnumSerializer<enumRoutingType>.convertEnum(ms.RoutingType);
+			routing_nodes.Clear();
+			foreach (ULroutingNode node in ms.RoutingNodes)
+			{
+				var row = new routing_node();
+				routing_nodes.Add(row);
+				row.populateFromUL(node);
+			}
+			var defaultRow = new routing_node();
+			routing_nodes.Add(defaultRow);
+			defaultRow.populateFromUL(ms.DefaultNode);
+		}
+
+		public ULrouting populateToUL()
+		{
+			ULrouting ms = CreateRouting(EnumSerializer<enumRoutingType>.convertEnum(routing_type));
+			foreach (var row in routing_nodes.OrderBy(a => a.routing_node_id))
+			{
+				ULroutingNode node = row.populateToUL();
+				var defaultNode = node as ULroutingNodeDefault;
+				if (defaultNode != null)
+					ms.DefaultNode = defaultNode;
+				else
+					ms.RoutingNodes.Add(node);
+			}
+			return ms;
+		}
+
+		private static ULrouting CreateRouting(enumRoutingType type)
+		{
+			switch (type)
+			{
+				case enumRoutingType.Postbox: return new ULroutingPostbox();
+				case enumRoutingType.SenderAddress: return new ULroutingSenderAddress();
+				case enumRoutingType.CPAId: return new ULroutingCpaId();
+				case enumRoutingType.DirectLink: return new ULroutingDirectLink();
+				case enumRoutingType.PayloadImplicit: return new ULroutingPayloadImplicit();
+				case enumRoutingType.MessageType: return new ULroutingMessageType();
+				case enumRoutingType.Partner: return new ULroutingPartner();
+				case enumRoutingType.AppRecOriginalMessageType: return new ULroutingAppRecOriginalMessageType();
+				case enumRoutingType.FenreRel: return new ULroutingFenreRel();
+				case enumRoutingType.AppRecReturnToSender: return new ULroutingAppRecReturnToSender();
+				case enumRoutingType.Null: return new ULroutingNull();
+			}
+			throw new ArgumentOutOfRangeException("type", string.Format("Unknown routing type ({0}).", type));
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.routing_endpoint")]
@@ -215,6 +216,52 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.routing_endpoint = null;
+		}
+
+		/// <summary>
+		/// An integration endpoint keeps the integration's key, a partner endpoint the partner's
+		/// and the agreement's.
+		/// </summary>
+		public void populateFromUL(ULroutingEndpoint ms)
+		{
+			endpoint_type = EnumSerializer<enumEndpointType>.convertEnum(ms.EndpointType);
+			var integration = ms as ULroutingEndpointIntegration;
+			if (integration != null && integration.Integration != null)
+				routing_endpoint_integrations.Add(new routing_endpoint_integration { integration_id = integration.Integration.IntegrationId });
+			var partner = ms as ULroutingEndpointPartnerAgreement;
+			if (partner != null)
+				routing_endpoint_partners.Add(new routing_endpoint_partner
+					{
+						partner_id = partner.Partner != null ? partner.Partner.PartnerId : partner.PartnerAgreement.PartnerId,
+						partner_agreement_id = partner.PartnerAgreement == null ? (int?)null : partner.PartnerAgreement.PartnerAgreementId
+					});
+		}
+
+		/// <summary>
+		/// The integration, partner and agreement come from their rows when those are loaded;
+		/// otherwise only their keys are set.
+		/// </summary>
+		public ULroutingEndpoint populateToUL()
+		{
+			if (EnumSerializer<enumEndpointType>.convertEnum(endpoint_type) == enumEndpointType.Integration)
+			{
+				var row = routing_endpoint_integrations.FirstOrDefault();
+				var ms = new ULroutingEndpointIntegration();
+				if (row != null)
+					ms.Integration = row.integration != null ? row.integration.toUL<integration, ULintegration>() : new ULintegration { IntegrationId = row.integration_id };
+				return ms;
+			}
+			var partnerRow = routing_endpoint_partners.FirstOrDefault();
+			var endpoint = new ULroutingEndpointPartnerAgreement();
+			if (partnerRow != null)
+			{
+				endpoint.Partner = partnerRow.partner != null ? partnerRow.partner.toUL<partner, ULpartner>() : new ULpartner { PartnerId = partnerRow.partner_id };
+				if (partnerRow.partner_agreement_id.HasValue && endpoint.Partner.PartnerAgreements != null)
+					endpoint.PartnerAgreement = endpoint.Partner.PartnerAgreements.FirstOrDefault(a => a.PartnerAgreementId == partnerRow.partner_agreement_id.Value);
+				if (endpoint.PartnerAgreement == null && partnerRow.partner_agreement_id.HasValue)
+					endpoint.PartnerAgreement = new ULPartnerAgreementPlain { PartnerAgreementId = partnerRow.partner_agreement_id.Value, PartnerId = partnerRow.partner_id };
+			}
+			return endpoint;
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 	using System.ComponentModel;
 	using System;
 	using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+	using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.routing_node")]
@@ -448,6 +449,105 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			this.SendPropertyChanging();
 			entity.routing_node = null;
+		}
+
+		/// <summary>
+		/// The node's kind decides the row that holds its condition; its endpoints and child
+		/// routing hang below it.
+		/// </summary>
+		public void populateFromUL(ULroutingNode ms)
+		{
+			routing_type = EnumSerializer<enumRoutingType>.convertEnum(ms.RoutingType);
+			var messageType = ms as ULroutingNodeMessageType;
+			if (messageType != null)
+			{
+				var row = new routing_node_messagetype();
+				routing_node_messagetypes.Add(row);
+				foreach (string type in messageType.MessageTypes)
+					row.routing_node_messagetype_entries.Add(new routing_node_messagetype_entry { messagetype = type });
+			}
+			var partner = ms as ULroutingNodePartner;
+			if (partner != null)
+			{
+				var row = new routing_node_partner();
+				routing_node_partners.Add(row);
+				foreach (int partnerId in partner.PartnerIds)
+					row.routing_node_partner_entries.Add(new routing_node_partner_entry { partner_id = partnerId });
+			}
+			var postbox = ms as ULroutingNodePostbox;
+			if (postbox != null && postbox.Postbox != null)
+				routing_node_postboxes.Add(new routing_node_postbox { postbox_id = postbox.Postbox.PostboxId });
+			var sender = ms as ULroutingNodeSenderAddress;
+			if (sender != null)
+				routing_node_senders.Add(new routing_node_sender { sender_address = sender.SenderAddress });
+			var cpa = ms as ULroutingNodeCPAId;
+			if (cpa != null)
+				routing_node_cpas.Add(new routing_node_cpa { cpa_id = cpa.CPAId });
+			var apprec = ms as ULroutingNodeApprecOriginalMessageType;
+			if (apprec != null)
+			{
+				var row = new routing_node_apprec_originalmessage();
+				routing_node_apprec_originalmessages.Add(row);
+				foreach (string type in apprec.OriginalMessageTypes)
+					row.routing_node_apprec_originalmessage_entries.Add(new routing_node_apprec_originalmessage_entry { messagetype = type });
+			}
+			var defaultNode = ms as ULroutingNodeDefault;
+			if (defaultNode != null)
+				routing_node_defaults.Add(new routing_node_default { fail = defaultNode.Fail });
+			foreach (ULroutingEndpoint endpoint in ms.Endpoints)
+			{
+				var row = new routing_endpoint();
+				routing_endpoints.Add(row);
+				row.populateFromUL(endpoint);
+			}
+			if (ms.ChildRouting == null)
+				this.routing1 = null;
+			else
+			{
+				var child = new routing();
+				child.populateFromUL(ms.ChildRouting);
+				this.routing1 = child;
+			}
+		}
+
+		public ULroutingNode populateToUL()
+		{
+			ULroutingNode ms;
+			switch (EnumSerializer<enumRoutingType>.convertEnum(routing_type))
+			{
+				case enumRoutingType.MessageType:
+					ms = new ULroutingNodeMessageType { MessageTypes = routing_node_messagetypes.SelectMany(a => a.routing_node_messagetype_entries).Select(a => a.messagetype).ToList() };
+					break;
+				case enumRoutingType.Partner:
+					ms = new ULroutingNodePartner { PartnerIds = routing_node_partners.SelectMany(a => a.routing_node_partner_entries).Select(a => a.partner_id).ToList() };
+					break;
+				case enumRoutingType.Postbox:
+					var postboxRow = routing_node_postboxes.FirstOrDefault();
+					ULpostbox postbox = null;
+					if (postboxRow != null)
+						postbox = postboxRow.postbox != null ? postboxRow.postbox.toUL<postbox, ULpostbox>() : new ULpostbox { PostboxId = postboxRow.postbox_id };
+					ms = new ULroutingNodePostbox { Postbox = postbox };
+					break;
+				case enumRoutingType.SenderAddress:
+					ms = new ULroutingNodeSenderAddress(routing_node_senders.Select(a => a.sender_address).FirstOrDefault());
+					break;
+				case enumRoutingType.CPAId:
+					ms = new ULroutingNodeCPAId(routing_node_cpas.Select(a => a.cpa_id).FirstOrDefault());
+					break;
+				case enumRoutingType.AppRecOriginalMessageType:
+					ms = new ULroutingNodeApprecOriginalMessageType { OriginalMessageTypes = routing_node_apprec_originalmessages.SelectMany(a => a.routing_node_apprec_originalmessage_entries).Select(a => a.messagetype).ToList() };
+					break;
+				case enumRoutingType.Default:
+					ms = new ULroutingNodeDefault { Fail = routing_node_defaults.Select(a => a.fail).FirstOrDefault() };
+					break;
+				default:
+					throw new ArgumentOutOfRangeException("routing_type", string.Format("Unknown routing node type ({0}).", routing_type));
+			}
+			foreach (var row in routing_endpoints.OrderBy(a => a.routing_endpoint_id))
+				ms.Endpoints.Add(row.populateToUL());
+			if (this.routing1 != null)
+				ms.ChildRouting = this.routing1.populateToUL();
+			return ms;
 		}
 	}
 }

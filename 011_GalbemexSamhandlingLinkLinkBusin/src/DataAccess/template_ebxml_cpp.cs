@@ -7,6 +7,7 @@ using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess

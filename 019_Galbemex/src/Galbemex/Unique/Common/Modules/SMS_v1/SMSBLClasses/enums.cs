@@ -50,6 +50,12 @@ namespace Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses
         /// </summary>
         [EnumMember]
         Airtouch = 3,
+
+        // Names LinkBusiness uses for the members above.
+        PsWinCom = PSWinCom,
+        PSWincom = PSWinCom,
+        PsWinComSMS = PSWinCom,
+        SMSLink = SmsLink,
     }
 
     /// <summary>
