@@ -40,10 +40,27 @@ namespace Tests.MessageTools
         [InlineData(typeof(M.Labsvar.LabsvarHandler), true)]
         [InlineData(typeof(M.Labsvar_v14.Labsvar_v14Handler), true)]
         [InlineData(typeof(M.Pomelding_v14.PoV14InnleggelsesrapportHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14KonsultasjonHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14MeldingFravarHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14OrienteringOmTjenestetilbudHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14OverforingMedisinskeOpplysningerHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14PasientlogistikkHandlerObsolete), false)]
+        [InlineData(typeof(M.Pomelding_v14.PoV14TverrfagligEpikriseHandlerObsolete), false)]
         [InlineData(typeof(M.Pomelding_v15.PasientlogistikkHandlerV15), false)]
         [InlineData(typeof(M.Pomelding_v15.MeldingFravarHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.HelseopplysningerTilLegeHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.HelseopplysningerVedSoknadHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.InnleggelsesrapportHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.MedisinskeOpplysningerHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.OrienteringOmTjenestetilbudHandlerV15), false)]
+        [InlineData(typeof(M.Pomelding_v15.TverrfagligEpikriseHandlerV15), false)]
         [InlineData(typeof(M.Pomelding_v16.InnleggelsesrapportHandler), false)]
         [InlineData(typeof(M.Pomelding_v16.TverrfagligEpikriseHandler), false)]
+        [InlineData(typeof(M.Pomelding_v16.HelseopplysningerHandler), false)]
+        [InlineData(typeof(M.Pomelding_v16.HelseopplysningerTilLegeHandler), false)]
+        [InlineData(typeof(M.Pomelding_v16.MedisinskeOpplysningerHandler), false)]
+        [InlineData(typeof(M.Pomelding_v16.OrienteringOmTjenestetilbudHandler), false)]
+        [InlineData(typeof(M.Pomelding_v16.PasientlogistikkHandler), false)]
         [InlineData(typeof(M.EPJ.EPJEkstrakt.EPJEkstraktHandler), false)]
         [InlineData(typeof(M.EPJ.EPJCave.EPJCaveHandler), false)]
         [InlineData(typeof(M.EPJ.EPJJournalnotat.EPJJournalnotatHandler), false)]
@@ -101,6 +118,23 @@ namespace Tests.MessageTools
             var sms = new M.SMSLink.SMSLinkHandler(Guid.NewGuid(), "Link", "4799999999", DateTime.Now, "Time i morgen");
             IMessage parsed = MessageSerializer.DeserializeMessage(MessageType.SMSLINK, sms.SerializeMessage(false), false);
             Assert.Contains("Time i morgen", Encoding.UTF8.GetString(parsed.SerializeMessage(false).ToArray()));
+        }
+
+        [Fact]
+        public void FenrerelSmsIsReadThroughItsConvenienceClass()
+        {
+            var fenrerel = new M.Fenrerel.FenrerelHandler();
+            fenrerel.SetHeader(DateTime.Now);
+            fenrerel.SetBodyType("1", "sms");
+            fenrerel.SetSmsRequestBody("4799999999", "Husk timen", "Klinikken");
+
+            bool discard;
+            var parsed = M.Fenrerel.FenrerelHandler.Create(fenrerel.SerializeMessage(true), true, out discard);
+
+            Assert.False(discard);
+            var sms = Assert.IsType<M.Fenrerel.FenrerelSMS>(parsed.GetConvenienceClass());
+            Assert.Equal("4799999999", sms.ReceiverCellphone);
+            Assert.Equal("Husk timen", sms.Message);
         }
 
         [Fact]
