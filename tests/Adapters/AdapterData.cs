@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Text;
+using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterCommon_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 namespace Tests.Adapters
 {
@@ -14,7 +16,8 @@ namespace Tests.Adapters
     /// </summary>
     internal static class AdapterData
     {
-        internal const string Provider = "System.Data.SqlClient";
+        /// <summary>The provider name the server hands the adapters for a SQL Server database.</summary>
+        internal static readonly string Provider = DBProviderConverter.ToString(DatabaseType.MSSQL);
         private const string Server = "Data Source=.;Integrated Security=True;";
 
         /// <summary>
