@@ -18,6 +18,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Comm
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
+using StreamHelper = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.StreamHelper;
 using System.IO;
 using NHibernate;
 using NHibernate.Criterion;

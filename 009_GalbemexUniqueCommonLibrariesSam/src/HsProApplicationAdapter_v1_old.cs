@@ -11,6 +11,7 @@ using NHibernate;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterCommon_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
+using StreamHelper = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.StreamHelper;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Enums;
