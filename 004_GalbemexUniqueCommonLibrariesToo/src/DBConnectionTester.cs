@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
 {
@@ -13,6 +14,15 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         {
             if (string.IsNullOrEmpty(p))
                 return p;
+            // A DatabaseType name, as Provider.ToString() gives it, is read as its short name.
+            DatabaseType type;
+            if (Enum.TryParse(p, true, out type) && Enum.IsDefined(typeof(DatabaseType), type))
+            {
+                if (type == DatabaseType.MSSQL || type == DatabaseType.MSSQL2005)
+                    p = "mssql";
+                else if (type == DatabaseType.ORACLE)
+                    p = "oracle";
+            }
             switch(p.ToLower())
             {
                 case "mssql":

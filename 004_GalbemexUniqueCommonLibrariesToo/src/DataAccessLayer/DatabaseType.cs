@@ -1,3 +1,5 @@
+using System.Xml.Serialization;
+
 namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
 {
     /// <summary>
@@ -11,7 +13,21 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         ORACLE,
         SQLITE,
         POSTGRESQL,
-        MARIADB
+        MARIADB,
+        // Names the other parts use: each has the number of the member with the same meaning, and
+        // is left out of XML so a stored value keeps its first name. OLE DB had no member.
+        OleDbGeneric = 7,
+        OleDbDsn = 8,
+        OleDbFile = 9,
+        [XmlIgnore] MicrosoftSqlServer = MSSQL,
+        [XmlIgnore] SqlServer = MSSQL,
+        [XmlIgnore] SQLServer = MSSQL,
+        [XmlIgnore] SqlServerDB = MSSQL,
+        [XmlIgnore] SQLClient = MSSQL,
+        [XmlIgnore] SqlServerNotMars = MSSQL,
+        [XmlIgnore] OracleDB = ORACLE,
+        [XmlIgnore] SQLite = SQLITE,
+        [XmlIgnore] OleDB = OleDbGeneric
     };
 
     /// <summary>
