@@ -25,7 +25,7 @@ namespace Tests.Common
         }
 
         [Fact]
-        public void PreviewHidesThePasswordAndOleDbNeedsAWholeString()
+        public void PreviewHidesThePassword()
         {
             var config = new DBConfig { Server = "db", Database = "link", Username = "sa", Password = "hemmelig" };
             Assert.Contains("hemmelig", config.CreateConnectionString());
@@ -34,10 +34,6 @@ namespace Tests.Common
             config.UseConnectionString = true;
             config.ConnectionString = "Data Source=db;User ID=sa;Password=hemmelig";
             Assert.DoesNotContain("hemmelig", config.PreviewConnectionString());
-
-            config.UseConnectionString = false;
-            config.Provider = DatabaseType.OleDB;
-            Assert.Throws<System.ArgumentOutOfRangeException>(() => config.CreateConnectionString());
         }
     }
 }

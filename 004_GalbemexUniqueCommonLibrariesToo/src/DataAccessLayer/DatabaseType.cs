@@ -15,10 +15,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         POSTGRESQL,
         MARIADB,
         // Names the other parts use: each has the number of the member with the same meaning, and
-        // is left out of XML so a stored value keeps its first name. OLE DB had no member.
-        OleDbGeneric = 7,
-        OleDbDsn = 8,
-        OleDbFile = 9,
+        // is left out of XML so a stored value keeps its first name. The OLE DB kinds had no member.
+        OleDbDsn = 7,
+        OleDbFile = 8,
+        OleDbGeneric = 9,
         [XmlIgnore] MicrosoftSqlServer = MSSQL,
         [XmlIgnore] SqlServer = MSSQL,
         [XmlIgnore] SQLServer = MSSQL,
