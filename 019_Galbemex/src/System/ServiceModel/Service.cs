@@ -1,5 +1,3 @@
-namespace System.ServiceModel
-{
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System.ServiceModel;
@@ -41,4 +39,3 @@ namespace System.ServiceModel
             this.message = message;
         }
     }
-}

@@ -99,5 +99,27 @@ namespace Galbemex.Unique.Common.Modules.SMS_v1.Airtouch
         /// starts at zero and counts up. It marks a result that has not been filled in yet.
         /// </summary>
         NotSet = -1,
+
+        // The names LinkBusiness' Airtouch client uses: a name that means a member above has its
+        // number, the others have new ones.
+        SUCCESS = Success,
+        UNKNOWN = UnknownError,
+        INTERNAL_ERROR = InternalError,
+        SUCCESS_PARK = MessageReady,
+        SUCCESS_BUFFERED = MessageQueued,
+        SUCCESS_PENDING = MessageSending,
+        INVALID_CP_USER_COMBINATION = InvalidUsername,
+        NO_RESPONSE = 18,
+        INVALID_FORMAT = 19,
+        ORIG_ADDR_TON_NOT_ALLOWED = 20,
+        ORIG_ADDR_TON_NPI_NOT_ALLOWED = 21,
+        ADDR_UNREACHABLE = 22,
+        ADDR_IN_BLACKLIST = 23,
+        ADDR_TEMP_OUTAGE_NO_RETRY = 24,
+        ADDR_TEMP_OUTAGE_RETRY = 25,
+        CONTENT_FILTERED = 26,
+        USER_OVERLOAD = 27,
+        NETWORK_ERROR = 28,
+        INVALID_ADDRESS_FORMAT = 29,
     }
 }
