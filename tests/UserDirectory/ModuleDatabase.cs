@@ -1,3 +1,5 @@
+extern alias SMS;
+
 using System;
 using System.Data.Common;
 using System.Net;
@@ -30,6 +32,8 @@ namespace Tests.UserDirectory
                     var dm = new DatabaseManager(ConnectionString, DatabaseType.MSSQL);
                     dm.DropDatabase();
                     dm.Add(typeof(UserDirectoryDataLayer));
+                    dm.Add(typeof(SMS::Galbemex.Unique.Common.Modules.SMS_v1.SMSDA.SMSDataLayer));
+                    dm.Add(typeof(Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookDA.AddressBookDataLayer));
                     dm.UpdateAll(true);
                     using (var key = Registry.LocalMachine.CreateSubKey(DBConfigHelper.KeyName))
                         key.SetValue(DBConfigHelper.ValueName, ConnectionString);
@@ -55,6 +59,39 @@ namespace Tests.UserDirectory
                     command.Parameters.Add(p);
                 }
                 command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A user of the directory with a session from loopback; its token is returned.</summary>
+        public static string Login(out Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBLClasses.User user)
+        {
+            using (var ud = new Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBL.UserDirectory(Create()))
+            {
+                user = new Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBLClasses.User { Username = "user-" + Guid.NewGuid().ToString("N") };
+                ud.StoreUser(user, "pw");
+                Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBLClasses.Session session;
+                ud.Login(user.Username, "pw", "link", "127.0.0.1", out user, out session);
+                return session.Token;
+            }
+        }
+
+        /// <summary>One call to a hosted service as a client makes it, with the session token in its header.</summary>
+        public static TResult Call<TContract, TResult>(string address, string token, Func<TContract, TResult> call)
+        {
+            var factory = new ChannelFactory<TContract>(new BasicHttpBinding(), address);
+            try
+            {
+                var channel = factory.CreateChannel();
+                using (new OperationContextScope((IContextChannel)channel))
+                {
+                    if (token != null)
+                        OperationContext.Current.OutgoingMessageHeaders.Add(System.ServiceModel.Channels.MessageHeader.CreateHeader(OperationInvokerAttribute.TokenHeaderName, OperationInvokerAttribute.TokenHeaderNamespace, token));
+                    return call(channel);
+                }
+            }
+            finally
+            {
+                factory.Abort();
             }
         }
 

@@ -122,21 +122,7 @@ namespace Tests.UserDirectory
 
         private static TResult Call<TResult>(string address, string token, Func<IUserDirectoryService, TResult> call)
         {
-            var factory = new ChannelFactory<IUserDirectoryService>(new BasicHttpBinding(), address);
-            try
-            {
-                var channel = factory.CreateChannel();
-                using (new OperationContextScope((IContextChannel)channel))
-                {
-                    if (token != null)
-                        OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(OperationInvokerAttribute.TokenHeaderName, OperationInvokerAttribute.TokenHeaderNamespace, token));
-                    return call(channel);
-                }
-            }
-            finally
-            {
-                factory.Abort();
-            }
+            return ModuleDatabase.Call(address, token, call);
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -11,8 +10,7 @@ using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.ServiceCommon
 {
     /// <summary>
-    /// Adds an error handler of the given type to every channel of the service. An ErrorHandler is
-    /// told the namespace of the service's FaultDetail fault contract.
+    /// Adds an error handler of the given type to every channel of the service.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class ErrorBehaviorAttribute : Attribute, IServiceBehavior
@@ -35,16 +33,6 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.ServiceCommon
         public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
         {
             IErrorHandler handler = (IErrorHandler)Activator.CreateInstance(ErrorHandlerType);
-            ErrorHandler errorHandler = handler as ErrorHandler;
-            if (errorHandler != null)
-            {
-                foreach (ServiceEndpoint endpoint in serviceDescription.Endpoints)
-                    foreach (OperationDescription operation in endpoint.Contract.Operations)
-                        foreach (FaultDescription fault in operation.Faults)
-                            if (fault.DetailType == typeof(FaultDetail))
-                                errorHandler.FaultNamespace = fault.Namespace;
-            }
-
             foreach (ChannelDispatcherBase dispatcher in serviceHostBase.ChannelDispatchers)
             {
                 ((ChannelDispatcher)dispatcher).ErrorHandlers.Add(handler);
@@ -54,18 +42,12 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.ServiceCommon
 
     /// <summary>
     /// Logs each error and turns every exception that is not already a fault into a
-    /// FaultException&lt;FaultDetail&gt;. An exception the invoker wrapped in a
+    /// FaultException&lt;FaultDetail&gt;, its detail named as the FaultDetail data contract (Mono's
+    /// client reads a fault detail by that name). An exception the invoker wrapped in a
     /// TargetInvocationException is unwrapped first.
     /// </summary>
     public class ErrorHandler : IErrorHandler
     {
-        public ErrorHandler()
-        {
-            FaultNamespace = "http://services.example/samhandling/";
-        }
-
-        public string FaultNamespace { get; set; }
-
         public bool HandleError(Exception error)
         {
             Log.Error("Error in service call.", error);
@@ -84,7 +66,7 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.ServiceCommon
             }
 
             FaultDetail detail = new FaultDetail { ErrorType = error.GetType().Name, Message = error.Message };
-            MessageFault messageFault = MessageFault.CreateFault(FaultCode.CreateSenderFaultCode(null), new FaultReason(error.Message), detail, new DataContractSerializer(typeof(FaultDetail), "FaultDetail", FaultNamespace));
+            MessageFault messageFault = MessageFault.CreateFault(FaultCode.CreateSenderFaultCode(null), new FaultReason(error.Message), detail);
             fault = Message.CreateMessage(version, messageFault, null);
         }
     }

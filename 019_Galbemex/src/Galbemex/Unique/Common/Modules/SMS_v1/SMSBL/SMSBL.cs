@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.BusinessLayer;
 using System.Transactions;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataLayer;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Modules.SMS_v1.SMSDA;
 using System.IO;
 using Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookBLClasses;
-using Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookDataLayerClasses;
+using Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookDA;
 
 
 namespace Galbemex.Unique.Common.Modules.SMS_v1.SMSBL
