@@ -16,10 +16,12 @@ namespace Tests.UserDirectory
     /// <summary>
     /// One database on the SQL Server stand-in for the user directory and SMS tests, made once from
     /// the modules' own scripts, and named in the registry key the services read (DBConfigHelper).
+    /// Database and (Mono's) registry belong to this checkout, so that test runs of other checkouts
+    /// on the machine do not meet them.
     /// </summary>
     public static class ModuleDatabase
     {
-        public const string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=UserDirectorySmsTests";
+        public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=UserDirectorySmsTests" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
         private static readonly object _lock = new object();
         private static bool _created;
 
@@ -29,6 +31,7 @@ namespace Tests.UserDirectory
             {
                 if (!_created)
                 {
+                    Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registry"));
                     var dm = new DatabaseManager(ConnectionString, DatabaseType.MSSQL);
                     dm.DropDatabase();
                     dm.Add(typeof(UserDirectoryDataLayer));
