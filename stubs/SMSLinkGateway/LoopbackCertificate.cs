@@ -19,7 +19,17 @@ namespace SMSLinkGateway
 {
     public static class LoopbackCertificate
     {
+        private static readonly object _lock = new object();
+
         public static X509Certificate2 LoadOrCreate(string path)
+        {
+            lock (_lock)
+            {
+                return LoadOrCreateLocked(path);
+            }
+        }
+
+        private static X509Certificate2 LoadOrCreateLocked(string path)
         {
             bool created = !File.Exists(path);
             if (created)

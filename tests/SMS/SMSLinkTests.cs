@@ -19,7 +19,7 @@ namespace Tests.SMS
     {
         public static SMSLinkSettings Settings(Gateway gateway, string password = "pw")
         {
-            return new SMSLinkSettings { Host = "localhost", Port = gateway.Port, Username = "link", Password = password, UseProxy = false, TimeoutSeconds = 10 };
+            return new SMSLinkSettings { Host = "localhost", Port = gateway.Port, Username = "link", Password = password, UseProxy = false, TimeoutSeconds = 30 };
         }
 
         public static Gateway StartGateway()
