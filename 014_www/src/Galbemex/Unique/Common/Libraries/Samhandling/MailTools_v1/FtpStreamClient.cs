@@ -175,15 +175,32 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 			// PASV is sent and the data socket is connected before the transfer command. The data
 			// socket is disposed even when the command or the copy throws.
 			using (var dataClient = GetPassiveDataChannel()) {
-				SendCommand(command);
+				var reply = SendCommand(command);
 				ReadData(dataClient, output);
+				ReadTransferEnd(reply);
 			}
 		}
 
 		private void SendDataWriteCommand(string command, Stream input) {
 			using (var dataClient = GetPassiveDataChannel()) {
-				SendCommand(command);
+				var reply = SendCommand(command);
 				WriteData(dataClient, input);
+				ReadTransferEnd(reply);
+			}
+		}
+
+		/// <summary>
+		/// A transfer is answered twice: a preliminary 1xx reply, then 226 once the data channel is
+		/// closed. The second is read here, unless both came in one read, so that the next command
+		/// gets its own reply.
+		/// </summary>
+		private void ReadTransferEnd(FtpResponse reply) {
+			string[] lines = reply.CompleteResponse.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+			if (lines[lines.Length - 1].StartsWith("1")) {
+				var done = ReadServerResponse();
+				if (done.IsError) {
+					throw new FtpStreamException("Got an error when finishing a transfer on the FTP server.", done.CompleteResponse);
+				}
 			}
 		}
 

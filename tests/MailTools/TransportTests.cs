@@ -1,0 +1,106 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Xunit;
+
+namespace Tests.MailTools
+{
+    /// <summary>
+    /// SmtpStreamClient, Pop3StreamClient and FtpStreamClient against the mail and FTP servers that
+    /// stubs/start-services.sh starts on this machine (Postfix, Dovecot, pyftpdlib).
+    /// </summary>
+    public class TransportTests
+    {
+        private const string Host = "localhost";
+        private const string Mailbox = "link@galbemex.test";
+        private static readonly ILog Log = new NullableLog(null);
+
+        [Fact]
+        public void MailSentBySmtpIsListedFetchedAndDeletedByPop3()
+        {
+            string subject = "Dialog " + Guid.NewGuid();
+            var attachments = new ObservableCollection<MimeAttachment>
+            {
+                new MimeAttachment("dialog@galbemex.test", enumContentType.XML, new MemoryStream(Encoding.UTF8.GetBytes("<Dialogmelding/>")))
+            };
+            using (var smtp = new SmtpStreamClient(Log))
+            {
+                smtp.Connect(Host, 25);
+                smtp.SendMail(new MimeMessage(subject, new MimeRecipient("Lege", "lege@galbemex.test"), new MimeRecipient("Link", Mailbox), attachments));
+            }
+
+            MimeMessage received = null;
+            for (int attempt = 0; attempt < 40 && received == null; attempt++)
+            {
+                Thread.Sleep(500);
+                received = FetchAndDelete(subject);
+            }
+            Assert.NotNull(received);
+            Assert.Equal("<Dialogmelding/>", Encoding.UTF8.GetString(StreamHelper.ReadAll(received.GetAttachment("dialog@galbemex.test").GetAttachment())));
+            Assert.Null(FetchAndDelete(subject));
+        }
+
+        /// <summary>Finds the message with the subject in the mailbox and deletes it.</summary>
+        private static MimeMessage FetchAndDelete(string subject)
+        {
+            using (var pop3 = new Pop3StreamClient(Log))
+            {
+                pop3.Connect(Host, 110);
+                pop3.Login(Mailbox, "link");
+                foreach (Pop3StreamClient.POP3Message listed in pop3.List())
+                {
+                    var stream = new MemoryStream();
+                    pop3.GetMessage(listed.MessageId, stream);
+                    var message = new MimeMessage(stream, Log);
+                    if (message.Subject == subject)
+                    {
+                        pop3.Delete(listed.MessageId);
+                        pop3.Disconnect();
+                        return message;
+                    }
+                }
+                pop3.Disconnect();
+                return null;
+            }
+        }
+
+        [Fact]
+        public void Pop3LoginWithWrongPasswordIsRefused()
+        {
+            using (var pop3 = new Pop3StreamClient(Log))
+            {
+                pop3.Connect(Host, 110);
+                Assert.Throws<Pop3StreamException>(() => pop3.Login(Mailbox, "wrong"));
+            }
+        }
+
+        [Fact]
+        public void FilePutOnFtpIsRenamedListedFetchedAndDeleted()
+        {
+            string name = "melding-" + Guid.NewGuid().ToString("N") + ".xml";
+            using (var ftp = new FtpStreamClient(Log))
+            {
+                ftp.Connect(Host, 2121, false);
+                ftp.Login("link", "link");
+                ftp.Put(name + ".part", new MemoryStream(Encoding.UTF8.GetBytes("<Epikrise/>")));
+                ftp.Rename(name + ".part", name);
+                Assert.Contains(name, ftp.List());
+                Assert.DoesNotContain(name + ".part", ftp.List());
+
+                var fetched = new MemoryStream();
+                ftp.Get(name, fetched);
+                Assert.Equal("<Epikrise/>", Encoding.UTF8.GetString(fetched.ToArray()));
+
+                ftp.Delete(name);
+                Assert.DoesNotContain(name, ftp.List());
+                Assert.Throws<FtpStreamException>(() => ftp.Get(name, new MemoryStream()));
+                ftp.Disconnect();
+            }
+        }
+    }
+}
