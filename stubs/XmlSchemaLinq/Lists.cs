@@ -98,7 +98,11 @@ namespace Xml.Schema.Linq
 
         public void CopyTo(T[] array, int arrayIndex)
         {
-            this.ToList().CopyTo(array, arrayIndex);
+            // Enumerates: ToList() on this collection would call CopyTo again.
+            foreach (T item in this)
+            {
+                array[arrayIndex++] = item;
+            }
         }
 
         public IEnumerator<T> GetEnumerator()

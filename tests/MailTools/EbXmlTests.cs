@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Text.RegularExpressions;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml.Exceptions;
@@ -145,6 +146,17 @@ namespace Tests.MailTools
 
             Assert.True(parser.EbXmlEnvelopeInfo.IsSOAPFault);
             Assert.Equal("Not an ebXML message", parser.GetSOAPFault().FaultString);
+        }
+
+        [Fact]
+        public void EnvelopeIsValidatedAgainstTheSchemasItNames()
+        {
+            Func<string, string> withSchemas = e => e.Replace("<SOAP:Envelope ", "<SOAP:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
+                "xsi:schemaLocation=\"http://schemas.xmlsoap.org/soap/envelope/ http://www.oasis-open.org/committees/ebxml-msg/schema/envelope.xsd " +
+                "http://www.oasis-open.org/committees/ebxml-msg/schema/msg-header-2_0.xsd http://www.oasis-open.org/committees/ebxml-msg/schema/msg-header-2_0.xsd\" ");
+
+            Assert.Equal("Dialog", SendAndParse(true, false, withSchemas).EbXmlEnvelopeInfo.Service);
+            Assert.Throws<EbXmlSOAPFaultException>(() => SendAndParse(false, false, e => Regex.Replace(withSchemas(e), "<eb:CPAId>.*?</eb:CPAId>", "")));
         }
     }
 }
