@@ -1,3 +1,5 @@
+using System.Xml.Serialization;
+
 namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
 {
     /// <summary>
@@ -12,11 +14,20 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         SQLITE,
         POSTGRESQL,
         MARIADB,
-        // Names LinkBusiness's ULDBConnection uses: SQL Server, and the OLE DB kinds it cannot open.
-        MicrosoftSqlServer = MSSQL,
+        // Names the other parts use: each has the number of the member with the same meaning, and
+        // is left out of XML so a stored value keeps its first name. The OLE DB kinds had no member.
         OleDbDsn = 7,
         OleDbFile = 8,
-        OleDbGeneric = 9
+        OleDbGeneric = 9,
+        [XmlIgnore] MicrosoftSqlServer = MSSQL,
+        [XmlIgnore] SqlServer = MSSQL,
+        [XmlIgnore] SQLServer = MSSQL,
+        [XmlIgnore] SqlServerDB = MSSQL,
+        [XmlIgnore] SQLClient = MSSQL,
+        [XmlIgnore] SqlServerNotMars = MSSQL,
+        [XmlIgnore] OracleDB = ORACLE,
+        [XmlIgnore] SQLite = SQLITE,
+        [XmlIgnore] OleDB = OleDbGeneric
     };
 
     /// <summary>
