@@ -80,7 +80,10 @@ namespace Galbemex.Samhandling.Link
                 _serverMaster.Start();
 
                 if (_config.WSServerConfig.StartWSServer)
+                {
                     WebserviceListener.Start(_config);
+                    AddRegListener.Start(_config);
+                }
             }
             catch (Exception ex)
             {
