@@ -1,12 +1,13 @@
 using System;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
+using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Math;
-using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 
@@ -32,12 +33,16 @@ namespace Tests.MailTools
             generator.SetPublicKey(key.Public);
             var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", key.Private, random));
 
-            // Through PKCS#12, since Mono cannot set X509Certificate2.PrivateKey.
-            var store = new Pkcs12StoreBuilder().Build();
-            store.SetKeyEntry("key", new AsymmetricKeyEntry(key.Private), new[] { new X509CertificateEntry(certificate) });
-            var pfx = new MemoryStream();
-            store.Save(pfx, "test".ToCharArray(), random);
-            return new X509Certificate2(pfx.ToArray(), "test", X509KeyStorageFlags.Exportable);
+            return CertificateHelper.CreateX509(Pem(certificate), Pem(key.Private));
+        }
+
+        private static string Pem(object value)
+        {
+            var writer = new StringWriter();
+            var pem = new PemWriter(writer);
+            pem.WriteObject(value);
+            pem.Writer.Flush();
+            return writer.ToString();
         }
     }
 }
