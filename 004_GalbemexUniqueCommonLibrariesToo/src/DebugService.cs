@@ -3,17 +3,12 @@ using System.Diagnostics;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Threading;
 
 namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
 {
   public class DebugService : ServiceBase
   {
     private readonly string _serviceName;
-    /// <summary>
-    /// Captured on the constructing thread; log text from other threads is marshalled back to it.
-    /// </summary>
-    private readonly Dispatcher _dispatcher = Dispatcher.CurrentDispatcher;
     private Form _form;
     private RichTextBox _box;
     private readonly string[] _args;
@@ -75,6 +70,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
       LogManager.AddDefaultOutput(logOutputEvent);
       _box.AppendText(string.Format("{0} Starting at {1}\n", _serviceName, DateTime.Now));
       _box.AppendText(string.Format("{0} Process Id {1}\n", _serviceName, Process.GetCurrentProcess().Id));
+      // Reading the handle makes it, so log text from OnStart can be marshalled to the box before the
+      // loop below runs.
+      IntPtr boxHandle = _box.Handle;
       // OnStart runs on its own thread so the form's message loop below is not blocked by it.
       Thread thread = new Thread(StartThread);
       thread.Start();
@@ -104,8 +102,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
           _box.AppendText(text);
         }
       };
-      // Invoke blocks the logging thread until the text is appended on the UI thread.
-      _dispatcher.Invoke(DispatcherPriority.Normal, action);
+      // Invoke blocks the logging thread until the text is appended on the UI thread. The box's own
+      // Invoke is used: Mono's WinForms message loop does not run the WPF dispatcher.
+      _box.Invoke(action);
     }
   }
 }
