@@ -60,7 +60,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                 // idents, schedule and integration that they reference are deleted.
                 foreach (var i in integr.routing_endpoint_integrations)
                 {
-                    removeRoutingEndpoint(i.routing_endpoint_integration_id);
+                    removeRoutingEndpoint(i.routing_endpoint_id);
                 }
                 DC.SubmitChanges();
 

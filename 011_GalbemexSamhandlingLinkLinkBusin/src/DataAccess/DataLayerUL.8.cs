@@ -498,7 +498,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		/// <param name="messageId"></param>
 		/// <param name="processStage"></param>
 		/// <param name="processStatus"></param>
-		public void setMessageProcessState(ULMessageId messageId, enumProcessStage processStage, enumProcessStageStatus processStatus, bool locked)
+		public void setMessageProcessState(ULMessageId messageId, enumProcessStage processStage, enumProcessStageStatus processStatus, bool locked = false)
 		{
 			using (TransactionScope scope = this.TX())
 			{
