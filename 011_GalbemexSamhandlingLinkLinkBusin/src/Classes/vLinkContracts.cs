@@ -1064,7 +1064,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         SUCCEDED = ProcessComplete,
         LinkedWithApprec = ProcessComplete,
         PENDING = Waiting,
-        RETRY = Waiting,
+        [EnumMember]
+        RETRY = 6,
     }
 
     /// <summary>

@@ -70,7 +70,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
 
         /// <summary>
         /// A single out info without its own satellites. The partner is already on the message, and
-        /// the next stage is SplitMessage.
+        /// the next stage is SeparateOutgoingExternalAttachments.
         /// </summary>
         private IEnumerable<ULMessageOutInfo> GetOutInfoWhenDestinationPartnerIsKnown()
         {
@@ -87,7 +87,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                     new ULMessageOutInfo
                     {
                         Satellites = null,
-                        NextProcessStage = enumProcessStage.SplitMessage
+                        NextProcessStage = enumProcessStage.SeparateOutgoingExternalAttachments
                     }
                 };
         }
@@ -448,7 +448,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
 
         /// <summary>
         /// The source message detail is passed on only when it has a message type. Partner messages
-        /// go to SplitMessage, not to direct delivery.
+        /// go to SeparateOutgoingExternalAttachments, not to direct delivery.
         /// </summary>
         internal virtual ULMessageOutInfo GetPartnerMessageInfo(ULroutingEndpointPartnerAgreement partnerAgreementEndpoint)
         {
@@ -473,7 +473,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             var messageOutInfo = new ULMessageOutInfo
             {
                 Satellites = messageInfoSatellites,
-                NextProcessStage = enumProcessStage.SplitMessage
+                NextProcessStage = enumProcessStage.SeparateOutgoingExternalAttachments
             };
 
             return messageOutInfo;

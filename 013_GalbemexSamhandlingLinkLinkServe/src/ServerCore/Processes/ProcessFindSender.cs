@@ -66,7 +66,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
 
             // first attach the satellites we know up to this point.
             List<ULMessageInfoSatellite> satellites = new List<ULMessageInfoSatellite>();
-            ULMessageInfoPartner infopartner = new ULMessageInfoPartner(enumMessageInfoSatelliteType.Partner);
+            ULMessageInfoPartner infopartner = new ULMessageInfoPartner(enumMessageInfoSatelliteType.SourcePartner);
             infopartner.Partner = partner;
             infopartner.PartnerAgreement = pagr;
             satellites.Add(infopartner);
