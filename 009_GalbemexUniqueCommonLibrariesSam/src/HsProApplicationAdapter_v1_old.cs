@@ -14,7 +14,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 using StreamHelper = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.StreamHelper;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead.Interfaces;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Enums;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1_old.Helpers;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec;

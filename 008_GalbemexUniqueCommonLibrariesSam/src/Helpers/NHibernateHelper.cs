@@ -17,9 +17,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             var configuration = new Configuration();
             configuration.SetProperty("connection.connection_string", connectionstring);
             configuration.SetProperty("connection.provider", "NHibernate.Connection.DriverConnectionProvider");
-            // The Castle proxy assembly must be loadable when BuildSessionFactory runs, or
-            // building the factory fails.
-            configuration.SetProperty("proxyfactory.factory_class", "NHibernate.ByteCode.Castle.ProxyFactoryFactory, NHibernate.ByteCode.Castle");
             // "none" turns off automatic keyword quoting, so building the factory does not open a
             // connection to read schema metadata.
             configuration.SetProperty("hbm2ddl.keywords", "none");

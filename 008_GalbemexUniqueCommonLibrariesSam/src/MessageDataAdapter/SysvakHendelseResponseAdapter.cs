@@ -23,7 +23,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         public SysvakHendelseResponseAdapter(IMsgHeadHandler msgHeadHandler, ISession session, ILog log) : base(msgHeadHandler)
         {
             _messageType = MessageType.SysvakHendelseResponse;
-            _subject = "Sysvak Hendelse Response";
+            Subject = "Sysvak Hendelse Response";
 
             string senderId, recieverId;
             DateTime timestamp;

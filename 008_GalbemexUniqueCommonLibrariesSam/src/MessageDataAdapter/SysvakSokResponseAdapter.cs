@@ -118,7 +118,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                         // criteria.
                         if (svkPersonSearch.PERFDT != 0)
                         {
-                            mail.TEKST = mail.TEKST + "Fødselsdato:    " + Tools.Converter.ConvertClarionToMicrosoftDate(svkPersonSearch.PERFDT).ToString() + "\n";
+                            mail.TEKST = mail.TEKST + "Fødselsdato:    " + MessageTools_v1.Tools.Converter.ConvertClarionToMicrosoftDate(svkPersonSearch.PERFDT).ToString() + "\n";
                         }
                         if (!string.IsNullOrEmpty(svkPersonSearch.PERPNR))
                         {
@@ -217,7 +217,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                                 // DateTime.MinValue means the register sent no birth date.
                                 if (personFodselsdato != DateTime.MinValue)
                                 {
-                                    svkPersonSearchResponse.PERFDT = Tools.Converter.ConvertMicrosoftToClarionDate(personFodselsdato);
+                                    svkPersonSearchResponse.PERFDT = MessageTools_v1.Tools.Converter.ConvertMicrosoftToClarionDate(personFodselsdato);
                                 }
                                 if (!String.IsNullOrEmpty(personKjonn))
 
@@ -295,8 +295,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                                     // Nr of the response row is read here; it holds the generated
                                     // key only if SaveOrUpdate above has already assigned it.
                                     vaksineAdministrert.SVKPERSONSOKSVARNR = svkPersonSearchResponse.Nr;
-                                    vaksineAdministrert.OPPHENDELSESDATO = Tools.Converter.ConvertMicrosoftToClarionDate(opphendelsesTidspunkt);
-                                    vaksineAdministrert.OPPHENDRINGSDATO = Tools.Converter.ConvertMicrosoftToClarionDate(oppendringsTidspunkt);
+                                    vaksineAdministrert.OPPHENDELSESDATO = MessageTools_v1.Tools.Converter.ConvertMicrosoftToClarionDate(opphendelsesTidspunkt);
+                                    vaksineAdministrert.OPPHENDRINGSDATO = MessageTools_v1.Tools.Converter.ConvertMicrosoftToClarionDate(oppendringsTidspunkt);
                                     if (!String.IsNullOrEmpty(vaksineKode))
                                     {
                                         vaksineAdministrert.OPPVAKSINEKODE = vaksineKode;
@@ -332,8 +332,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                                     SVKPERSONSOKSVARVAKSINER vaksineIkkeAdministrert = new SVKPERSONSOKSVARVAKSINER();
 
                                     vaksineIkkeAdministrert.SVKPERSONSOKSVARNR = svkPersonSearchResponse.Nr;
-                                    vaksineIkkeAdministrert.OPPHENDELSESDATO = Tools.Converter.ConvertMicrosoftToClarionDate(opphendelsesTidspunkt);
-                                    vaksineIkkeAdministrert.OPPHENDRINGSDATO = Tools.Converter.ConvertMicrosoftToClarionDate(oppendringsTidspunkt);
+                                    vaksineIkkeAdministrert.OPPHENDELSESDATO = MessageTools_v1.Tools.Converter.ConvertMicrosoftToClarionDate(opphendelsesTidspunkt);
+                                    vaksineIkkeAdministrert.OPPHENDRINGSDATO = MessageTools_v1.Tools.Converter.ConvertMicrosoftToClarionDate(oppendringsTidspunkt);
                                     if (!String.IsNullOrEmpty(vaksineKode))
                                     {
                                         vaksineIkkeAdministrert.OPPVAKSINEKODE = vaksineKode;

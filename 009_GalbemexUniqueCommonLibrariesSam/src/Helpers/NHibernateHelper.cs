@@ -22,9 +22,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
 
             cfg.SetProperty("connection.connection_string", connectionstring);
             cfg.SetProperty("connection.provider", "NHibernate.Connection.DriverConnectionProvider");
-            // Lazy proxies need the Castle proxy factory assembly at runtime. This is also why the
-            // entities expose virtual members.
-            cfg.SetProperty("proxyfactory.factory_class", "NHibernate.ByteCode.Castle.ProxyFactoryFactory, NHibernate.ByteCode.Castle");
             // Turns off keyword auto-quoting, so column names are passed to SQL as they are
             // mapped.
             cfg.SetProperty("hbm2ddl.keywords", "none");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Common.Types;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1_old.Domain;
@@ -12,14 +11,9 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Resources;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools;
 
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Types;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Types.Cda_v1_2;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Types.Cda_v1_2.Interfaces;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Types.Cda_v1_2.Types;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1_old.MessageDataAdapter

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using NHibernate.Engine;
 using System.Data.SqlTypes;
 using NHibernate;
 using NHibernate.SqlTypes;
@@ -46,9 +48,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// <summary>
         /// Database NULL and 0 both read as null, so 0 acts as the empty date.
         /// </summary>
-        public object NullSafeGet(IDataReader rs, string[] names, object owner)
+        public object NullSafeGet(DbDataReader rs, string[] names, ISessionImplementor session, object owner)
         {
-            var value1 = NHibernateUtil.Int32.NullSafeGet(rs, names[0]);
+            var value1 = NHibernateUtil.Int32.NullSafeGet(rs, names[0], session);
             if (value1 == null)
             {
                 return null;
@@ -72,7 +74,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// <summary>
         /// Null and default(DateTime) are both written as 0, mirroring the read side.
         /// </summary>
-        public void NullSafeSet(IDbCommand cmd, object value, int index)
+        public void NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
         {
             if (value == null)
             {

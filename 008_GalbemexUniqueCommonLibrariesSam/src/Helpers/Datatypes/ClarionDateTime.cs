@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using NHibernate.Engine;
 using System.Data.SqlTypes;
 using NHibernate;
 using NHibernate.SqlTypes;
@@ -40,10 +42,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// <summary>
         /// names[0] is the day column and names[1] the time column; the order must match SqlTypes.
         /// </summary>
-        public object NullSafeGet(IDataReader rs, string[] names, object owner)
+        public object NullSafeGet(DbDataReader rs, string[] names, ISessionImplementor session, object owner)
         {
-            var value1 = NHibernateUtil.Int32.NullSafeGet(rs, names[0]);
-            var value2 = NHibernateUtil.Int32.NullSafeGet(rs, names[1]);
+            var value1 = NHibernateUtil.Int32.NullSafeGet(rs, names[0], session);
+            var value2 = NHibernateUtil.Int32.NullSafeGet(rs, names[1], session);
             // A NULL or 0 day gives null whatever the time column holds.
             if (value1 == null)
             {
@@ -75,7 +77,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// <summary>
         /// Writes two parameters at index and index + 1, in the same order as SqlTypes.
         /// </summary>
-        public void NullSafeSet(IDbCommand cmd, object value, int index)
+        public void NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
         {
             // Null and default(DateTime) write 0 to both columns.
             if (value == null)

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using NHibernate.Engine;
 
 using NHibernate.UserTypes;
 using NHibernate.SqlTypes;
@@ -53,10 +55,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             get { return false; }
         }
 
-        public object NullSafeGet(IDataReader rs, string[] names, object owner)
+        public object NullSafeGet(DbDataReader rs, string[] names, ISessionImplementor session, object owner)
         {
             // Reading through the Int32 type turns a DB null into null before any cast.
-            object obj = NHibernateUtil.Int32.NullSafeGet(rs, names[0]);
+            object obj = NHibernateUtil.Int32.NullSafeGet(rs, names[0], session);
             if (obj == null)
             {
                 return null;
@@ -89,7 +91,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// 0 is written for "no date" so the read side maps it back to null. It stays symmetric
         /// with NullSafeGet.
         /// </summary>
-        public void NullSafeSet(IDbCommand cmd, object value, int index)
+        public void NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
         {
             if (value == null)
             {

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using NHibernate.Engine;
 
 using NHibernate.UserTypes;
 using NHibernate.SqlTypes;
@@ -47,10 +49,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// names[0] is the day column and names[1] is the time column. That order must match
         /// SqlTypes and the mapping.
         /// </summary>
-        public object NullSafeGet(IDataReader rs, string[] names, object owner)
+        public object NullSafeGet(DbDataReader rs, string[] names, ISessionImplementor session, object owner)
         {
-            object clarionDateObj = NHibernateUtil.Int32.NullSafeGet(rs, names[0]);
-            object clarionTimeObj = NHibernateUtil.Int32.NullSafeGet(rs, names[1]);
+            object clarionDateObj = NHibernateUtil.Int32.NullSafeGet(rs, names[0], session);
+            object clarionTimeObj = NHibernateUtil.Int32.NullSafeGet(rs, names[1], session);
             if (clarionDateObj == null)
             {
                 return null;
@@ -89,7 +91,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         /// Writes two parameters, index and index + 1, in the same day-then-time order as the read
         /// side.
         /// </summary>
-        public void NullSafeSet(IDbCommand cmd, object value, int index)
+        public void NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
         {
             if (value == null)
             {

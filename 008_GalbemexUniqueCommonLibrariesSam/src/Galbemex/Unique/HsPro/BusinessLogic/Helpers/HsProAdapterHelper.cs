@@ -6,6 +6,7 @@ using NHibernate;
 
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1.Domain;
+using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1.MessageDataAdapter;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1.Queries;
 
 namespace Galbemex.Unique.HsPro.BusinessLogic.Helpers
@@ -321,7 +322,7 @@ namespace Galbemex.Unique.HsPro.BusinessLogic.Helpers
         /// even when that branch then finds no record. Any failure is logged and wrapped in a new
         /// exception.
         /// </summary>
-        public void HandleMessage(string fnr, MessageDataAdapter.Id? patientId, string idType, string id, out Person person, out Instans instans, out string ansattId, out JournaltypeInstans journaltypeInstans, out Barn barn)
+        public void HandleMessage(string fnr, Id? patientId, string idType, string id, out Person person, out Instans instans, out string ansattId, out JournaltypeInstans journaltypeInstans, out Barn barn)
         {
             person = null;
             barn = null;
