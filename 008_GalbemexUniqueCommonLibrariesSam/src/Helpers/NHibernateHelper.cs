@@ -25,7 +25,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             {
                 case "System.Data.SqlClient":
                     configuration.SetProperty("dialect", "NHibernate.Dialect.MsSql2005Dialect");
-                    configuration.SetProperty("connection.driver_class", "NHibernate.Driver.SqlClientDriver");
+                    configuration.SetProperty("connection.driver_class", typeof(HsProApplicationAdapter_v1_old.Helpers.DbProviderFactoriesSqlClientDriver).AssemblyQualifiedName);
                     break;
                 case "System.Data.OracleClient":
                     configuration.SetProperty("dialect", "NHibernate.Dialect.Oracle9iDialect");

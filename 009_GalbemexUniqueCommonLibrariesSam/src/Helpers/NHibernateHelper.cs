@@ -31,7 +31,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                 case "System.Data.SqlClient":
 
                     cfg.SetProperty("dialect", "NHibernate.Dialect.MsSql2005Dialect");
-                    cfg.SetProperty("connection.driver_class", "NHibernate.Driver.SqlClientDriver");
+                    cfg.SetProperty("connection.driver_class", typeof(DbProviderFactoriesSqlClientDriver).AssemblyQualifiedName);
                     break;
 
                 case "System.Data.OracleClient":
