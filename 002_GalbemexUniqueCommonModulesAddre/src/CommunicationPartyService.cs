@@ -42,6 +42,21 @@ public enum ElectronicAddressCodeTypeCode {
     E_URL,
     
     E_MLD,
+
+    // The names the Link business layer uses for the same codes; LDAP has no code of its own.
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    MHIS = E_EDI,
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    Digipost = E_DS,
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    Email = E_EPO,
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    Phone = E_TLF,
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    Cellphone = E_TLF,
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    Fax = E_FAX,
+    LDAP = E_MLD + 1,
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.30")]
@@ -95,6 +110,12 @@ public enum GeographicAddressCodeTypeCode {
     RES,
     
     TMP,
+
+    // The names the Link business layer uses for the same codes.
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    STList = RES,
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    PostalAddress = PST,
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.30")]

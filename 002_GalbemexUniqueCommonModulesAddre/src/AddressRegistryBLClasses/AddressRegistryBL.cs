@@ -27,7 +27,12 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBLCla
         /// <summary>
         /// Adresseregisteret
         /// </summary>
-        AddReg = 2
+        AddReg = 2,
+        AddressRegistry = AddReg,
+        /// <summary>
+        /// Link
+        /// </summary>
+        Link = 3
     }
 
     /// <summary>
@@ -59,6 +64,7 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBLCla
         GeographicAddress = 2,
         SupportedServices = 3,
         LinkFields = 5,
+        LinkPartner = LinkFields,
         HsproFields = 6
     }
 
