@@ -17,9 +17,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             var configuration = new Configuration();
             configuration.SetProperty("connection.connection_string", connectionstring);
             configuration.SetProperty("connection.provider", "NHibernate.Connection.DriverConnectionProvider");
-            // The Castle proxy assembly must be loadable when BuildSessionFactory runs, or
-            // building the factory fails.
-            configuration.SetProperty("proxyfactory.factory_class", "NHibernate.ByteCode.Castle.ProxyFactoryFactory, NHibernate.ByteCode.Castle");
             // "none" turns off automatic keyword quoting, so building the factory does not open a
             // connection to read schema metadata.
             configuration.SetProperty("hbm2ddl.keywords", "none");
@@ -28,7 +25,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             {
                 case "System.Data.SqlClient":
                     configuration.SetProperty("dialect", "NHibernate.Dialect.MsSql2005Dialect");
-                    configuration.SetProperty("connection.driver_class", "NHibernate.Driver.SqlClientDriver");
+                    configuration.SetProperty("connection.driver_class", typeof(HsProApplicationAdapter_v1_old.Helpers.DbProviderFactoriesSqlClientDriver).AssemblyQualifiedName);
                     break;
                 case "System.Data.OracleClient":
                     configuration.SetProperty("dialect", "NHibernate.Dialect.Oracle9iDialect");
