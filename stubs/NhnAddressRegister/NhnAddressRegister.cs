@@ -1,6 +1,6 @@
 // Stand-in for the NHN address register: its communication-party service (searches, HER-id
-// lookups, certificates; the contract Galbemex.Common.NHNAdrReg calls) at "ar", and the IRRESH
-// CommunicationPartyService (the contract AddressRegistry_v1 calls) at "irresh", served on
+// lookups, certificates; the contract Galbemex.Common.NHNAdrReg calls) and the IRRESH
+// CommunicationPartyService (the contract AddressRegistry_v1 calls), both at one address on
 // loopback. It answers from the parties and certificates its caller puts in it.
 using System;
 using System.Collections.Generic;
@@ -12,8 +12,14 @@ using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration.Entities;
 
 namespace NhnAddressRegister
 {
+    /// <summary>Both contracts as one, so that one endpoint answers both.</summary>
+    [ServiceContract(Namespace = CommunicationPartyService.Namespace)]
+    public interface INhnAddressRegister : ICommunicationPartyService, CommunicationPartyServiceInterface
+    {
+    }
+
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
-    public class NhnAddressRegisterService : ICommunicationPartyService, CommunicationPartyServiceInterface
+    public class NhnAddressRegisterService : INhnAddressRegister
     {
         /// <summary>The register's communication parties.</summary>
         public readonly List<CommunicationParty> Parties = new List<CommunicationParty>();
@@ -152,23 +158,13 @@ namespace NhnAddressRegister
 
         #endregion
 
-        private readonly List<ServiceHost> _hosts = new List<ServiceHost>();
-
         /// <summary>
-        /// Serves the register at address + "ar" and address + "irresh" until Close. Each contract
-        /// has a host of its own: Mono answers only one of two contracts in one host.
+        /// Serves the register at the given address until the host is closed.
         /// </summary>
-        public void Open(Uri address)
-        {
-            Open(new Uri(address, "ar"), typeof(ICommunicationPartyService));
-            Open(new Uri(address, "irresh"), typeof(CommunicationPartyServiceInterface));
-        }
-
-        private void Open(Uri address, Type contract)
+        public ServiceHost Open(Uri address)
         {
             var host = new ServiceHost(this, address);
-            host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
-            _hosts.Add(host);
+            host.AddServiceEndpoint(typeof(INhnAddressRegister), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
             // Mono's ServiceHost.Open leaves a transaction scope current on the thread that opens
             // it, so it opens on a thread of its own.
             Exception error = null;
@@ -176,23 +172,18 @@ namespace NhnAddressRegister
             opening.Start();
             opening.Join();
             if (error != null) throw error;
-        }
-
-        public void Close()
-        {
-            _hosts.ForEach(host => host.Close());
-            _hosts.Clear();
+            return host;
         }
 
         /// <summary>mono NhnAddressRegister.exe [address], e.g. http://localhost:8732/nhn/</summary>
         public static void Main(string[] args)
         {
             var address = new Uri(args.Length > 0 ? args[0] : "http://localhost:8732/nhn/");
-            var register = new NhnAddressRegisterService();
-            register.Open(address);
-            Console.WriteLine("NHN address register stand-in at {0}ar and {0}irresh; Enter stops it.", address);
-            Console.ReadLine();
-            register.Close();
+            using (new NhnAddressRegisterService().Open(address))
+            {
+                Console.WriteLine("NHN address register stand-in at {0}; Enter stops it.", address);
+                Console.ReadLine();
+            }
         }
     }
 }

@@ -26,6 +26,7 @@ namespace Tests.AddressRegistry
         public const string RegisterAddress = "http://localhost:18732/nhn/";
 
         public readonly NhnAddressRegisterService Register = new NhnAddressRegisterService();
+        private readonly ServiceHost _host;
 
         public AddressRegistryFixture()
         {
@@ -48,12 +49,12 @@ namespace Tests.AddressRegistry
             Register.Parties.Add(new CommunicationParty { HerId = 1004, Type = CommunicationPartyType.Organization, Name = "Dalen sykehus", OrganizationNumber = 912345678 });
             Register.EncryptionCertificates[1001] = new byte[] { 1, 2, 3 };
             Register.SignatureCertificates[1001] = new byte[] { 4, 5, 6 };
-            Register.Open(new Uri(RegisterAddress));
+            _host = Register.Open(new Uri(RegisterAddress));
         }
 
         public void Dispose()
         {
-            Register.Close();
+            _host.Close();
         }
     }
 
@@ -72,7 +73,7 @@ namespace Tests.AddressRegistry
 
         private static NHNAddressRegisterService NewRegisterService()
         {
-            return NewRegisterService(AddressRegistryFixture.RegisterAddress + "ar");
+            return NewRegisterService(AddressRegistryFixture.RegisterAddress);
         }
 
         private class ConnectionParameters : IAddressRegistryConnectionParameters
@@ -135,7 +136,7 @@ namespace Tests.AddressRegistry
         [Fact]
         public void AnUnreachableRegisterIsAnEndpointError()
         {
-            Assert.Throws<EndpointNotFoundException>(() => NewRegisterService("http://localhost:18739/ar").SearchByHerId(1001));
+            Assert.Throws<EndpointNotFoundException>(() => NewRegisterService("http://localhost:18739/nhn/").SearchByHerId(1001));
         }
 
         [Fact]
@@ -221,7 +222,7 @@ namespace Tests.AddressRegistry
         [Fact]
         public void TheAddRegWebServiceAnswersFromTheHerRegister()
         {
-            AddressRegistryBL.SetAdressRegistryLoginStatic(AddressRegistryFixture.RegisterAddress + "irresh", "user", "secret");
+            AddressRegistryBL.SetAdressRegistryLoginStatic(AddressRegistryFixture.RegisterAddress, "user", "secret");
             var host = AddRegServiceFactory.CreateAddRegServer(18733, Cs);
             // Mono's ServiceHost.Open leaves a transaction scope current on its thread.
             var opening = new Thread(host.Open);
