@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
@@ -252,6 +253,34 @@ namespace Tests.AddressRegistry
             {
                 host.Close();
             }
+        }
+    }
+
+    public class AddRegConfigTests
+    {
+        [Fact]
+        public void TheSettingsAreSavedBesideTheProgramAndLoadedBack()
+        {
+            var path = AddRegConfig.GetConfigFileName();
+            File.Delete(path);
+            Assert.Throws<FileNotFoundException>(() => AddRegConfig.LoadConfig(false));
+            Assert.Equal(9006, AddRegConfig.LoadConfig(true).Port);
+
+            var config = new AddRegConfig { Port = 9100, EnableWebserviceServer = false };
+            config.HerWSConfig.Address = AddressRegistryFixture.RegisterAddress;
+            config.HerWSConfig.Password.Content = "secret";
+            AddRegConfig.SaveConfig(config);
+            Assert.DoesNotContain("secret", File.ReadAllText(path));
+
+            var loaded = AddRegConfig.LoadConfig(false);
+            Assert.Equal(9100, loaded.Port);
+            Assert.False(loaded.EnableWebserviceServer);
+            Assert.Equal(AddressRegistryFixture.RegisterAddress, loaded.HerWSConfig.Address);
+            Assert.Equal("secret", loaded.HerWSConfig.Password.Content);
+            Assert.Equal("AddressRegistry", loaded.DBConfig.Database);
+            Assert.Null(loaded["Port"]);
+            Assert.NotNull(new AddRegConfig { Port = 0 }["Port"]);
+            File.Delete(path);
         }
     }
 }

@@ -175,11 +175,11 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBLCla
         }
 
         /// <summary>
-        /// Writes by bare file name, while LoadConfig reads the full path under the base directory.
+        /// Writes to the file LoadConfig reads, under the base directory.
         /// </summary>
         public static void SaveConfig(AddRegConfig config)
         {
-            ConfigHandler.WriteToFile(CONFIG_FILENAME, config);
+            ConfigHandler.WriteToFile(GetConfigFileName(), config);
         }
         #endregion
 
