@@ -1,7 +1,7 @@
 // Stand-in part: the TLS certificate of the SMSLink gateway stand-in. A self-signed certificate for
-// "localhost" (made with BouncyCastle, kept at the path given), trusted when it is made for the
-// user running it in Mono's certificate store (with Mono's cert-sync), so that the SMS module's own
-// check of the gateway's certificate (no policy errors) passes on this machine.
+// "localhost" (made with BouncyCastle, kept at the path given), trusted for the user running it in
+// Mono's certificate store, so that the SMS module's own check of the gateway's certificate (no
+// policy errors) passes on this machine.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -31,22 +31,44 @@ namespace SMSLinkGateway
 
         private static X509Certificate2 LoadOrCreateLocked(string path)
         {
-            bool created = !File.Exists(path);
-            if (created)
+            if (!File.Exists(path))
             {
                 File.WriteAllBytes(path, Create());
             }
             var certificate = new X509Certificate2(path, "", X509KeyStorageFlags.Exportable);
-            if (created)
+            Trust(path + ".pem", "-----BEGIN CERTIFICATE-----\n" + Convert.ToBase64String(certificate.RawData, Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
+            return certificate;
+        }
+
+        /// <summary>
+        /// Puts the certificate in the user's trust directory of Mono's TLS (~/.config/.mono/new-certs/Trust,
+        /// files named by OpenSSL's subject hash, as Mono's cert-sync names them) unless it is there,
+        /// beside the certificates of the same name already there.
+        /// </summary>
+        private static void Trust(string pemPath, string pem)
+        {
+            File.WriteAllText(pemPath, pem);
+            string hash;
+            using (var openssl = Process.Start(new ProcessStartInfo("openssl", "x509 -hash -noout -in \"" + pemPath + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
             {
-                string pem = path + ".pem";
-                File.WriteAllText(pem, "-----BEGIN CERTIFICATE-----\n" + Convert.ToBase64String(certificate.RawData, Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
-                using (var sync = Process.Start(new ProcessStartInfo("cert-sync", "--quiet --user \"" + pem + "\"") { UseShellExecute = false }))
+                hash = openssl.StandardOutput.ReadToEnd().Trim();
+                openssl.WaitForExit();
+            }
+            string directory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "new-certs", "Trust");
+            Directory.CreateDirectory(directory);
+            for (int i = 0; ; i++)
+            {
+                string file = Path.Combine(directory, hash + "." + i);
+                if (!File.Exists(file))
                 {
-                    sync.WaitForExit();
+                    File.WriteAllText(file, pem);
+                    return;
+                }
+                if (File.ReadAllText(file) == pem)
+                {
+                    return;
                 }
             }
-            return certificate;
         }
 
         private static byte[] Create()
@@ -56,7 +78,9 @@ namespace SMSLinkGateway
             keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(random, 2048));
             var pair = keys.GenerateKeyPair();
 
-            var name = new X509Name("CN=localhost");
+            // The name is the certificate's own (Mono's TLS finds a trusted certificate by its name's
+            // hash); the host name checked is the alternative name localhost.
+            var name = new X509Name("CN=localhost,OU=SMSLink gateway stand-in " + Guid.NewGuid().ToString("N"));
             var generator = new X509V3CertificateGenerator();
             generator.SetSerialNumber(BigInteger.ProbablePrime(120, random));
             generator.SetIssuerDN(name);
