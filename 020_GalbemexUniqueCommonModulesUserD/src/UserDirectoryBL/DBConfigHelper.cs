@@ -8,6 +8,8 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBL
     /// </summary>
     public static class DBConfigHelper
     {
+        private static readonly object _registryLock = new object();
+
         public const string KeyName = @"SOFTWARE\Galbemex\UserDirectory";
         public const string ValueName = "ConnectionString";
 
@@ -16,11 +18,18 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBL
             return !string.IsNullOrEmpty(GetConnectionString());
         }
 
+        /// <summary>
+        /// Calls of the services read it at the same time; Mono's registry is read one call at a
+        /// time.
+        /// </summary>
         public static string GetConnectionString()
         {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyName))
+            lock (_registryLock)
             {
-                return key == null ? null : key.GetValue(ValueName) as string;
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyName))
+                {
+                    return key == null ? null : key.GetValue(ValueName) as string;
+                }
             }
         }
     }
