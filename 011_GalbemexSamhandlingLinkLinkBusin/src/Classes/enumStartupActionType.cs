@@ -15,7 +15,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         Stop,
         [EnumMember]
-        ReloadConfiguration
+        ReloadConfiguration,
+        // The name the server's AppdomainService logs its start under; no EnumMember, so the
+        // contract sends Start.
+        STARTUP_REQUEST = Start,
 
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
-using NHNAddressRegisterIntegration;
-using Galbemex.Samhandling.Link.LinkBusiness.Adapters.Receipt;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;

@@ -4,8 +4,6 @@ using System;
 using System.Data.SqlClient;
 using System.ServiceModel;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Samhandling.Link.LinkBusiness.Interfaces;
-using Galbemex.Samhandling.Link.LinkBusiness.Interfaces.LocalStorageHandler;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryService;
 

@@ -6,6 +6,8 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 using Galbemex.Samhandling.Link.LinkServer.ServerCore;
 using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBL;
+using enumScheduleTaskType = Galbemex.Samhandling.Link.LinkBusiness.Classes.enumScheduleTaskType;
+using enumStartupActionType = Galbemex.Samhandling.Link.LinkBusiness.Classes.enumStartupActionType;
 
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore

@@ -1,0 +1,170 @@
+using System;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
+using Xunit;
+
+namespace Tests.Server
+{
+    /// <summary>
+    /// The Link server as the README starts it: ULService.exe under mono-service, from a folder of its
+    /// own with its galbemex_samhandling_link.config, on a database of its own on the SQL Server
+    /// stand-in. What it does is read from its logs/console.log and from the database.
+    /// </summary>
+    public class ServerStartTests
+    {
+        private const string Database = "ServerStart_Test";
+        private const string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=" + Database;
+
+        private static readonly string ProgramFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+            "..", "..", "..", "..", "021_GalbemexSamhandlingLink", "bin", "Debug", "net48"));
+
+        private static string Config(string database)
+        {
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><ULServerConfig><ULDBConnection><Provider>MSSQL</Provider>"
+                + "<UseConnectionString>false</UseConnectionString><Server>.</Server><Database>" + database + "</Database>"
+                + "<UseWindowsAuthentication>true</UseWindowsAuthentication></ULDBConnection>"
+                + "<SchedulerConfig><PollTimeSeconds>1</PollTimeSeconds></SchedulerConfig></ULServerConfig>";
+        }
+
+        private static object Scalar(string connectionString, string sql)
+        {
+            using (var connection = DbProviderFactories.GetFactory(DbProviderInvariantNames.MSSQL).CreateConnection())
+            {
+                connection.ConnectionString = connectionString;
+                connection.Open();
+                var command = connection.CreateCommand();
+                command.CommandText = sql;
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A copy of the program in a new folder, with the given config file (none when null).</summary>
+        private static string CopyProgram(string config)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "ServerStart_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (var file in Directory.GetFiles(ProgramFolder))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            var configFile = Path.Combine(folder, "galbemex_samhandling_link.config");
+            File.Delete(configFile);
+            if (config != null)
+                File.WriteAllText(configFile, config);
+            return folder;
+        }
+
+        private static string ConsoleLog(string folder)
+        {
+            var path = Path.Combine(folder, "logs", "console.log");
+            if (!File.Exists(path))
+                return "";
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(stream))
+                return reader.ReadToEnd();
+        }
+
+        private static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                    return false;
+                Thread.Sleep(250);
+            }
+            return true;
+        }
+
+        /// <summary>Starts the program as a service; returns its process id, or 0 when it ended at once.</summary>
+        private static int StartService(string folder)
+        {
+            var lockFile = Path.Combine(folder, "ULService.lock");
+            Process.Start(new ProcessStartInfo("mono-service", "-l:" + lockFile + " -d:" + folder + " ULService.exe") { UseShellExecute = false }).WaitForExit();
+            WaitFor(() => ReadPid(lockFile) != 0 || ConsoleLog(folder).Contains("Exception while starting"), 30);
+            return ReadPid(lockFile);
+        }
+
+        private static int ReadPid(string lockFile)
+        {
+            try
+            {
+                int pid;
+                return int.TryParse(File.ReadAllText(lockFile).Trim(), out pid) ? pid : 0;
+            }
+            catch (IOException)
+            {
+                return 0;
+            }
+        }
+
+        private static bool Alive(int pid)
+        {
+            try
+            {
+                return !Process.GetProcessById(pid).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
+        [Fact]
+        public void AStartUpgradesTheDatabaseSchedulesTheBuiltInJobsRunsThemReloadsOnTheCounterAndStops()
+        {
+            var dm = new DatabaseManager(ConnectionString, DatabaseType.MSSQL);
+            dm.DropDatabase();
+            Scalar("Data Source=.;Integrated Security=True", "CREATE DATABASE [" + Database + "]");
+            var folder = CopyProgram(Config(Database));
+            var pid = StartService(folder);
+            try
+            {
+                Assert.NotEqual(0, pid);
+                Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Galbemex Samhandling Link Server started."), 60), ConsoleLog(folder));
+                Assert.Equal("1.0.68", dm.QueryVersionString(""));
+                Assert.True(Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[log_service_startup]")) > 0);
+                // One entry for each built-in job: mail and SMS notification, message processing, ebXML
+                // resend, SMSLink receipts, address register, cleanup, certificate switch, partner update.
+                Assert.Equal(9, Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(DISTINCT [task_type]) FROM [dbo].[schedule]")));
+                Assert.True(WaitFor(() => Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[schedule] WHERE [last_run] IS NOT NULL")) > 0, 30));
+
+                Scalar(ConnectionString, "UPDATE [dbo].[service] SET [counter_restart_service] = [counter_restart_service] + 1");
+                Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Reloading the configuration"), 30), ConsoleLog(folder));
+                Assert.True(WaitFor(() => ConsoleLog(folder).Split(new[] { "Server started." }, StringSplitOptions.None).Length == 3, 30), ConsoleLog(folder));
+
+                Process.Start("kill", pid.ToString()).WaitForExit();
+                Assert.True(WaitFor(() => !Alive(pid), 30));
+                pid = 0;
+                Assert.Contains("Galbemex Samhandling Link Server stopped.", ConsoleLog(folder));
+            }
+            finally
+            {
+                if (pid != 0)
+                    Process.Start("kill", "-9 " + pid).WaitForExit();
+                Directory.Delete(folder, true);
+                dm.DropDatabase();
+            }
+        }
+
+        [Theory]
+        [InlineData(null, "Config file for Galbemex Samhandling Link Server not found")]
+        [InlineData("", "Config file for Galbemex Samhandling Link Server is empty")]
+        [InlineData("ServerStart_Missing", "Database does not exist, please verify that the database exists")]
+        public void AStartEndsWithTheMessageOfWhatIsMissing(string database, string message)
+        {
+            var folder = CopyProgram(database == null ? null : database == "" ? "" : Config(database));
+            try
+            {
+                var pid = StartService(folder);
+                Assert.True(WaitFor(() => pid == 0 || !Alive(pid), 30));
+                Assert.Contains(message, ConsoleLog(folder));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
