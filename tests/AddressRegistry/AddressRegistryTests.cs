@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
@@ -26,6 +27,7 @@ namespace Tests.AddressRegistry
         public const string RegisterAddress = "http://localhost:18732/nhn/";
 
         public readonly NhnAddressRegisterService Register = new NhnAddressRegisterService();
+        private readonly ServiceHost _host;
 
         public AddressRegistryFixture()
         {
@@ -48,12 +50,12 @@ namespace Tests.AddressRegistry
             Register.Parties.Add(new CommunicationParty { HerId = 1004, Type = CommunicationPartyType.Organization, Name = "Dalen sykehus", OrganizationNumber = 912345678 });
             Register.EncryptionCertificates[1001] = new byte[] { 1, 2, 3 };
             Register.SignatureCertificates[1001] = new byte[] { 4, 5, 6 };
-            Register.Open(new Uri(RegisterAddress));
+            _host = Register.Open(new Uri(RegisterAddress));
         }
 
         public void Dispose()
         {
-            Register.Close();
+            _host.Close();
         }
     }
 
@@ -72,7 +74,7 @@ namespace Tests.AddressRegistry
 
         private static NHNAddressRegisterService NewRegisterService()
         {
-            return NewRegisterService(AddressRegistryFixture.RegisterAddress + "ar");
+            return NewRegisterService(AddressRegistryFixture.RegisterAddress);
         }
 
         private class ConnectionParameters : IAddressRegistryConnectionParameters
@@ -135,7 +137,7 @@ namespace Tests.AddressRegistry
         [Fact]
         public void AnUnreachableRegisterIsAnEndpointError()
         {
-            Assert.Throws<EndpointNotFoundException>(() => NewRegisterService("http://localhost:18739/ar").SearchByHerId(1001));
+            Assert.Throws<EndpointNotFoundException>(() => NewRegisterService("http://localhost:18739/nhn/").SearchByHerId(1001));
         }
 
         [Fact]
@@ -221,7 +223,7 @@ namespace Tests.AddressRegistry
         [Fact]
         public void TheAddRegWebServiceAnswersFromTheHerRegister()
         {
-            AddressRegistryBL.SetAdressRegistryLoginStatic(AddressRegistryFixture.RegisterAddress + "irresh", "user", "secret");
+            AddressRegistryBL.SetAdressRegistryLoginStatic(AddressRegistryFixture.RegisterAddress, "user", "secret");
             var host = AddRegServiceFactory.CreateAddRegServer(18733, Cs);
             // Mono's ServiceHost.Open leaves a transaction scope current on its thread.
             var opening = new Thread(host.Open);
@@ -251,6 +253,34 @@ namespace Tests.AddressRegistry
             {
                 host.Close();
             }
+        }
+    }
+
+    public class AddRegConfigTests
+    {
+        [Fact]
+        public void TheSettingsAreSavedBesideTheProgramAndLoadedBack()
+        {
+            var path = AddRegConfig.GetConfigFileName();
+            File.Delete(path);
+            Assert.Throws<FileNotFoundException>(() => AddRegConfig.LoadConfig(false));
+            Assert.Equal(9006, AddRegConfig.LoadConfig(true).Port);
+
+            var config = new AddRegConfig { Port = 9100, EnableWebserviceServer = false };
+            config.HerWSConfig.Address = AddressRegistryFixture.RegisterAddress;
+            config.HerWSConfig.Password.Content = "secret";
+            AddRegConfig.SaveConfig(config);
+            Assert.DoesNotContain("secret", File.ReadAllText(path));
+
+            var loaded = AddRegConfig.LoadConfig(false);
+            Assert.Equal(9100, loaded.Port);
+            Assert.False(loaded.EnableWebserviceServer);
+            Assert.Equal(AddressRegistryFixture.RegisterAddress, loaded.HerWSConfig.Address);
+            Assert.Equal("secret", loaded.HerWSConfig.Password.Content);
+            Assert.Equal("AddressRegistry", loaded.DBConfig.Database);
+            Assert.Null(loaded["Port"]);
+            Assert.NotNull(new AddRegConfig { Port = 0 }["Port"]);
+            File.Delete(path);
         }
     }
 }
