@@ -68,7 +68,14 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                     last_modified = now,
                     date_next_process_stage_changed = now,
                     is_incoming_message = true,
-                    message_master = new message_master { created_time = now, last_modified = now },
+                    message_master = new message_master
+                        {
+                            created_time = now,
+                            last_modified = now,
+                            // What a postbox fetches comes from a partner; what an integration hands in goes out.
+                            cache_box = EnumSerializer<enumMessageBoxType>.convertEnum(sourceAdapter.InputEndpointType == enumInputEndpointType.Postbox ? enumMessageBoxType.Inbox : enumMessageBoxType.Outbox),
+                            cache_status = EnumSerializer<enumMessageStatus>.convertEnum(enumMessageStatus.InProcess)
+                        },
                     next_process_stage = EnumSerializer<enumProcessStage>.convertEnum(enumProcessStage.GetIncomingEnvelope)
                 };
             msg.first_process_stage = msg.next_process_stage;
