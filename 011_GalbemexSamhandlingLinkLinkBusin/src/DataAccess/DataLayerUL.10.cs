@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Linq;
-using Galbemex.Samhandling.DataAccess;
 using System.IO;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Extensions;
 using System.Transactions;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 

@@ -1,11 +1,9 @@
 using System.Collections.ObjectModel;
 using System.Linq;
 
-using Galbemex.Unique.Common.Libraries.CryptoTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Samhandling.Link.LinkBusiness.BusinessComponents.Integration;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 {

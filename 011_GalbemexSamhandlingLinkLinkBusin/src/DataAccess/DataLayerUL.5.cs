@@ -7,9 +7,6 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using System.Transactions;
 using System.Security.Cryptography.X509Certificates;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using FysVed.Classes;
-using FysVed.Tools;
-using Galbemex.Samhandling.Link.LinkBusiness.Tools.DataMaskingTools;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 {

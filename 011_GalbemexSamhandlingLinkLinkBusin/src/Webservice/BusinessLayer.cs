@@ -621,7 +621,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 			return dl.getIsProcessing(messageId);
 		}
 
-		public void addStartupLog(enumStartupActionType startupType, string description)
+		public void addStartupLog(Classes.enumStartupActionType startupType, string description)
 		{
 			beginCall();
 			dl.addStartupLog(startupType, description);
