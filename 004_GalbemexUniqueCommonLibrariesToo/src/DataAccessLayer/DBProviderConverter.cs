@@ -1,7 +1,4 @@
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
-
-namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterCommon_v1
+namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
 {
     /// <summary>
     /// Converts the database type of an adapter's connection settings to the ADO.NET provider
