@@ -11,6 +11,7 @@ UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND c
 -- LINQ to SQL compares bit columns with 1 and 0.
 CREATE OR REPLACE FUNCTION dbo.bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION dbo.bool_ne_int(boolean, integer) RETURNS boolean AS 'SELECT $1 <> ($2 <> 0)' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION dbo.int_eq_text(integer, text) RETURNS boolean AS 'SELECT $1 = $2::integer' LANGUAGE sql IMMUTABLE;
 DO $$BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprnamespace = 'dbo'::regnamespace) THEN
     CREATE OPERATOR dbo.= (LEFTARG = boolean, RIGHTARG = integer, PROCEDURE = dbo.bool_eq_int);
@@ -19,6 +20,10 @@ DO $$BEGIN
   -- T-SQL joins strings with +.
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprnamespace = 'dbo'::regnamespace) THEN
     CREATE OPERATOR dbo.+ (LEFTARG = text, RIGHTARG = text, PROCEDURE = textcat);
+  END IF;
+  -- T-SQL compares an int column with a string parameter by converting the string.
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprnamespace = 'dbo'::regnamespace AND oprright = 'text'::regtype) THEN
+    CREATE OPERATOR dbo.= (LEFTARG = integer, RIGHTARG = text, PROCEDURE = dbo.int_eq_text);
   END IF;
 END$$;
 

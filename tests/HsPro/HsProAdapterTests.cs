@@ -84,5 +84,33 @@ namespace Tests.HsPro
             Assert.Equal("Mottatt kvittering med status 2", AdapterData.Rows(_db, "SELECT Tekst FROM MessageLog").Single()[0]);
             Assert.Equal(new object[] { 2, true }, AdapterData.Rows(_db, "SELECT STATUS, RECEIVEDDATE IS NOT NULL FROM HELFOMESSAGE").Single());
         }
+
+        [Fact]
+        public void OnAnHsPro4DatabaseTheOldAdapterListsFetchesAndMarksSentTheSmsReminders()
+        {
+            string db = AdapterData.CreateDatabase("hspro4", "hspro4.sql");
+            try
+            {
+                AdapterData.Execute(db, "INSERT INTO Kontakt (NR) VALUES (77)");
+                AdapterData.Execute(db, "INSERT INTO HsKomSmsView (ScheduleID, Datoen, Sendes, MobilNr, HostSmsId, SMSTekst, Dato, FraKlokka) VALUES (1, @p0, @p1, '91234567', 77, 'Time', 0, 0)", DateTime.Now.AddDays(1), DateTime.Now.AddHours(-1));
+                var adapter = new HsProApplicationAdapter(db, AdapterData.Provider);
+                var log = new Log();
+
+                Assert.Equal(new[] { "77" }, adapter.ListOutgoingMessages(log));
+
+                MemoryStream xml;
+                MessageType type;
+                string conversationId, recipientId, recipientIdType, recipientName;
+                adapter.GetOutgoingMessage("77", out xml, out type, out conversationId, out recipientId, out recipientIdType, out recipientName, log);
+                Assert.Equal(MessageType.SMSLINK, type);
+                Assert.Contains("<receiver>91234567</receiver>", Encoding.UTF8.GetString(xml.ToArray()));
+                adapter.AcceptOutgoingMessage("77", log);
+                Assert.IsType<DateTime>(AdapterData.Rows(db, "SELECT SMSsent FROM Kontakt").Single()[0]);
+            }
+            finally
+            {
+                AdapterData.DropDatabase(db);
+            }
+        }
     }
 }

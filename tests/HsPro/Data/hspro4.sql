@@ -1,5 +1,5 @@
 -- Test data: the tables of an HsPro 4 database as HsProApplicationAdapterOld maps them (Domain/HsPro.hbm.xml of 009):
--- its Message table has no AppRecStatus column.
+-- its Message table has no AppRecStatus column. HsKomSmsView and KONTAKT.SMSsent are named by HsProSmsHandler.
 CREATE TABLE Ansatt (Id varchar(4000) PRIMARY KEY, Etternavn varchar(4000), Fornavn varchar(4000))
 CREATE TABLE Barn (Id int IDENTITY(1,1) PRIMARY KEY, RelatedPerson int, Sted int, Journal tinyint, Ansvarlig varchar(4000), Avsluttet bit, RelatedJournaltype int, RelatedInstans int)
 CREATE TABLE HELFOMESSAGE (ID int IDENTITY(1,1) PRIMARY KEY, SENTDATE datetime, RECEIVEDDATE datetime, PERSONNR int, CONTACTNR int, STATUS int, RAISEDBYEMPLOYEE varchar(4000), GRAVIDTEKST1 int, GRAVIDTEKST2 int, GRAVIDTEKST3 int, GRAVIDTEKST4 int, GRAVIDTEKST5 int, RESPONSETEXT varchar(4000))
@@ -9,7 +9,8 @@ CREATE TABLE Instans (Id int PRIMARY KEY, Sted int)
 CREATE TABLE Journaltype (Id int PRIMARY KEY, Navn varchar(4000), KontaktSpmNr int, Betalingsknapp bit, Percentil bit, SkoleBarnehage bit, FodeIns bit)
 CREATE TABLE JournaltypeInstans (Id int IDENTITY(1,1) PRIMARY KEY, RelatedJournaltype int, RelatedInstans int, HcpType varchar(4000), HcpId varchar(4000))
 CREATE TABLE KODEVERKVACCINERESPONSE (ID int IDENTITY(1,1) PRIMARY KEY, KODEVERKSLNO int, VACCINECODE varchar(4000), VACCINEDESCRIPTION varchar(4000))
-CREATE TABLE Kontakt (NR int IDENTITY(1,1) PRIMARY KEY, RelatedBarn int, SignertDato int, EpjStatus tinyint, Merknad varchar(4000), Status tinyint, SMSMobil varchar(4000), SMSTekst varchar(4000))
+CREATE TABLE Kontakt (NR int IDENTITY(1,1) PRIMARY KEY, RelatedBarn int, SignertDato int, EpjStatus tinyint, Merknad varchar(4000), Status tinyint, SMSMobil varchar(4000), SMSTekst varchar(4000), SMSsent datetime)
+CREATE TABLE HsKomSmsView (ScheduleID int PRIMARY KEY, Datoen datetime, Sendes datetime, MobilNr varchar(4000), HostSmsId int, SMSTekst varchar(4000), Dato int, FraKlokka int)
 CREATE TABLE LinkConfig (Id int IDENTITY(1,1) PRIMARY KEY, ConfigNavn varchar(4000), Host varchar(4000), Port int, Brukernavn varchar(4000), Passord varchar(4000), Timeout int, BrukProxy bit, CurrentConfig bit)
 CREATE TABLE Mail (NR int IDENTITY(1,1) PRIMARY KEY, MELDING int, DATO int, KLOKKA int, AVSENDER varchar(4000), STATUS tinyint, LESTDATO int, LESTKLOKKA int, MOTTAKER varchar(4000), DAG int, TEKST varchar(4000))
 CREATE TABLE Message (Id int IDENTITY(1,1) PRIMARY KEY, MessageId varchar(4000), MessageXml varbinary(max), MessageHtml varbinary(max), AppRecXml varbinary(max), AppRecHtml varbinary(max), MessageType varchar(4000), Subject varchar(4000), Recipient varchar(4000), Sender varchar(4000), Folder int, ReceivedDate int, ReceivedDateKl int, Avvik varchar(4000), RelatedPerson int, RelatedInstans int, AnsattId varchar(4000), RelatedJournaltypeInstans int, RelatedBarn int)
