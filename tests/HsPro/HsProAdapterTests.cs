@@ -86,6 +86,38 @@ namespace Tests.HsPro
         }
 
         [Fact]
+        public void IncomingEpikriseIsSavedInTheInboxOfTheResponsibleEmployeeOfThePatientsOnlyJournal()
+        {
+            AdapterData.Execute(_db, "INSERT INTO Person (Fodt, Personnummer) VALUES (36163, '12356')");
+            AdapterData.Execute(_db, "INSERT INTO Ansatt (Id) VALUES ('emp1')");
+            AdapterData.Execute(_db, "INSERT INTO Instans (Id, Sted) VALUES (4, 9)");
+            AdapterData.Execute(_db, "INSERT INTO Barn (RelatedPerson, Sted, Ansvarlig, Avsluttet) VALUES (1, 9, 'emp1', 0)");
+            var epikrise = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.EpikriseHandler();
+            epikrise.CreateEpikrise("6f1c2d3e-0000-4000-8000-0000000000e1");
+            epikrise.AddServRprtTarget("KK", DateTime.Now, null, "2", null, null, null, null);
+            epikrise.AddPatientTarget(null, null, null, "Nordmann Ola", null, null, "01010012356", "FNR");
+            epikrise.StepOut();
+            epikrise.AddServProviderTarget(null);
+            epikrise.AddHCPTarget(null, null, null);
+            epikrise.AddInstTarget("Sykehuset", null, null, null);
+            epikrise.StepOut();
+            epikrise.StepOut();
+            epikrise.StepOut();
+            epikrise.AddRequesterTarget(null);
+            epikrise.AddHCPTarget(null, null, null);
+            epikrise.AddInstTarget("Helsestasjonen", null, null, null);
+            MemoryStream stream;
+            MessageSerializer.SerializeMessage(epikrise, out stream);
+            stream.Position = 0;
+            var message = MessageSerializer.DeserializeMessageAutoDetect(stream, false);
+            stream.Position = 0;
+
+            new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
+
+            Assert.Equal(new object[] { "6f1c2d3e-0000-4000-8000-0000000000e1", 1, 1, "emp1", 4 }, AdapterData.Rows(_db, "SELECT MessageId, Folder, RelatedPerson, AnsattId, RelatedInstans FROM Message").Single());
+        }
+
+        [Fact]
         public void OnAnHsPro4DatabaseTheOldAdapterListsFetchesAndMarksSentTheSmsReminders()
         {
             string db = AdapterData.CreateDatabase("hspro4", "hspro4.sql");
