@@ -228,17 +228,17 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserC
         /// Rows are reused during virtualization, so this can subscribe the same row more than once
         /// and raise the double-click event repeatedly.
         /// </summary>
-        private void _xSearchAllDataGrid_LoadingRow(object sender, Microsoft.Windows.Controls.DataGridRowEventArgs e)
+        private void _xSearchAllDataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
         {
             e.Row.MouseDoubleClick += new MouseButtonEventHandler(Row_MouseDoubleClick);
         }
 
         private void Row_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            if (!(sender is Microsoft.Windows.Controls.DataGridRow))
+            if (!(sender is DataGridRow))
                 return;
 
-            Microsoft.Windows.Controls.DataGridRow row = (Microsoft.Windows.Controls.DataGridRow)sender;
+            DataGridRow row = (DataGridRow)sender;
 
             if (row.Item is OrganizationResultElement)
             {

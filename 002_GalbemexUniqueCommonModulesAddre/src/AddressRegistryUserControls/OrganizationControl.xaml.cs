@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserControls
+{
+    /// <summary>
+    /// Lists the organization hits of a search; its DataContext is the GetCommunicationPartiesOutputMsg.
+    /// </summary>
+    public partial class OrganizationControl : UserControl
+    {
+        public OrganizationControl()
+        {
+            InitializeComponent();
+        }
+    }
+}
