@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 using Starksoft.Net.Ftp;
 using Xunit;
 
@@ -57,6 +58,22 @@ namespace Tests.LinkBusiness.Edges
             File.WriteAllText(file, "");
             Assert.ThrowsAny<Exception>(() => HDDBase.TestConnection(new ULadapterHdd { Directory = file }));
             Directory.Delete(directory, true);
+        }
+
+        [Fact]
+        public void AirtouchTestConnectionSendsAndFailsOnAClosedPort()
+        {
+            string address = "http://localhost:5791/";
+            var settings = new ULSMSProviderSettingsAirtouch { PrimaryGateway = address, Username = "link", Password = "link" };
+            using (new AirtouchGateway.Gateway(address, "link", "link", null))
+            {
+                AirtouchBase.TestConnection(settings, "91234567", "Test");
+                settings.Password = "wrong";
+                Assert.Throws<TryAgainException>(() => AirtouchBase.TestConnection(settings, "91234567", "Test"));
+            }
+
+            settings.PrimaryGateway = "http://localhost:" + ClosedPort + "/";
+            Assert.Throws<TryAgainException>(() => AirtouchBase.TestConnection(settings, "91234567", "Test"));
         }
     }
 }
