@@ -75,5 +75,22 @@ namespace Tests.LinkBusiness.Edges
             settings.PrimaryGateway = "http://localhost:" + ClosedPort + "/";
             Assert.Throws<TryAgainException>(() => AirtouchBase.TestConnection(settings, "91234567", "Test"));
         }
+
+        [Fact]
+        public void PSWinComTestConnectionSendsAndFailsOnAWrongPasswordAndAClosedPort()
+        {
+            string address = "http://localhost:5792/";
+            var settings = new ULSMSProviderSettingsPsWinCom { PrimaryGateway = address, Username = "link", Password = "link", ConnectTimeoutSeconds = 10 };
+            using (new PSWinComGateway.Gateway(address, "link", "link", null))
+            {
+                PSWinComBase.TestConnection(settings, "+47 912 34 567", "Test");
+                settings.Password = "wrong";
+                var refused = Assert.Throws<Exception>(() => PSWinComBase.TestConnection(settings, "91234567", "Test"));
+                Assert.Contains("Invalid username or password", refused.Message);
+            }
+
+            settings.PrimaryGateway = "http://localhost:" + ClosedPort + "/";
+            Assert.Throws<TryAgainException>(() => PSWinComBase.TestConnection(settings, "91234567", "Test"));
+        }
     }
 }
