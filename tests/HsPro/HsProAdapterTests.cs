@@ -5,6 +5,8 @@ using System.Text;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
+using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.MsgHead;
 using Tests.Adapters;
 using Xunit;
 
@@ -115,6 +117,40 @@ namespace Tests.HsPro
             new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
 
             Assert.Equal(new object[] { "6f1c2d3e-0000-4000-8000-0000000000e1", 1, 1, "emp1", 4 }, AdapterData.Rows(_db, "SELECT MessageId, Folder, RelatedPerson, AnsattId, RelatedInstans FROM Message").Single());
+        }
+
+        [Fact]
+        public void SysvakKodeverkResponseStoresItsVaccinesAgainstTheRequestAndMarksTheRequestSent()
+        {
+            AdapterData.Execute(_db, "INSERT INTO Message (MessageId, MessageType, Folder) VALUES ('req-1', 'U', 5)");
+            AdapterData.Execute(_db, "INSERT INTO SVKREKVKODEVERK (KODEVERK, Message) VALUES (1, 1)");
+            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.KodeverkResponse.SysvakKodeverkResponseHandler();
+            response.TargetKodeverkResponse();
+            response.AddBehandlingsresultatTarget(false, false, false);
+            response.AddVaksine("MMR", "9501");
+
+            Sysvak(response, "req-1");
+
+            Assert.Equal(new object[] { "MMR", "Meslinger, kusma og røde hunder" }, AdapterData.Rows(_db, "SELECT VACCINECODE, VACCINEDESCRIPTION FROM KODEVERKVACCINERESPONSE WHERE KODEVERKSLNO = 1").Single());
+            Assert.Equal(new object[] { 3, true }, AdapterData.Rows(_db, "SELECT Folder, SentDate > 0 FROM Message WHERE MessageId = 'req-1'").Single());
+            Assert.Single(AdapterData.Rows(_db, "SELECT Nr FROM SVKREKVKODEVERK WHERE SVARDATO > 0"));
+        }
+
+        /// <summary>Saves a Sysvak response wrapped in a MsgHead that refers to the request with requestId.</summary>
+        private void Sysvak(IMessage response, string requestId)
+        {
+            MemoryStream payload, stream;
+            MessageSerializer.SerializeMessage(response, out payload);
+            var msgHead = new MsgHeadHandler();
+            msgHead.AddMsgInfoWithMsgIdTarget("6f1c2d3e-0000-4000-8000-0000000000d1", DateTime.Now, "EPIKRISE", null, null, null, requestId, requestId);
+            msgHead.AddDocumentTarget(null, null, null, null, null, null, null, null, null);
+            msgHead.AddRefDocTarget(null, null, null, "text/xml", null, null, null);
+            msgHead.AddPayload(payload);
+            MessageSerializer.SerializeMessage(msgHead, out stream);
+            stream.Position = 0;
+            var message = MessageSerializer.DeserializeMessageAutoDetect(stream, false);
+            stream.Position = 0;
+            new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
         }
 
         [Fact]
