@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Notification.Mail;
-using Galbemex.Samhandling.Link.LinkBusiness.Notification.AddressRegistry;
 using Galbemex.Samhandling.Link.LinkBusiness.Notification.Settings;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.Notification.Notifiers
