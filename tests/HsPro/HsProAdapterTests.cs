@@ -136,6 +136,28 @@ namespace Tests.HsPro
             Assert.Single(AdapterData.Rows(_db, "SELECT Nr FROM SVKREKVKODEVERK WHERE SVARDATO > 0"));
         }
 
+        [Fact]
+        public void RejectedSysvakHendelseMarksTheTaskAndTellsTheEmployeeWhy()
+        {
+            AdapterData.Execute(_db, "INSERT INTO Message (MessageId, MessageType, Folder) VALUES ('req-1', 'U', 5)");
+            AdapterData.Execute(_db, "INSERT INTO Person (Fornavn, Etternavn) VALUES ('Ola', 'Nordmann')");
+            AdapterData.Execute(_db, "INSERT INTO Barn (RelatedPerson) VALUES (1)");
+            AdapterData.Execute(_db, "INSERT INTO Kontakt (RelatedBarn) VALUES (1)");
+            AdapterData.Execute(_db, "INSERT INTO Oppgave (Message, SYSVAK, ANSATT, RelatedKontakt) VALUES (1, 1, 'emp1', 1)");
+            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.HendelseResponse.SysvakHendelseResponseHandler();
+            response.TargetHendelseResponse();
+            response.AddBehandlingsresultatTarget(true, false, false);
+            response.AddValideringsmelding("A104", "Ignorert", "Feil", null);
+            response.AddValideringsmelding("A200", "Ukjent vaksine", "Feil", "Vaksine");
+
+            Sysvak(response, "req-1");
+
+            Assert.Equal(2, Convert.ToInt32(AdapterData.Rows(_db, "SELECT SYSVAK FROM Oppgave").Single()[0]));
+            Assert.Equal(new object[] { "emp1", "Ola Nordmann, Ukjent vaksine" }, AdapterData.Rows(_db, "SELECT MOTTAKER, TEKST FROM Mail").Single());
+            Assert.Equal(new object[] { 1, "¿Ukjent vaksine" }, AdapterData.Rows(_db, "SELECT ACTIVITYNR, ERRORMESSAGE FROM SYSVAKERRORLOG").Single());
+            Assert.Equal(new object[] { 1, "¿Ukjent vaksine" }, AdapterData.Rows(_db, "SELECT OPPNR, FEILMELDING FROM SVKAVVISTVAKSINE").Single());
+        }
+
         /// <summary>Saves a Sysvak response wrapped in a MsgHead that refers to the request with requestId.</summary>
         private void Sysvak(IMessage response, string requestId)
         {
