@@ -21,6 +21,7 @@ namespace Galbemex.Samhandling.Link
             {
                 MessageBox.Show("Galbemex Samhandling Link Server is not installed on this computer. The database manager can only run on computers where this application is installed.", dbToolConfig.ApplicationTitle);
                 Current.Shutdown();
+                return;
             }
 
             // This code is copied from Application.StartupUri and App.Run() to have a bit more control over what happens
