@@ -1009,6 +1009,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         mshTransferApproval = SendTransportReceipts,
         mshTransferRefusal = SendTransportReceipts,
         SplitMessage = FindReceiversAndSplitMessage,
+        OutgoingMessageSource = SeparateOutgoingExternalAttachments,
         Routing = FindReceiversAndSplitMessage,
         ProcessRules = FindReceiversAndSplitMessage,
         Envelope = EnvelopeMessage,

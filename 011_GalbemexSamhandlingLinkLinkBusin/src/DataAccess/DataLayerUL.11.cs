@@ -414,5 +414,17 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// The built-in CPP templates: one for each enumDefinedCPP member, with the ebXML process of
+		/// the same number.
+		/// </summary>
+		public static System.Collections.ObjectModel.ObservableCollection<ULPartnerAgreementEbxmlTemplate> GetDefinedCppTemplates()
+		{
+			var templates = new System.Collections.ObjectModel.ObservableCollection<ULPartnerAgreementEbxmlTemplate>();
+			foreach (enumDefinedCPP cpp in Enum.GetValues(typeof(enumDefinedCPP)))
+				templates.Add(new ULPartnerAgreementEbxmlTemplate { IsDefinedTemplate = true, CppTemplateId = (int)cpp, Name = cpp.ToString(), Process = (enumEbxmlProcess)(int)cpp });
+			return templates;
+		}
 	}
 }

@@ -11,7 +11,6 @@ using System.Data;
 using System.Collections.ObjectModel;
 using System.Transactions;
 using System.ServiceModel;
-using NoarkIntegration;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using System.IO;
 using Galbemex.Samhandling.Link.LinkBusiness.DataAccess;

@@ -35,9 +35,17 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
             return result;
         }
 
-        public static ObservableCollection<UL> ConvertListObservable<DB, UL>(IEnumerable<DB> list) where DB : class, IPopulate<DB, UL>, new() where UL : class, new()
+        public static ObservableCollection<UL> ConvertListObservable<DB, UL>(this IEnumerable<DB> list) where DB : class, IPopulate<DB, UL>, new() where UL : class, new()
         {
             return new ObservableCollection<UL>(ConvertList<DB, UL>(list));
+        }
+
+        /// <summary>
+        /// The stored number of an enum member (EnumSerializer as an extension).
+        /// </summary>
+        public static byte convertEnum<T>(this T value) where T : struct
+        {
+            return Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.EnumSerializer<T>.convertEnum(value);
         }
 
         /// <summary>

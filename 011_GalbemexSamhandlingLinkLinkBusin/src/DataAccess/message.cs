@@ -13,7 +13,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.message")]
-	public partial class message : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class message : INotifyPropertyChanging, INotifyPropertyChanged, IPopulate<message, ULMessage>
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -848,6 +848,27 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			last_modified = DateTime.Now;
 			foreach (var child in messages)
 				child.MarkDeletedTree();
+		}
+
+		public void MarkDeleted()
+		{
+			MarkDeletedTree();
+		}
+
+		public void populateFromUL(ULMessage ms)
+		{
+			next_process_stage = EnumSerializer<enumProcessStage>.convertEnum(ms.NextProcessStage);
+			is_deleted = ms.IsDeleted;
+		}
+
+		public void populateToUL(ULMessage ms)
+		{
+			ms.MessageId = message_id;
+			ms.MessageMasterId = message_master_id;
+			ms.IsDeleted = is_deleted;
+			ms.MasterIsDeleted = message_master != null && message_master.is_deleted;
+			ms.NextProcessStage = EnumSerializer<enumProcessStage>.convertEnum(next_process_stage);
+			ms.DateNextProcessStageChanged = date_next_process_stage_changed;
 		}
 	}
 }

@@ -536,5 +536,25 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			this.SendPropertyChanging();
 			entity.message_master = null;
 		}
+
+		/// <summary>
+		/// The list row of the master, from its cached columns.
+		/// </summary>
+		public void populateToUL(ULMessageHeader ms)
+		{
+			ms.MessageMasterId = message_master_id;
+			ms.MessageStatus = EnumSerializer<enumMessageStatus>.convertEnum(cache_status);
+			ms.MessageBoxType = EnumSerializer<enumMessageBoxType>.convertEnum(cache_box);
+			ms.From = cache_from;
+			ms.To = cache_to;
+			ms.MessageType = cache_message_type;
+			ms.PayloadMessageId = cache_payload_message_id;
+			ms.EbxmlConversationId = cache_ebxml_conversation_id;
+			ms.IntegrationId = cache_integration_id;
+			ms.MessageCount = cache_leaf_count;
+			ms.AttachmentCount = cache_attachment_count;
+			ms.Received = created_time;
+			ms.IsDeleted = is_deleted;
+		}
 	}
 }

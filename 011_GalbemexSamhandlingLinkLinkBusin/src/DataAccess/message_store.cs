@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
@@ -306,6 +307,17 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
         public void populateToUL(ULMessageStore ms)
         {
             ms.CreatedTime = created_time;
+        }
+
+        /// <summary>
+        /// The first data row of the main part (part 0), or null when the store has none.
+        /// </summary>
+        public message_store_data DecryptedMainMessageStorePart()
+        {
+            return message_store_parts.Where(a => a.message_part_number == 0)
+                .SelectMany(a => a.message_store_datas)
+                .OrderBy(a => a.data_part_number)
+                .FirstOrDefault();
         }
     }
 }

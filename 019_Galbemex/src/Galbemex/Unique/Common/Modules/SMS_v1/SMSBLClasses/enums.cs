@@ -117,5 +117,8 @@ namespace Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses
         /// </summary>
         [EnumMember]
         FailedLocal = 8,
+        // Names the data layer uses: sent on to the network, and no notification yet.
+        Transmission = Ok,
+        NotStarted = NoReceipt,
     }
 }
