@@ -74,6 +74,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                             last_modified = now,
                             // What a postbox fetches comes from a partner; what an integration hands in goes out.
                             cache_box = EnumSerializer<enumMessageBoxType>.convertEnum(sourceAdapter.InputEndpointType == enumInputEndpointType.Postbox ? enumMessageBoxType.Inbox : enumMessageBoxType.Outbox),
+                            cache_leaf_count = 1,
                             cache_status = EnumSerializer<enumMessageStatus>.convertEnum(enumMessageStatus.InProcess)
                         },
                     next_process_stage = EnumSerializer<enumProcessStage>.convertEnum(enumProcessStage.GetIncomingEnvelope)
