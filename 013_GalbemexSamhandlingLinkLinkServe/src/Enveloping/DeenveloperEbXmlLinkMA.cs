@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using Galbemex.Unique.Common.Libraries.Security.CryptoTools_v1;
 using System.Security.Cryptography.X509Certificates;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using MailTools = Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
@@ -13,7 +12,6 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Fenrerel;
 using Lambda.Collections.Generic;
-using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.Mime;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 
 namespace Galbemex.Samhandling.Link.LinkServer.Enveloping

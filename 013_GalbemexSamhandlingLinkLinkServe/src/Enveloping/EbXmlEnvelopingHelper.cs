@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
-using Galbemex.Samhandling.Link.LinkServer.ServerCommon.Properties;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;

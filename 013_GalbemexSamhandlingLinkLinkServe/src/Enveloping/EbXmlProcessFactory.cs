@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Samhandling.Link.LinkServer.Common;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 

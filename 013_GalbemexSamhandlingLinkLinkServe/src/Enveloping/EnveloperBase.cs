@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
-using Galbemex.Samhandling.Link.LinkBusiness.CallOuts;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Samhandling.Link.LinkServer.Common;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
-using Galbemex.Unique.Common.Tools.SharpZipLibTools;
 
 namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
 {

@@ -406,7 +406,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                 attachments = newAttachments;
             }
 
-            if (process.MessageTransforms.Contains(enumMessageTransform.GZipCompression))
+            if (process.MessageTransforms.Contains(enumMessageTransform.CompressWithGZip))
             {
                 log.Info("GZip compression enabled compressing all attachments with GZip.");
                 var newAttachments = new Dictionary<string, Stream>();
@@ -428,7 +428,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                 attachments = newAttachments;
             }
 
-            if (process.MessageTransforms.Contains(enumMessageTransform.PKZipCompression))
+            if (process.MessageTransforms.Contains(enumMessageTransform.CompressWithPKZip))
             {
                 log.Info("PKZip compression enabled compressing all attachments with PKZip.");
                 var newAttachments = new Dictionary<string, Stream>();

@@ -54,7 +54,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                     case "EDIFACT":
                     case "OPPGJORSKRAVEDIFACT":
                     case "SVARMELDING":
-                        mimeEbxml = enumContentType.EDI_EBXML;
+                        mimeEbxml = enumContentType.EDIFACT;
                         break;
                 }
             }

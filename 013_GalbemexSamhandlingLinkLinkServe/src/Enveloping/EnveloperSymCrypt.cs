@@ -86,7 +86,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             envelopedMessage = new EnvelopedMessage();
             // The content type is Unknown because the parts are ciphertext, not readable XML or
             // EDI.
-            envelopedMessage.Message = EnvelopeMIME(subject, body, attachments, enumContentType.Unknown);
+            envelopedMessage.Message = EnvelopeMIME(subject, body, attachments, enumContentType.Binary);
             envelopedMessage.EnvelopeType = enumEnvelopeType.Mime;
         }
     }

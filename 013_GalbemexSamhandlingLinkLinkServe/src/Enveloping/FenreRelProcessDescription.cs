@@ -46,15 +46,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             return new EbXmlDirective()
             {
                 ackRequested = enumEbXmlperMessageCharacteristics.Always,
-                ackSignatureRequested = enumEbXmlperMessageCharacteristics.Perhaps,
+                ackSignatureRequested = enumEbXmlperMessageCharacteristics.PerMessage,
                 duplicateElimination = enumEbXmlperMessageCharacteristics.Always,
-                isAuthenticated = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isAuthenticated = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isAuthorizationRequired = true,
-                isConfidential = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isConfidential = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isIntelligibleCheckRequired = null,
                 isNonRepudiationReceiptRequired = true,
                 isNonRepudiationRequired = true,
-                isTamperProof = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isTamperProof = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 Retries = 5,
                 RetryInterval = new TimeSpan(12, 0, 0)
             };
@@ -70,15 +70,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             return new EbXmlDirective()
             {
                 ackRequested = enumEbXmlperMessageCharacteristics.Always,
-                ackSignatureRequested = enumEbXmlperMessageCharacteristics.Perhaps,
+                ackSignatureRequested = enumEbXmlperMessageCharacteristics.PerMessage,
                 duplicateElimination = enumEbXmlperMessageCharacteristics.Always,
-                isAuthenticated = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isAuthenticated = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isAuthorizationRequired = true,
-                isConfidential = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isConfidential = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isIntelligibleCheckRequired = null,
                 isNonRepudiationReceiptRequired = false,
                 isNonRepudiationRequired = true,
-                isTamperProof = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isTamperProof = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 Retries = 5,
                 RetryInterval = new TimeSpan(12, 0, 0)
             };

@@ -47,15 +47,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             return new EbXmlDirective()
             {
                 ackRequested = enumEbXmlperMessageCharacteristics.Always,
-                ackSignatureRequested = enumEbXmlperMessageCharacteristics.Perhaps,
+                ackSignatureRequested = enumEbXmlperMessageCharacteristics.PerMessage,
                 duplicateElimination = enumEbXmlperMessageCharacteristics.Always,
-                isAuthenticated = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isAuthenticated = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isAuthorizationRequired = true,
-                isConfidential = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isConfidential = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isIntelligibleCheckRequired = null,
                 isNonRepudiationReceiptRequired = true,
                 isNonRepudiationRequired = true,
-                isTamperProof = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isTamperProof = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 Retries = 5,
                 RetryInterval = new TimeSpan(12, 0, 0)
             };
@@ -71,15 +71,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             return new EbXmlDirective()
             {
                 ackRequested = enumEbXmlperMessageCharacteristics.Always,
-                ackSignatureRequested = enumEbXmlperMessageCharacteristics.Perhaps,
+                ackSignatureRequested = enumEbXmlperMessageCharacteristics.PerMessage,
                 duplicateElimination = enumEbXmlperMessageCharacteristics.Always,
-                isAuthenticated = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isAuthenticated = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isAuthorizationRequired = true,
-                isConfidential = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isConfidential = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 isIntelligibleCheckRequired = null,
                 isNonRepudiationReceiptRequired = false,
                 isNonRepudiationRequired = true,
-                isTamperProof = enumEbXmlPersistanceLevel.Persistent_And_Non_Persistent_Delivery,
+                isTamperProof = enumEbXmlPersistanceLevel.TransientAndPersistent,
                 Retries = 5,
                 RetryInterval = new TimeSpan(12, 0, 0)
             };
@@ -221,7 +221,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             log.Info("Message type indicates that this is an application receipt. Will try to deserialize the message.", null);
             message.Position = 0;
             // The final argument is passed as false to DeserializeMessage.
-            IAppRecHandler apprec = (IAppRecHandler)MessageSerializer.DeserializeMessage(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageType.AppRec, message, false);
+            IAppRecHandler apprec = (IAppRecHandler)MessageSerializer.DeserializeMessage(Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageType.APPREC, message, false);
             log.Info("Successfully deserialized the message. Will try to retrieve the original message's message type.", null);
 
             DateTime refToMessageTypeTime;

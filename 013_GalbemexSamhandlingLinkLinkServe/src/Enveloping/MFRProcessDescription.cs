@@ -103,7 +103,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
 			EbXmlDirective directive = new EbXmlDirective();
 
 			directive.ackRequested = enumEbXmlperMessageCharacteristics.Always;
-			directive.ackSignatureRequested = enumEbXmlperMessageCharacteristics.Signed;
+			directive.ackSignatureRequested = enumEbXmlperMessageCharacteristics.Always;
 			directive.duplicateElimination = enumEbXmlperMessageCharacteristics.Always;
 			directive.isAuthenticated = enumEbXmlPersistanceLevel.Persistent;
 			directive.isAuthorizationRequired = true;

@@ -100,7 +100,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                     // Claim messages get both the Public and the Compress transforms, in that
                     // order. The deduction type gets only Compress.
                     MessageTransforms.Add(enumMessageTransform.Public);
-                    MessageTransforms.Add(enumMessageTransform.Compress);
+                    MessageTransforms.Add(enumMessageTransform.CompressWithPKZip);
                     break;
                 case "INNRAPPORTERING_TREKK":
                     ServiceType = "string";
@@ -108,7 +108,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                     Action = VederlagstrekkAction;
                     SenderRole = VederlagstrekkSenderRole;
                     ReceiverRole = VederlagstrekkRecipientRole;
-                    MessageTransforms.Add(enumMessageTransform.Compress);
+                    MessageTransforms.Add(enumMessageTransform.CompressWithPKZip);
                     break;
 				case "SYKMELD":
 					ServiceType = "string";
@@ -142,7 +142,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             EbXmlDirective directive = new EbXmlDirective();
 
             directive.ackRequested = enumEbXmlperMessageCharacteristics.Always;
-            directive.ackSignatureRequested = enumEbXmlperMessageCharacteristics.Signed;
+            directive.ackSignatureRequested = enumEbXmlperMessageCharacteristics.Always;
             directive.duplicateElimination = enumEbXmlperMessageCharacteristics.Always;
             directive.isAuthenticated = enumEbXmlPersistanceLevel.Persistent;
             directive.isAuthorizationRequired = true;
@@ -179,7 +179,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             EbXmlDirective directive = new EbXmlDirective();
 
             directive.ackRequested = enumEbXmlperMessageCharacteristics.Always;
-            directive.ackSignatureRequested = enumEbXmlperMessageCharacteristics.Signed;
+            directive.ackSignatureRequested = enumEbXmlperMessageCharacteristics.Always;
             directive.duplicateElimination = enumEbXmlperMessageCharacteristics.Always;
             directive.isAuthenticated = enumEbXmlPersistanceLevel.Persistent;
             directive.isAuthorizationRequired = true;

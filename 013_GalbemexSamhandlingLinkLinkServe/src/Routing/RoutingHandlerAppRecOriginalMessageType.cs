@@ -59,9 +59,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
             }
 
             Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageType mType = m.MessageType;
-            // Only KithARSP1 messages can be routed here. Any other type is treated as a
+            // Only apprec messages can be routed here. Any other type is treated as a
             // configuration error, not as an unroutable message.
-            if (mType != Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageType.KithARSP1)
+            if (mType != Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageType.APPREC)
             {
                 throw new Exception(string.Format(
                     "Unable to do routing based on apprec original message type. The message being routed is not an apprec. This is an invalid routing configuration. Please use a message type routing to ensure that all messages being routed with the apprec original message type routing is of type appres. Tried to route message of type ({0}).", mType));

@@ -70,8 +70,8 @@
             // 1. Sender and recipient must have herid in message.
             // 2. The recipient must be one of our orgs.
             // 3. The herid format must be valid.
-            var senderHerIds = message.SourceEnvelopeEbXml.EnvelopeEbxml.TheirSenderPartyIds;
-            var recipientHerIds = message.SourceEnvelopeEbXml.EnvelopeEbxml.OurReceiverPartyIds;
+            var senderHerIds = ((ULenvelopeDataEbXmlIncoming)message.SourceEnvelopeEbXml.EnvelopeEbxml).TheirSenderPartyIds;
+            var recipientHerIds = ((ULenvelopeDataEbXmlIncoming)message.SourceEnvelopeEbXml.EnvelopeEbxml).OurReceiverPartyIds;
             var senderHerId = senderHerIds.FirstOrDefault(listItem => listItem.TypeId == "HER");
             var recipientHerId = recipientHerIds.FirstOrDefault(listItem => listItem.TypeId == "HER");
             if (senderHerId != null && recipientHerId != null && !string.IsNullOrEmpty(recipientHerId.Ident))

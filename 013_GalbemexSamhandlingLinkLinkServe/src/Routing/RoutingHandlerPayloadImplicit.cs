@@ -92,7 +92,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
                 return null;
             }
 
-            TupleReplaced<ULIdentTree, List<ULIdentTree>> recipients = this.GetRecipientIds(kithMessage, log);
+            Tuple<ULIdentTree, List<ULIdentTree>> recipients = this.GetRecipientIds(kithMessage, log);
             // Only integration endpoints for the primary and copy receivers are looked up. An
             // empty result means no node is returned rather than an empty routing node.
             List<ULroutingEndpoint> endpoints = this.GetEndpoints(recipients, enumEndpointType.Integration, message, false, log);
@@ -133,7 +133,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
             // The sender is wrapped as the primary item with no copy list, so GetEndpoints treats
             // it like a single receiver. The true flag makes the message side match it as a
             // sender.
-            List<ULroutingEndpoint> endpoints = this.GetEndpoints(new TupleReplaced<ULIdentTree, List<ULIdentTree>>(sender, null), enumEndpointType.PartnerAgreement, message, true, log);
+            List<ULroutingEndpoint> endpoints = this.GetEndpoints(new Tuple<ULIdentTree, List<ULIdentTree>>(sender, null), enumEndpointType.PartnerAgreement, message, true, log);
             
             if (endpoints.Count != 0)
             {
@@ -201,7 +201,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
                 return null;
             }
 
-            TupleReplaced<ULIdentTree, List<ULIdentTree>> recipients = this.GetRecipientIds(kithMessage, log);
+            Tuple<ULIdentTree, List<ULIdentTree>> recipients = this.GetRecipientIds(kithMessage, log);
             // Partner agreement endpoints come first and integration endpoints follow, so an
             // existing mapping always wins over creating a partner.
             List<ULroutingEndpoint> endpoints = this.GetPartnerAndIntegrationEndpoints(recipients, message, log);
@@ -287,7 +287,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
         /// <param name="kithMessage">Kith structured message.</param>
         /// <param name="log">Log instance.</param>
         /// <returns>Primary and copy receiver ids, or null.</returns>
-        internal virtual TupleReplaced<ULIdentTree, List<ULIdentTree>> GetRecipientIds(IKithMessage kithMessage, ILog log)
+        internal virtual Tuple<ULIdentTree, List<ULIdentTree>> GetRecipientIds(IKithMessage kithMessage, ILog log)
         {
             log.Info("Going to get the receiver from the message payload.");
 
@@ -323,7 +323,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
             bool hasNoOtherReceivers = copyRecipients == null || copyRecipients.Count == 0;
             if (hasNoOtherReceivers)
             {
-                return new TupleReplaced<ULIdentTree, List<ULIdentTree>>(primary, copyRecipients);
+                return new Tuple<ULIdentTree, List<ULIdentTree>>(primary, copyRecipients);
             }
 
             // Copy recipients without ids are left out of the log only. They are still returned
@@ -334,7 +334,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
                 log.Info(string.Format("Found copy recipient:\r\n{0}", copyRecipient.GetIdLogList()));
             }
 
-            return new TupleReplaced<ULIdentTree, List<ULIdentTree>>(primary, copyRecipients);
+            return new Tuple<ULIdentTree, List<ULIdentTree>>(primary, copyRecipients);
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
         /// <returns>
         /// List of matching endpoints.
         /// </returns>
-        internal virtual List<ULroutingEndpoint> GetPartnerAndIntegrationEndpoints(TupleReplaced<ULIdentTree, List<ULIdentTree>> recipients, IMessageLeafWrapper message, ILog log)
+        internal virtual List<ULroutingEndpoint> GetPartnerAndIntegrationEndpoints(Tuple<ULIdentTree, List<ULIdentTree>> recipients, IMessageLeafWrapper message, ILog log)
         {
             // The order of this array sets the order of the endpoints: all partner agreements,
             // then all integrations.
@@ -384,7 +384,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
         /// <returns>
         /// True: Found endpoints. False: No endpoints found.
         /// </returns>
-        internal virtual bool FetchAndSavePartnerEndpointsFromService(TupleReplaced<ULIdentTree, List<ULIdentTree>> recipients, int orgHerId, ULorgBase sourceOrg, ObservableCollection<ULpartner> existingPartners, ILog log)
+        internal virtual bool FetchAndSavePartnerEndpointsFromService(Tuple<ULIdentTree, List<ULIdentTree>> recipients, int orgHerId, ULorgBase sourceOrg, ObservableCollection<ULpartner> existingPartners, ILog log)
         {
             log.Info("FetchAndSavePartnerEndpointsFromService: 1");
             // A null tuple is rejected here, but a tuple with both items null reaches MergeTrees.
@@ -456,7 +456,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
         /// <returns>
         /// List of relevant endpoints. Can be empty.
         /// </returns>
-        internal virtual List<ULroutingEndpoint> GetEndpoints(TupleReplaced<ULIdentTree, List<ULIdentTree>> recipients, enumEndpointType endpointType, IMessageLeafWrapper message, bool findSender, ILog log)
+        internal virtual List<ULroutingEndpoint> GetEndpoints(Tuple<ULIdentTree, List<ULIdentTree>> recipients, enumEndpointType endpointType, IMessageLeafWrapper message, bool findSender, ILog log)
         {
             if (message == null)
             {

@@ -32,6 +32,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing {
             }
         }
 
+        public override string DisplayContent {
+            get {
+                if (HasItems())
+                    return "Static endpoints";
+                else
+                    return "Static endpoints --> FAILED";
+            }
+        }
+
         /// <summary>
         /// Keeps the first endpoint seen for each integration id and each partner id; later
         /// duplicates are dropped. Any other endpoint type throws, leaving the list unchanged.

@@ -4,9 +4,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing {
     using System.Linq;
     using System.Text;
     using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.HsPro.SecondGeneration.Enum;
     using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces;
-    using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.Interfaces.NorwegianExtensions;
     using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
     /// <summary>
@@ -196,7 +194,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing {
         /// <summary>
         /// Merges the tree with its children (if its children exist) into one list of trees.
         /// </summary>
-        public static List<ULIdentTree> MergeTrees(this TupleReplaced<ULIdentTree, List<ULIdentTree>> trees) {
+        public static List<ULIdentTree> MergeTrees(this Tuple<ULIdentTree, List<ULIdentTree>> trees) {
             List<ULIdentTree> items = new List<ULIdentTree>();
 
             if (trees.Item1 != null)

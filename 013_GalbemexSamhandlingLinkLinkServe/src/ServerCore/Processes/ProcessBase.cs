@@ -55,6 +55,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             FinishedProcessing(null, null, nextProcessStage);
         }
 
+        /// <summary>
+        /// Ends active processing with the given satellites, without stamping a sent time: the
+        /// message waits in an outbox to be fetched.
+        /// </summary>
+        protected void FinishedProcessing(IEnumerable<ULMessageInfoSatellite> newSatellites)
+        {
+            FinishedProcessing(newSatellites, null, enumProcessStage.None);
+        }
+
         protected void FinishedProcessing(IEnumerable<ULMessageInfoSatellite> newSatellites, ULMessagePartsCollection messageParts, enumProcessStage nextProcessStage)
         {
             FinishedProcessingInternal(newSatellites, messageParts, nextProcessStage);

@@ -4,7 +4,6 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 using Galbemex.Samhandling.Link.LinkServer.Enveloping;
-using Galbemex.Samhandling.Link.LinkServer.ApplicationAdapter;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkServer.Routing;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
-using Galbemex.Samhandling.Link.LinkBusiness.Op;
-using Galbemex.Samhandling.Link.LinkBusiness.Enum;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogOutputStringBuilder;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
  
  
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
@@ -15,7 +13,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
         {
  
          
-        public ProcessFindSender(IMessageLeaf messageLeaf, IBusinessLayer backend, Wrapper log)
+        public ProcessFindSender(IMessageLeaf messageLeaf, IBusinessLayer backend, LogOutputStringBuilder.Wrapper log)
             : base(enumProcessStage.FindSender, messageLeaf, backend, log)
             {
             }

@@ -6,8 +6,7 @@ using System.Text;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using System.IO;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools.AttachmentHandler;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Extensions;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogOutputStringBuilder;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes

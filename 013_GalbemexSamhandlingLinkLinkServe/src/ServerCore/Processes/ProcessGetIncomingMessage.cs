@@ -1,7 +1,6 @@
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools.AttachmentHandler;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Extensions;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogOutputStringBuilder;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
@@ -14,6 +13,16 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
         public ProcessGetIncomingMessage(IMessageLeaf messageLeaf, IBusinessLayer backend, LogOutputStringBuilder.Wrapper log) 
             : base(enumProcessStage.TransmissionCategoryCheck, messageLeaf, backend, log)
         {
+        }
+
+        protected override void HandleMessageFromPostbox()
+        {
+            FinishedProcessing(enumProcessStage.GetIncomingEnvelopes);
+        }
+
+        protected override void HandleMessageFromIntegration()
+        {
+            FinishedProcessing(enumProcessStage.GetIncomingEnvelopes);
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogOutputStringBuilder;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools.AttachmentHandler;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes

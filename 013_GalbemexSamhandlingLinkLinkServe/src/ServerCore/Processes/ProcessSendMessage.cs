@@ -1,7 +1,7 @@
 using System;
 using System.Transactions;
 using System.Collections.Generic;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogOutputStringBuilder;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
@@ -68,7 +68,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             }
 
             // Get correct output handler
-            IOutputHandler handler = Galbemex.Samhandling.Link.LinkServer.ComHandlers.ComHandler.GetOutputHandler(outserver.Adapter);
+            IOutputHandler handler = Galbemex.Samhandling.Link.LinkServer.ComHandlers.ComHandler.GetOutputHandler(outserver.Adapter, null);
             if (handler == null)
                 throw new Exception(string.Format("Unable to get an output handler for the message. Protocol type ({0}).", outserver.Adapter.ProtocolType));
 
@@ -79,7 +79,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             }
             List<ApplicationReceipt> applicationRecipts;
             // Send the message
-            handler.SendMessage(messagePart.Message, this, out applicationRecipts, log.Log);
+            handler.SendMessage(messagePart.Message, this, out applicationRecipts, log.Log, false);
 
             CompletedProcessing(addSatellites);
         }
@@ -193,7 +193,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             // Getting the handler runs outside any ambient transaction, so work done while getting
             // it is not enlisted in the caller's transaction.
             using(new TransactionScope(TransactionScopeOption.Suppress)) {
-                handler = LinkServer.ComHandlers.ComHandler.GetOutputHandler(integration.OutSetting);
+                handler = LinkServer.ComHandlers.ComHandler.GetOutputHandler(integration.OutSetting, null);
                 if (handler == null)
                     throw new Exception(string.Format("Unable to get an output handler for the message. Protocol type ({0}).", integration.OutSetting.ProtocolType));
             }

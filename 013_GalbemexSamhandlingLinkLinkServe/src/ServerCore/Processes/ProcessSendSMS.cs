@@ -3,7 +3,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using System.IO;
 using System.Xml;
 using System.Xml.XPath;
-using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogOutputStringBuilder;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkServer.ComHandlers;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using System.Collections.Generic;
@@ -90,7 +90,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             // First detect that the message is med XML.
             var messageType = MessageSerializer.AutoDetectMessageType(message, false);
 
-            if (messageType != MessageType.FenreRelXML)
+            if (messageType != MessageType.FENREREL)
             {
                 throw new Exception(string.Format("Unable to send sms message. The process only support sending messages from FenreRel XML. This message is not FenreRel XML and evaluated to message type ({0}).", messageType));
             }

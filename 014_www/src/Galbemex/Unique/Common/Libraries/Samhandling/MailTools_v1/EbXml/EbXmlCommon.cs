@@ -58,7 +58,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
         /// CompressWithPKZIP is used when the message data is compressed using pkzip and the transformUUID is
         /// urn:oasis:names:tc:ebxml-msg:transform:pkzip
         /// </summary>
-        CompressWithPKZip = 3
+        CompressWithPKZip = 3,
+        // Transforms named by the process descriptions that no enveloper applies.
+        Public = 4,
+        Base64 = 5
     }
 
     /// <summary>
