@@ -43,7 +43,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCommon {
                             ReceiptForMessageId = originalMessageInfoId.Value,
                             ReceiptType = enumMessageReceiptType.FenrerelSMSReceipt,
                             ReceiptDescription = description,
-                            ReceiptStatus = status == FenrerelSMSReceiptStatus.Successful ? enumMessageReceiptStatus.Ok : enumMessageReceiptStatus.Error,
+                            ReceiptStatus = status == FenrerelSMSReceiptStatus.Delivered ? enumMessageReceiptStatus.Ok : enumMessageReceiptStatus.Error,
                         }
                     }
                 };

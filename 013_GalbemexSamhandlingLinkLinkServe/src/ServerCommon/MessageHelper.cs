@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Galbemex.Samhandling.Link.LinkBusiness.Adapters.Receipt;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces;

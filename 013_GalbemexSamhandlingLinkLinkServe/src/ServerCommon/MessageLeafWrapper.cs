@@ -260,7 +260,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCommon {
       // expected outcome and not an error.
       try {
         deserializedMessage =
-          MessageSerializer.DeserializeMessageAutoDetect(messageStore, ValidateIntegratedMessages_: true);
+          MessageSerializer.DeserializeMessageAutoDetect(messageStore, verifySchema: true);
       }
       catch (Exception exception) {
         log.Warn(
