@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.ServiceModel;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.BusinessLayer;
 using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryService;
 
 #endregion

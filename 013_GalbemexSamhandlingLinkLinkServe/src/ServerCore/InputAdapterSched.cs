@@ -4,6 +4,7 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
 using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
 {

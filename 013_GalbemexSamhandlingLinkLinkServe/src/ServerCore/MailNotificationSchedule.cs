@@ -11,6 +11,7 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Notification;
 using Galbemex.Samhandling.Link.LinkBusiness.Notification.Notifiers;
 using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
 {

@@ -9,7 +9,6 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
     using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 using System.Transactions;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using Galbemex.Samhandling.Link.LinkBusiness.Webservice.MessageProcessing;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml.Exceptions;
 using Galbemex.Samhandling.Link.LinkServer.Enveloping;
