@@ -77,7 +77,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                             cache_leaf_count = 1,
                             cache_status = EnumSerializer<enumMessageStatus>.convertEnum(enumMessageStatus.InProcess)
                         },
-                    next_process_stage = EnumSerializer<enumProcessStage>.convertEnum(enumProcessStage.GetIncomingEnvelope)
+                    next_process_stage = EnumSerializer<enumProcessStage>.convertEnum(enumProcessStage.GetIncomingMessage)
                 };
             msg.first_process_stage = msg.next_process_stage;
             addSatellite(msg, sourceAdapter, true);

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+using Galbemex.Samhandling.Link.LinkBusiness.DataAccess;
+using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
+using Galbemex.Samhandling.Link.LinkServer.ComHandlers;
+using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
+using Galbemex.Samhandling.Link.LinkServer.ServerCore;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
+using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
+using Xunit;
+
+namespace Tests.Server.Processing
+{
+    /// <summary>One Link database for the processing tests, as ULService makes it, named per checkout.</summary>
+    public class ProcessingDatabase
+    {
+        public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkProcessing" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
+
+        public ProcessingDatabase()
+        {
+            var dm = FactoryDatabaseManager.CreateDatabaseManager(ConnectionString, DatabaseType.MSSQL);
+            dm.DropDatabase();
+            dm.UpdateAll(true);
+        }
+    }
+
+    /// <summary>What AppdomainService hands the message processor: business layers and inserters on one database.</summary>
+    internal class BusinessFactory : IBusinessFactory
+    {
+        public IBusinessLayer CreateBusinessLayer() { return new BusinessLayer(ProcessingDatabase.ConnectionString); }
+        public IMessageInserter CreateMessageInserter() { return new MessageInserter(ProcessingDatabase.ConnectionString); }
+    }
+
+    /// <summary>
+    /// The message pipeline as the server runs it: an input handler stores the message, then
+    /// ServerMessageProcessor runs its stages through ProcessFactory, on the configuration that
+    /// LoadedConfiguration has read from the database. Each test uses organisations, partners and
+    /// folders of its own.
+    /// </summary>
+    public class ProcessingTests : IClassFixture<ProcessingDatabase>
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "LinkProcessing_" + Guid.NewGuid().ToString("N"));
+
+        private static BusinessLayer Backend() { return new BusinessLayer(ProcessingDatabase.ConnectionString); }
+
+        private string Folder(string name)
+        {
+            var path = Path.Combine(_folder, name);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        private static ULadapter Hdd(string directory)
+        {
+            return new ULadapter { ProtocolType = enumProtocolType.Hdd, AdapterHdd = new ULadapterHdd { Directory = directory } };
+        }
+
+        private static ULorg StoreOrg(BusinessLayer bl, string name)
+        {
+            var org = new ULorg { Name = name, EmailAddress = name + "@org.test" };
+            org.OrgId = bl.storeOrg(org);
+            return org;
+        }
+
+        private static ULintegration StoreIntegration(BusinessLayer bl, ULorg org, string inFolder, string outFolder)
+        {
+            var integration = new ULintegration { Name = org.Name + "-epj", OrgId = org.OrgId, InSetting = Hdd(inFolder), OutSetting = Hdd(outFolder), ScheduleEntry = new ScheduleEntry { Interval = 60 } };
+            integration.IntegrationId = bl.storeIntegration(integration);
+            return integration;
+        }
+
+        private static ULpartner StorePartner(BusinessLayer bl, string name, ULPartnerAgreement agreement)
+        {
+            var partner = new ULpartner { Name = name, EmailAddress = name + "@partner.test" };
+            partner.PartnerAgreements.Add(agreement);
+            partner.PartnerId = bl.storePartner(partner);
+            return partner;
+        }
+
+        private static ULpostbox StorePostbox(BusinessLayer bl, string name, string folder)
+        {
+            var postbox = new ULpostbox { Name = name, Adapter = Hdd(folder), ScheduleEntry = new ScheduleEntry { Interval = 60 } };
+            postbox.PostboxId = bl.storePostbox(postbox);
+            return postbox;
+        }
+
+        private static string Mime(string from, string to, string subject, string body)
+        {
+            return "From: " + from + "\r\nTo: " + to + "\r\nSubject: " + subject + "\r\nMIME-Version: 1.0\r\n"
+                + "Content-Type: text/xml; charset=utf-8\r\nContent-Transfer-Encoding: 8bit\r\n\r\n" + body + "\r\n";
+        }
+
+        /// <summary>Reads the configuration, fetches the input folder through its handler and processes every message.</summary>
+        private static void Run(IInputEndpoint inputEndpoint)
+        {
+            var factory = new BusinessFactory();
+            using (var bl = Backend())
+                LoadedConfiguration.Init(bl);
+            using (var handler = inputEndpoint is ULpostbox
+                ? ComHandler.GetInputHandler((ULpostbox)inputEndpoint, factory)
+                : ComHandler.GetInputHandler((ULintegration)inputEndpoint, factory))
+            using (var inserter = factory.CreateMessageInserter())
+            using (var bl = Backend())
+                Assert.Equal(1, handler.GetMessages(inserter, bl, Log.Instance));
+            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), false, true))
+                processor.ProcessAllMessages(true);
+        }
+
+        [Fact]
+        public void APlainMessageFromAPartnerInAPostboxFolderIsRoutedBySenderAddressToTheOrganisationsIntegrationFolder()
+        {
+            string inbox = Folder("postbox"), epjOut = Folder("epj-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "plainorg");
+                StoreIntegration(bl, org, Folder("epj-in"), epjOut);
+                StorePartner(bl, "plainpartner", new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                postbox = StorePostbox(bl, "plainbox", inbox);
+            }
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("plainpartner@partner.test", "plainorg@org.test", "Test", "<Melding>hei</Melding>"));
+
+            Run(postbox);
+
+            var delivered = Assert.Single(Directory.GetFiles(epjOut, "*.xml"));
+            Assert.Contains("<Melding>hei</Melding>", File.ReadAllText(delivered));
+            Assert.Empty(Directory.GetFiles(inbox));
+        }
+    }
+}
