@@ -10,7 +10,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
     /// <summary>
     /// Checks the bindings of a form before it is saved: each binding's validation rules run again,
     /// and a bound source that implements IDataErrorInfo is asked for the error of its property.
-    /// An element with an error is marked invalid, so its error template shows.
+    /// An element with an error is marked invalid, so its error template shows. A control that
+    /// implements ICustomControlValidation is also asked to validate itself.
     /// </summary>
     public static class WindowValidator
     {
@@ -34,6 +35,11 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         private static bool Validate(DependencyObject parent, bool visual)
         {
             var valid = ValidateBindings(parent);
+            var custom = parent as ICustomControlValidation;
+            if (custom != null)
+            {
+                valid = custom.Validate() && valid;
+            }
             foreach (var child in Children(parent, visual))
             {
                 // Every child is checked, so all errors are marked, not only the first.

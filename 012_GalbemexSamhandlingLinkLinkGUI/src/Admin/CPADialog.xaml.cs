@@ -10,6 +10,7 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Unique.Common.Libraries.Tools;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 using System.Windows.Forms;
+using ActiveTemplateState = Galbemex.Samhandling.Link.LinkGUI.Admin.CPAServiceDialog.ActiveTemplateState;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Galbemex.Unique.Common.Libraries.Tools;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
-using Galbemex.Samhandling.Link.LinkBusiness.BusinessClasses;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using System.ServiceProcess;
 using System.Collections.ObjectModel;

@@ -4,7 +4,6 @@ using System.Net.Mail;
 using System.Windows.Controls;
 using Microsoft.Win32;
 using System.Security;
-using Galbemex.Samhandling.Link.LinkGUI.CryptoCertificatesReference;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;

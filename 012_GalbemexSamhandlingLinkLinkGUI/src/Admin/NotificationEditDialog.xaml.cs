@@ -240,6 +240,51 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
         #region EventHandlers
 
+        /// <summary>
+        /// Checks the name, the type, the rule's own fields and that there is a recipient; then
+        /// fills Settings (a new instance of the chosen type for a new rule) and closes with true.
+        /// </summary>
+        private void BtnMainOK_OnClick(object sender, RoutedEventArgs e)
+        {
+            var valid = validateInput(_tbNameValidator, !string.IsNullOrEmpty(_tbName.Text.Trim()));
+            valid = validateInput(cbNotificationTypeValidator, cbNotificationType.SelectedItem != null) && valid;
+            valid = validateInput(RecipientValidator,
+                _recipientsControl.EmailAddresses.Count > 0 || _recipientsControl.PhoneNumbers.Count > 0) && valid;
+            if (_messageTypeSelector.Visibility == Visibility.Visible)
+            {
+                valid = _messageTypeSelector.Validate() && valid;
+            }
+            if (!valid)
+            {
+                return;
+            }
+
+            if (_settings == null)
+            {
+                var ruleType = ((KeyValuePair<string, string>) cbNotificationType.SelectedItem).Key;
+                _settings = NotificationSettingsBase.CreateSettingInstance(ruleType);
+            }
+            _settings.Name = _tbName.Text.Trim();
+            SetRecipients(_settings);
+
+            var fms = _settings as FailedMessagesSettings;
+            if (fms != null)
+            {
+                fms.AllIntegrations = _cbSelectAllIntegrations.IsChecked ?? false;
+                fms.Integrations = _integrations.Where(i => i.Checked).Select(i => i.Integration.IntegrationId).ToList();
+                fms.AllMessageTypes = _messageTypeSelector.AllMessagesSelected;
+                fms.MessageTypes = _messageTypeSelector.SelectedMessages.Select(m => m.Keyword).ToList();
+                fms.IncomingMessages = _messageTypeSelector.IncomingMessages;
+                fms.OutgoingMessages = _messageTypeSelector.OutgoingMessages;
+            }
+            var ocs = _settings as OrganizationCertificateSettings;
+            if (ocs != null)
+            {
+                ocs.Organizations = _organizations.Where(o => o.Checked).Select(o => o.Organization.OrgId).ToList();
+            }
+            DialogResult = true;
+        }
+
         private void _cbSelectAllIntegrations_OnClick(object sender, RoutedEventArgs e)
         
         {

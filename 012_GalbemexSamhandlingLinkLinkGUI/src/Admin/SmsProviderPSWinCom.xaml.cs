@@ -1,20 +1,35 @@
 using System.Windows;
+using System.Windows.Controls;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
+using Galbemex.Unique.Common.Libraries.GUI.CommonControls_v1;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 {
-    public partial class SmsProviderAirtouch
+    /// <summary>
+    /// Interaction logic for SmsProviderPSWinCom.xaml
+    /// </summary>
+    public partial class SmsProviderPSWinCom : ULUserControl
     {
-        public SmsProviderAirtouch()
+        /// <summary>
+        /// Settings panel for ULSMSProviderSettingsPsWinCom. Password boxes are synced in
+        /// code-behind because PasswordBox.Password is not bound; receipt and proxy fields follow
+        /// their checkboxes.
+        /// </summary>
+        public SmsProviderPSWinCom()
         {
             InitializeComponent();
-            // All password and enable state is rebuilt from each new settings object, since
-            // password boxes cannot be bound.
-            DataContextChanged += SmsProviderPSWinCom_DataContextChanged;
+
+            this.Width = double.NaN;
+            this.Height = double.NaN;
+            this.DataContextChanged += new DependencyPropertyChangedEventHandler(SmsProviderPSWinCom_DataContextChanged);
         }
 
-        void SmsProviderPSWinCom_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        private void SmsProviderPSWinCom_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            // Order: the boxes are refreshed from the new settings object and validation is
+            // rebound to it before the dependent controls are re-enabled, so no box keeps
+            // validating the previous object.
             UpdateTextboxPassword();
             SetupTextboxPasswordValidation();
             UpdateTextboxProxyPassword();
@@ -23,95 +38,100 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             EnableProxyControls();
         }
 
-        void UpdateTextboxPassword()
+        private void UpdateTextboxPassword()
         {
-            // Cleared first so a null DataContext leaves no password from the previous settings.
-            // The cast throws if DataContext holds another type.
+            //Oppdater PasswordBox
             textboxPassword.Password = null;
-
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
-            if (ds != null)
-                textboxPassword.Password = ds.Password;
+            // A hard cast: a DataContext of any other non-null type throws InvalidCastException
+            // here and in the other handlers.
+            ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            if (smsSettings != null)
+            {
+                // Assigning Password raises PasswordChanged, which writes the same value back to
+                // the settings object.
+                textboxPassword.Password = smsSettings.Password;
+            }
         }
 
-        void SetupTextboxPasswordValidation()
+        private void SetupTextboxPasswordValidation()
         {
-            // Validation targets are reset so the box never validates against the old settings
-            // object.
             textboxPassword.ObjectToValidate = null;
             textboxPassword.PropertyToValidate = null;
-
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
-            if (ds != null)
+            ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            if (smsSettings != null)
             {
-                textboxPassword.ObjectToValidate = ds;
+                textboxPassword.ObjectToValidate = smsSettings;
                 textboxPassword.PropertyToValidate = "Password";
             }
         }
 
-        void textboxPassword_PasswordChanged(object sender, RoutedEventArgs e)
+        private void textboxPassword_PasswordChanged(object sender, RoutedEventArgs e)
         {
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
-            if (ds != null)
-                ds.Password = textboxPassword.Password;
+            ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            if (smsSettings != null)
+            {
+                smsSettings.Password = textboxPassword.Password;
+            }
         }
 
-        void textboxProxyPassword_PasswordChanged(object sender, RoutedEventArgs e)
+        private void textboxProxyPassword_PasswordChanged(object sender, RoutedEventArgs e)
         {
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
-            if (ds != null)
-                ds.ProxyPassword = textboxProxyPassword.Password;
+            ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            if (smsSettings != null)
+            {
+                smsSettings.ProxyPassword = textboxProxyPassword.Password;
+            }
         }
 
-        void UpdateTextboxProxyPassword()
+        private void UpdateTextboxProxyPassword()
         {
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
-            // Unlike the main password, this one is not cleared first, so a null DataContext keeps
-            // the previous proxy password on screen.
-            if (ds != null)
-                textboxProxyPassword.Password = ds.ProxyPassword;
+            // Unlike UpdateTextboxPassword, the box is not cleared first, so with a null
+            // DataContext the previous proxy password stays shown.
+            ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            if (smsSettings != null)
+            {
+                textboxProxyPassword.Password = smsSettings.ProxyPassword;
+            }
         }
 
-        void SetupTextboxProxyPasswordValidation()
+        private void SetupTextboxProxyPasswordValidation()
         {
             textboxProxyPassword.ObjectToValidate = null;
             textboxProxyPassword.PropertyToValidate = null;
-
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
-            if (ds != null)
+            ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            if (smsSettings != null)
             {
-                textboxProxyPassword.ObjectToValidate = ds;
+                textboxProxyPassword.ObjectToValidate = smsSettings;
                 textboxProxyPassword.PropertyToValidate = "ProxyPassword";
             }
         }
 
-        void checkBoxUseProxy_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
+        /// <summary>
+        /// IsEnabledChanged is handled too, because a disabled checkbox must disable its fields
+        /// even while it stays checked.
+        /// </summary>
+        private void checkBoxUseProxy_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             EnableProxyControls();
         }
 
-        void checkBoxUseProxy_Checked(object sender, RoutedEventArgs e)
+        private void checkBoxUseProxy_Checked(object sender, RoutedEventArgs e)
         {
             EnableProxyControls();
         }
 
-        void checkBoxUseProxy_Unchecked(object sender, RoutedEventArgs e)
+        private void checkBoxUseProxy_Unchecked(object sender, RoutedEventArgs e)
         {
             EnableProxyControls();
         }
 
-        void EnableProxyControls()
+        private void EnableProxyControls()
         {
-            // Proxy fields are enabled only when the checkbox is itself enabled and definitely
-            // checked; an indeterminate (null) state counts as off.
-            if (
-                checkBoxUseProxy.IsEnabled
-                &&
-                (checkBoxUseProxy.IsChecked != null)
-                &&
-                checkBoxUseProxy.IsChecked.Value
-                )
+            // Fields are enabled only when the checkbox is both enabled and checked; an
+            // indeterminate (null) state counts as unchecked.
+            if (checkBoxUseProxy.IsEnabled && checkBoxUseProxy.IsChecked != null && (bool)checkBoxUseProxy.IsChecked)
             {
+                //Enable controls
                 labelProxyHost.IsEnabled = true;
                 labelProxyPort.IsEnabled = true;
                 labelProxyUsername.IsEnabled = true;
@@ -123,6 +143,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             }
             else
             {
+                //Disable controls
                 labelProxyHost.IsEnabled = false;
                 labelProxyPort.IsEnabled = false;
                 labelProxyUsername.IsEnabled = false;
@@ -134,40 +155,34 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             }
         }
 
-        void checkBoxRequestReceipt_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
-        {
-            // Also runs when the checkbox becomes enabled or disabled, so the port field follows
-            // its enabled state as well as its checked state.
-            EnableReceiptControls();
-        }
-
-        void checkBoxRequestReceipt_Checked(object sender, RoutedEventArgs e)
+        private void checkBoxRequestReceipt_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             EnableReceiptControls();
         }
 
-        void checkBoxRequestReceipt_Unchecked(object sender, RoutedEventArgs e)
+        private void checkBoxRequestReceipt_Checked(object sender, RoutedEventArgs e)
         {
             EnableReceiptControls();
         }
 
-        void EnableReceiptControls()
+        private void checkBoxRequestReceipt_Unchecked(object sender, RoutedEventArgs e)
         {
-            // Same rule as the proxy fields: the port is editable only when the checkbox is
-            // enabled and checked.
-            if (
-                checkBoxRequestReceipt.IsEnabled
-                &&
-                (checkBoxRequestReceipt.IsChecked != null)
-                &&
-                checkBoxRequestReceipt.IsChecked.Value
-                )
+            EnableReceiptControls();
+        }
+
+        private void EnableReceiptControls()
+        {
+            // Same rule as the proxy fields: the receipt port is editable only while the receipt
+            // checkbox is enabled and checked.
+            if (checkBoxRequestReceipt.IsEnabled && checkBoxRequestReceipt.IsChecked != null && (bool)checkBoxRequestReceipt.IsChecked)
             {
+                //Enable controls
                 labelReceiptPort.IsEnabled = true;
                 textboxReceiptPort.IsEnabled = true;
             }
             else
             {
+                //Disable controls
                 labelReceiptPort.IsEnabled = false;
                 textboxReceiptPort.IsEnabled = false;
             }

@@ -1,15 +1,11 @@
 using System.Windows.Controls;
 
-using Galbemex.Samhandling.Link.LinkBusiness.Service;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Security;
 using Galbemex.Samhandling.Link.LinkGUI.Core;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 
-using ULSecurityManager = Galbemex.Samhandling.Link.LinkBusiness.Security.ULSecurityManager;
-using Galbemex.Unique.Samhandling.Entities.LDAP;
 using Galbemex.Samhandling.Link.LinkGUI.Admin.Properties;
-using Galbemex.Samhandling.Link.LinkBusiness.Service.DataContract;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 {

@@ -6,13 +6,6 @@ using System.IO;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Drift
 {
-    public interface ILogDataReader
-    {
-        System.Windows.Documents.FlowDocument GenerateMessageLog(int countOfMessagestoGet);
-        System.Windows.Documents.FlowDocument GenerateLogFromString(string text);
-        System.Windows.Documents.FlowDocument GenerateLogFromFile(string filePath);
-    }
-
     public class LogDataReader : ILogDataReader
     {
         public IGalbemexLinkService Service { get; set; }

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
-using MessageBox = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.MessageBox;
 
 // ReSharper disable once CheckNamespace
 namespace Galbemex.Samhandling.Link.LinkGUI.Message

@@ -9,7 +9,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkGUI.Core;
-using Galbemex.Samhandling.Link.LinkBusiness.Services.Services;
 using System.Windows.Threading;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Message

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Samhandling.Link.LinkBusiness.Services.Services;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Message
 {

@@ -30,6 +30,19 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Reporting
             }
         }
 
+        public DateTime StartOfPeriod
+        {
+            get { return _startOfPeriod; }
+        }
+
+        /// <summary>
+        /// The start of the next period, where this one ends.
+        /// </summary>
+        public DateTime EndOfPeriod
+        {
+            get { return Next()._startOfPeriod; }
+        }
+
         private DateTime GetMondayOfAWeek(DateTime dt)
         {
             int dow = (int)dt.DayOfWeek;

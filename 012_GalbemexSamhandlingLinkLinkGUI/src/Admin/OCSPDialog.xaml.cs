@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Galbemex.Unique.Common.Libraries.Tools;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
-using Galbemex.Samhandling.Link.LinkBusiness.BusinessClasses;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Admin
