@@ -14,6 +14,14 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         }
 
         /// <summary>
+        /// As ToISO8601; null when there is no time.
+        /// </summary>
+        public static string ToISO(DateTime? dateTime)
+        {
+            return dateTime.HasValue ? ToISO8601(dateTime.Value) : null;
+        }
+
+        /// <summary>
         /// Formats a time as an ISO 8601 / xsd:dateTime string that always carries its zone offset (i.e. "2024-05-01T12:30:00.000+02:00").
         /// </summary>
         public static string ToISO8601WithZone(DateTime dateTime)

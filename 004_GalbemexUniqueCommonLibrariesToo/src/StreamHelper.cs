@@ -32,7 +32,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             return buffer;
         }
 
-        public static byte[] Read(Stream stream, int numberOfBytesToRead)
+        public static byte[] Read(this Stream stream, int numberOfBytesToRead)
         {
             var result = new byte[numberOfBytesToRead];
             int bytesRemaining = numberOfBytesToRead;
@@ -55,7 +55,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             return result;
         }
 
-        public static string ReadXml(Stream stream)
+        public static string ReadXml(this Stream stream)
         {
             byte[] bytes = ReadAll(stream);
 
@@ -84,6 +84,35 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             }
 
             return xmlData;
+        }
+
+        /// <summary>
+        /// True when the stream's first character after white space and a byte order mark is '&lt;';
+        /// the position is set back to where it was.
+        /// </summary>
+        public static bool IsXml(this Stream stream)
+        {
+            long position = stream.Position;
+            try
+            {
+                int b;
+                while ((b = stream.ReadByte()) != -1)
+                {
+                    if (b == '<')
+                    {
+                        return true;
+                    }
+                    if (!char.IsWhiteSpace((char)b) && b != 0xEF && b != 0xBB && b != 0xBF)
+                    {
+                        return false;
+                    }
+                }
+                return false;
+            }
+            finally
+            {
+                stream.Position = position;
+            }
         }
 
         public static void WriteToConsole(Stream mes, Encoding enc)
@@ -116,7 +145,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
                 Directory.CreateDirectory(directoryName);
         }
 
-        public static Encoding GetXmlEncoding(string xml)
+        public static Encoding GetXmlEncoding(this string xml)
         {
             // Only a declaration that lies fully inside the first 70 characters is matched; a
             // longer declaration falls through to ASCII.

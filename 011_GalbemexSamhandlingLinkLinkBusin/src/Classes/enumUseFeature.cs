@@ -13,6 +13,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [EnumMember]
         Always,
         [EnumMember]
-        Never
+        Never,
+        // The name the GUI uses for the member above.
+        optional = NoOverride
     }
 }

@@ -846,6 +846,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         // Names the server, the GUI and the adapters use: each has the number of the member with
         // the same meaning. A meaning no member had gets a new number.
         Sent = MessageProcessingComplete,
+        mes_unknown = Unknown,
+        mes_send = InProcess,
+        mes_error = ErrorOccured,
+        mes_ok = MessageProcessingComplete,
     }
 
     /// <summary>

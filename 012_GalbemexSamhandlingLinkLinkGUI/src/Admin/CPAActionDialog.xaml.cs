@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Admin

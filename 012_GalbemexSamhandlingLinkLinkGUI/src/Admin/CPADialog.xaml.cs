@@ -7,7 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 using System.Windows.Forms;
 using ActiveTemplateState = Galbemex.Samhandling.Link.LinkGUI.Admin.CPAServiceDialog.ActiveTemplateState;

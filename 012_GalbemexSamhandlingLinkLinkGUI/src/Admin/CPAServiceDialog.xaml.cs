@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using System.ServiceProcess;

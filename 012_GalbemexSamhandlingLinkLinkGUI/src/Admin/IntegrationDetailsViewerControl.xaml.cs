@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
@@ -83,10 +84,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             //Protocol
             var pState = new ProtocolTypeDetails(integration.InSetting);
             var outstring = pState.GetProtocolHTML();
-            _detailsDictionary.Add("%OutProtocol%", outstring);
+            _detailsDictionary.Add("%InProtocol%", outstring);
             pState = new ProtocolTypeDetails(integration.OutSetting);
             outstring = pState.GetProtocolHTML();
-            _detailsDictionary.Add("%InProtocol%", outstring);
+            _detailsDictionary.Add("%OutProtocol%", outstring);
         }
     }
 }

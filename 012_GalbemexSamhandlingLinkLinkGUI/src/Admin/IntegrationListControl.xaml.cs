@@ -60,7 +60,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         {
             orgColumn = new GridViewColumn();
             orgColumn.DisplayMemberBinding = new Binding("OrgName");
-            orgColumn.Header = Resources.Common_Owner;
+            orgColumn.Header = Properties.Resources.Common_Owner;
             orgColumn.Width = 100;
         }
 
@@ -89,7 +89,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             var ui = ((ULintegration)integrationListView.SelectedItem);
             if (ui == null) return;
             
-            bool remove = DialogHandler.Question(Resources.integrationListControl_RemoveIntegration, Resources.integrationListControl_RemoveIntegrationAreYouNuts);
+            bool remove = DialogHandler.Question(Properties.Resources.integrationListControl_RemoveIntegration, Properties.Resources.integrationListControl_RemoveIntegrationAreYouNuts);
             if (remove)
             {
                 // Removal goes straight to the service; the list is then reloaded rather than

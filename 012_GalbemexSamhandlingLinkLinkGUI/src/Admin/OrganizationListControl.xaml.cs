@@ -68,13 +68,13 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
     /// </summary>
     private static bool RemoveOrg(ULorg org)
     {
-      if (DialogHandler.Question(Resources.OrganizationListControl_RemoveOrg, Resources.OrganizationListControl_RemoveOrgAreYouNuts) == false)
+      if (DialogHandler.Question(Properties.Resources.OrganizationListControl_RemoveOrg, Properties.Resources.OrganizationListControl_RemoveOrgAreYouNuts) == false)
       {
         return false;
       }
 
       var integrations = ULDataSources.WebService.getIntegrationsAtOrg(org.OrgId);
-      if (integrations.Count > 0 && DialogHandler.Question(Resources.OrganizationListControl_RemoveOrgWithIntegrations, Resources.OrganizationListControl_RemoveOrgWithIntegrationsAreYouNuts)==false)
+      if (integrations.Count > 0 && DialogHandler.Question(Properties.Resources.OrganizationListControl_RemoveOrgWithIntegrations, Properties.Resources.OrganizationListControl_RemoveOrgWithIntegrationsAreYouNuts)==false)
       {
         return false;
       }
@@ -84,7 +84,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
       if ( infocom > 0)
       {
-        DialogHandler.Error(Resources.OrganizationListControl_RemoveOrgWithPartnerAgreement);
+        DialogHandler.Error(Properties.Resources.OrganizationListControl_RemoveOrgWithPartnerAgreement);
         return false;
       }
 

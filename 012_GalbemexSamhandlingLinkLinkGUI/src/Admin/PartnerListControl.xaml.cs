@@ -5,7 +5,7 @@ using System.Windows;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 using Galbemex.Samhandling.Link.LinkGUI.Core;
-using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using System.Text;
 using System.Windows.Controls;
 

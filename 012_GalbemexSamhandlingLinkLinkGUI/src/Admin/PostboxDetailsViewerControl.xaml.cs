@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Galbemex.Samhandling.Link.LinkBusiness;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
-using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using System.IO;
 using System.Reflection;
 

@@ -4,7 +4,7 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Serial;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls;
 using Galbemex.Samhandling.Link.LinkGUI.Core;
-using Galbemex.Unique.Common.Libraries.Tools;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Admin
     {

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -19,9 +18,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             InitializeComponent();
             labelProtocol.Content = Properties.Resources.ProtocolSettingsControl_Protocol;
             _adapter = adapter;
-            List<ProtocolTypeWrapper> items = protocolTypes.Select(p => new ProtocolTypeWrapper { ProtocolType = p }).ToList();
-            comboboxProtocolType.ItemsSource = items;
-            comboboxProtocolType.SelectedItem = items.FirstOrDefault(i => i.ProtocolType == adapter.ProtocolType) ?? items[0];
+            comboboxProtocolType.ItemsSource = protocolTypes;
+            comboboxProtocolType.SelectedItem = protocolTypes.Contains(adapter.ProtocolType) ? adapter.ProtocolType : protocolTypes[0];
         }
 
         /// <summary>How an integration hands messages to the server.</summary>
@@ -54,14 +52,14 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
         private void comboboxProtocolType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var selected = comboboxProtocolType.SelectedItem as ProtocolTypeWrapper;
-            if (selected == null)
+            if (comboboxProtocolType.SelectedItem == null)
             {
                 return;
             }
-            _adapter.ProtocolType = selected.ProtocolType;
+            var selected = (enumProtocolType)comboboxProtocolType.SelectedItem;
+            _adapter.ProtocolType = selected;
             gridSettings.Children.Clear();
-            gridSettings.Children.Add(CreateSettingsPanel(selected.ProtocolType));
+            gridSettings.Children.Add(CreateSettingsPanel(selected));
         }
 
         private UIElement CreateSettingsPanel(enumProtocolType protocolType)

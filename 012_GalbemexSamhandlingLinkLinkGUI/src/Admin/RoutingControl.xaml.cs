@@ -1,4 +1,5 @@
 using System;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

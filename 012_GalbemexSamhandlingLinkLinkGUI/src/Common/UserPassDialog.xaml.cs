@@ -28,8 +28,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Common
 
             if (UserLogin.User != null)
             {
-                Title = Resources.UserPassDialog_UnlockHeader;
-                headerControl.HeaderText = Resources.UserPassDialog_UnlockHeader;
+                Title = Properties.Resources.UserPassDialog_UnlockHeader;
+                headerControl.HeaderText = Properties.Resources.UserPassDialog_UnlockHeader;
                 tbUsername.Text = UserLogin.User.Username;
                 tbUsername.IsEnabled = false;
                 tbPassword.Focus();
@@ -43,14 +43,14 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Common
         private void InvalidUsername()
         {
             tbUsername.Focus();
-            DialogHandler.Error(Resources.User_LoginErrorUsername);
+            DialogHandler.Error(Properties.Resources.User_LoginErrorUsername);
             _xMainOKButton.IsEnabled = false;
         }
 
         private void InvalidPassword()
         {
             tbPassword.Focus();
-            DialogHandler.Error(Resources.User_LoginErrorPassword);
+            DialogHandler.Error(Properties.Resources.User_LoginErrorPassword);
             _xMainOKButton.IsEnabled = false;
         }
 

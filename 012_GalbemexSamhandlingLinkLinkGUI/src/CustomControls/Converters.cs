@@ -85,22 +85,22 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
     }
 
     /// <summary>
-    /// Turns an attachment status into a flag that is true only for mes_ok; error, send, unknown
+    /// Turns a message status into a flag that is true only for mes_ok; error, send, unknown
     /// and any other value give false.
     /// </summary>
     public class enumMessageAttachmentStatusConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            switch ((enumMessageAttachmentStatus) value)
+            switch ((enumMessageStatus) value)
             {
-                case enumMessageAttachmentStatus.mes_error:
+                case enumMessageStatus.mes_error:
                     return false;
-                case enumMessageAttachmentStatus.mes_ok:
+                case enumMessageStatus.mes_ok:
                     return true;
-                case enumMessageAttachmentStatus.mes_send:
+                case enumMessageStatus.mes_send:
                     return false;
-                case enumMessageAttachmentStatus.mes_unknown:
+                case enumMessageStatus.mes_unknown:
                     return false;
             }
             return false;

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkGUI.CustomControls.Properties;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.BusinessLayer;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls

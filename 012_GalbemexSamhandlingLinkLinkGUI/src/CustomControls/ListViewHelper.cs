@@ -3,12 +3,12 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
 {
-    public class ListViewHelper
+    public static class ListViewHelper
     {
         /// <summary>
         /// Finds and selects an item in a listview based on unique id. Returns false if the id isnt found or if its 0.
         /// </summary>
-        public static bool SelectUniqueId(ListView listView, int uniqueId)
+        public static bool SelectUniqueId(this ListView listView, int uniqueId)
         {
             if (uniqueId != 0)
             {

@@ -1,4 +1,5 @@
 using System;
+using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserControls.CustomControls;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Controls;

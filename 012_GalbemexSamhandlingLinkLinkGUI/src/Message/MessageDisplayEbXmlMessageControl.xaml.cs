@@ -55,7 +55,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                 return;
 
             // The not-found text stays whenever any later step returns early.
-            txtRawMessage.Text = Resources.Common_EnvelopedMessageNotFound;
+            txtRawMessage.Text = Properties.Resources.Common_EnvelopedMessageNotFound;
             _currentMessageContents = null;
 
             if (ActiveMessage == null)
@@ -73,7 +73,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
             // responsive.
             if (_currentMessageContents.MessageContents.GetLength(0) > 10*1024*1024)
             {
-                txtRawMessage.Text = Resources.Common_MessageTooBig;
+                txtRawMessage.Text = Properties.Resources.Common_MessageTooBig;
                 return;
             }
 

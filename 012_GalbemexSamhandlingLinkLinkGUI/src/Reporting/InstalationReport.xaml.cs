@@ -829,11 +829,9 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Reporting
                         Add("SMSProviderSettings", i.SMSProviderSettings.ProviderType.ToString(), 8);
                         switch (i.SMSProviderSettings.ProviderType)
                         {
-                            // The Airtouch case reads SMSLinkSettings and the Telia case reads
-                            // ULSMSProviderSettingsAirtouch. A setting whose class differs from
-                            // the one expected for its type prints nothing more than the provider
-                            // line.
-                            case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.Airtouch:
+                            // A setting whose class differs from the one expected for its type
+                            // prints nothing more than the provider line.
+                            case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.SmsLink:
                                 var air = i.SMSProviderSettings as Unique.Common.Modules.SMS_v1.SMSBLClasses.SMSLinkSettings;
                                 if (air != null)
                                 {
@@ -878,7 +876,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Reporting
                                     Add(AdminResources.SmsProviderPSWinCom_ProxyUsername, ps.ProxyUsername, 16);
                                 }
                                 break;
-                            case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.Telia:
+                            case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.Airtouch:
                                 var air2 = i.SMSProviderSettings as ULSMSProviderSettingsAirtouch;
                                 if (air2 != null)
                                 {
