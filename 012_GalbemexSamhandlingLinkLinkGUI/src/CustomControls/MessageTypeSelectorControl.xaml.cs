@@ -8,6 +8,7 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkGUI.Admin;
 using Galbemex.Samhandling.Link.LinkGUI.Common;
 using Galbemex.Samhandling.Link.LinkGUI.Core;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls {
 	/// <summary>

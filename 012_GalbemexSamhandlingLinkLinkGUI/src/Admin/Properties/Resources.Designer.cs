@@ -689,10 +689,6 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin.Properties {
             get { return ResourceManager.GetString("SmsProviderTestConnectionDialog_TestConnectionFailed", resourceCulture); }
         }
 
-        public static string UserPassDialog_UnlockHeader {
-            get { return ResourceManager.GetString("UserPassDialog_UnlockHeader", resourceCulture); }
-        }
-
         public static string User_AccessIntegration {
             get { return ResourceManager.GetString("User_AccessIntegration", resourceCulture); }
         }
@@ -715,14 +711,6 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin.Properties {
 
         public static string User_Lastname {
             get { return ResourceManager.GetString("User_Lastname", resourceCulture); }
-        }
-
-        public static string User_LoginErrorPassword {
-            get { return ResourceManager.GetString("User_LoginErrorPassword", resourceCulture); }
-        }
-
-        public static string User_LoginErrorUsername {
-            get { return ResourceManager.GetString("User_LoginErrorUsername", resourceCulture); }
         }
 
         public static string User_MustHavePassword {

@@ -238,5 +238,24 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Common.Properties {
                 return ResourceManager.GetString("ViewSerialKeyDialog_Value", resourceCulture);
             }
         }
+    
+
+        public static string UserPassDialog_UnlockHeader {
+            get {
+                return ResourceManager.GetString("UserPassDialog_UnlockHeader", resourceCulture);
+            }
+        }
+
+        public static string User_LoginErrorPassword {
+            get {
+                return ResourceManager.GetString("User_LoginErrorPassword", resourceCulture);
+            }
+        }
+
+        public static string User_LoginErrorUsername {
+            get {
+                return ResourceManager.GetString("User_LoginErrorUsername", resourceCulture);
+            }
+        }
     }
 }

@@ -61,8 +61,16 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Drift.Properties {
             get { return ResourceManager.GetString("LeftFrame_ModuleName_Drift", resourceCulture); }
         }
 
+        public static string LeftFrame_ModuleName_ServerConfig {
+            get { return ResourceManager.GetString("LeftFrame_ModuleName_ServerConfig", resourceCulture); }
+        }
+
         public static string LeftFrame_ModuleName_ServerMonitor {
             get { return ResourceManager.GetString("LeftFrame_ModuleName_ServerMonitor", resourceCulture); }
+        }
+
+        public static string LeftFrame_ModuleName_ServerSchedule {
+            get { return ResourceManager.GetString("LeftFrame_ModuleName_ServerSchedule", resourceCulture); }
         }
 
         public static string LeftFrame_ModuleName_ServerThreads {
