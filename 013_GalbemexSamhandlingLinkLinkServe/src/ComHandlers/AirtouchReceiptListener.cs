@@ -5,6 +5,8 @@ using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Modules.SMS_v1.Airtouch;
 using Galbemex.Unique.Common.Modules.SMS_v1.Airtouch.Listener;
+using Galbemex.Unique.Common.Modules.SMS_v1.Airtouch.WSClient;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 {

@@ -33,7 +33,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                 throw new InvalidConfigurationException("ULadapterProfil.DBConnection object was null");
             }
 
-            _connectionString = CommonTools_v1.ConnectionStringCreator.CreateConnectionString(adapter.DBConnection);
+            _connectionString = ConnectionStringCreator.CreateConnectionString(adapter.DBConnection);
             _provider = adapter.DBConnection.Provider;
             
             _applicationAdapter = new BupDataApplicationAdapter(_connectionString, DBProviderConverter.ToString(_provider), adapter.BupInstitutionId);

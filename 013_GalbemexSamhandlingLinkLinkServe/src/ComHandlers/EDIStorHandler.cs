@@ -5,7 +5,6 @@ using Starksoft.Net.Ftp;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
-using Galbemex.Unique.Common.Libraries.Samhandling.Messages.Envelopes.ebXML;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 
@@ -57,7 +56,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                 throw new Exception("Unable to send message with EDIStorHandler. DestinationEnvelopeEbXml was null.");
             }
 
-            EnvelopeEbXml env = message.DestinationEnvelopeEbXml.EnvelopeEbxml;
+            ULenvelopeEbXml env = message.DestinationEnvelopeEbXml.EnvelopeEbxml;
 
             string ebXmlMessageId = env.EbXmlMessageId;
 

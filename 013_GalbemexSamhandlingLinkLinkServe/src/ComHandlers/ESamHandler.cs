@@ -15,6 +15,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppR
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using CommonTools_v1 = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using ILog = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ILog;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 {
@@ -59,7 +61,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                     // message type.
                     messageStream.Position = 0;
 
-                    iMessage = MessageSerializer.DeserializeMessage(type, messageStream);
+                    iMessage = MessageSerializer.DeserializeMessage(type, messageStream, true);
 
                     if (iMessage == null)
                     {
@@ -72,7 +74,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                     // be built from the message before reporting T02.
                     messageStream.Position = 0;
                     // Deserialize (skip schema validation)
-                    iMessage = MessageSerializer.DeserializeMessage(type, messageStream, validateSchema: false);
+                    iMessage = MessageSerializer.DeserializeMessage(type, messageStream, verifySchema: false);
 
                     throw new FatalAndNegativeAppRecException(sve.ToString(), "T02");
                 }
@@ -185,7 +187,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
             // original message id are copied from the incoming message.
             var appRec = AppRecCommon.CreateHandler(message.MessageType, message.MessageVersion);
             appRec.AddAppRec(CommonTools_v1.ApplicationData.ApplicationName, CommonTools_v1.ApplicationData.ApplicationVersion, DateTime.Now, AppRecCommon.AppRecStatus.Negativ);
-            appRec.AddError(errorCode);
+            appRec.AddError(errorCode, null);
 
             ars.SetAppRecSender(appRec);
             ars.SetAppRecReceiver(appRec);

@@ -6,7 +6,6 @@ using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools;
-using Galbemex.Unique.Common.Libraries.Samhandling.Messages.Envelopes.ebXML;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 {

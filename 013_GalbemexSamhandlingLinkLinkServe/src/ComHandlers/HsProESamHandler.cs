@@ -7,13 +7,12 @@ using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.Applicatio
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ApplicationAdapterSDK_v1;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Common.Interfaces;
-using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Envelopes;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using System.Data.Common;
 using System.Collections.Generic;
-using Galbemex.Unique.Common.Libraries.Samhandling.AddressRegister_v1;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 {
@@ -136,7 +135,6 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                             out conversationId,
                             out recipientId,
                             out recipientIdType,
-                            out processingCode,
                             out receiverName,
                             new Log4NetWrapper(logWrapper.Log));
                     }

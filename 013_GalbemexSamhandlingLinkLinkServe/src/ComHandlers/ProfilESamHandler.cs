@@ -5,6 +5,7 @@ using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.Applicatio
 using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.ProfilApplicationAdapter_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Exceptions;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.BusinessLayer;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers

@@ -33,7 +33,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			Ok = ok,
 			OK = ok,
 			AppReceiptStatusOK = ok,
-			Error = avvist
+			Error = avvist,
+			Negativ = avvist
 		}
 
 		/// <summary>

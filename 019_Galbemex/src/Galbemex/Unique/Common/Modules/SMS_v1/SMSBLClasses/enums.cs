@@ -120,5 +120,10 @@ namespace Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses
         // Names the data layer uses: sent on to the network, and no notification yet.
         Transmission = Ok,
         NotStarted = NoReceipt,
+        // Names the PSWinCom receipt listener uses for the gateway's delivery states.
+        Recieved = Ok,
+        DenyReceive = ReservedBarred,
+        InvalidFormat = FailedOperator,
+        Denied = QuarantineBarred,
     }
 }
