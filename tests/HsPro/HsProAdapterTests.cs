@@ -14,8 +14,11 @@ namespace Tests.HsPro
 {
     /// <summary>
     /// HsProApplicationAdapter on an HsPro 5 database of its own on the SQL Server stand-in (Data/hspro5.sql),
-    /// through NHibernate's SQL Server dialect.
+    /// through NHibernate's SQL Server dialect. It shares its collection with HsPro4AdapterTests, so the two
+    /// do not validate messages at the same time: MessageTools' schemas are static, shared by every
+    /// schema set, and not safe to compile in two sets at once.
     /// </summary>
+    [Collection("HsPro")]
     public class HsProAdapterTests : IDisposable
     {
         private const string SentMessageId = "6f1c2d3e-0000-4000-8000-0000000000f1";
@@ -26,7 +29,7 @@ namespace Tests.HsPro
             AdapterData.DropDatabase(_db);
         }
 
-        private class Log : ILog
+        internal class Log : ILog
         {
             public void Info(string message) { }
             public void Warn(string message) { }
@@ -94,6 +97,17 @@ namespace Tests.HsPro
             AdapterData.Execute(_db, "INSERT INTO Ansatt (Id) VALUES ('emp1')");
             AdapterData.Execute(_db, "INSERT INTO Instans (Id, Sted) VALUES (4, 9)");
             AdapterData.Execute(_db, "INSERT INTO Barn (RelatedPerson, Sted, Ansvarlig, Avsluttet) VALUES (1, 9, 'emp1', 0)");
+            MemoryStream stream;
+            var message = Epikrise(out stream);
+
+            new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
+
+            Assert.Equal(new object[] { "6f1c2d3e-0000-4000-8000-0000000000e1", 1, 1, "emp1", 4 }, AdapterData.Rows(_db, "SELECT MessageId, Folder, RelatedPerson, AnsattId, RelatedInstans FROM Message").Single());
+        }
+
+        /// <summary>An Epikrise about the patient 01010012356, as it came in, and its stream rewound.</summary>
+        internal static IMessage Epikrise(out MemoryStream stream)
+        {
             var epikrise = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Epikrise.EpikriseHandler();
             epikrise.CreateEpikrise("6f1c2d3e-0000-4000-8000-0000000000e1");
             epikrise.AddServRprtTarget("KK", DateTime.Now, null, "2", null, null, null, null);
@@ -108,15 +122,27 @@ namespace Tests.HsPro
             epikrise.AddRequesterTarget(null);
             epikrise.AddHCPTarget(null, null, null);
             epikrise.AddInstTarget("Helsestasjonen", null, null, null);
-            MemoryStream stream;
             MessageSerializer.SerializeMessage(epikrise, out stream);
             stream.Position = 0;
             var message = MessageSerializer.DeserializeMessageAutoDetect(stream, false);
             stream.Position = 0;
+            return message;
+        }
 
-            new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
+        [Fact]
+        public void IncomingLabsvarIsSavedInTheInboxOfTheResponsibleEmployeeAtTheAddressedLocation()
+        {
+            AdapterData.Execute(_db, "INSERT INTO Person (Fodt, Personnummer) VALUES (36163, '12356')");
+            AdapterData.Execute(_db, "INSERT INTO Ansatt (Id) VALUES ('emp1')");
+            AdapterData.Execute(_db, "INSERT INTO Instans (Id, Sted) VALUES (4, 9)");
+            AdapterData.Execute(_db, "INSERT INTO HsKomConfig (RelatedInstans, HcpType, HcpId) VALUES (4, 'HER', '333')");
+            AdapterData.Execute(_db, "INSERT INTO Barn (RelatedPerson, Sted, Ansvarlig, Avsluttet) VALUES (1, 9, 'emp1', 0)");
+            MemoryStream stream;
+            var labsvar = AdapterData.Parse(AdapterData.Text("labsvar.xml"), out stream);
 
-            Assert.Equal(new object[] { "6f1c2d3e-0000-4000-8000-0000000000e1", 1, 1, "emp1", 4 }, AdapterData.Rows(_db, "SELECT MessageId, Folder, RelatedPerson, AnsattId, RelatedInstans FROM Message").Single());
+            Assert.NotNull(new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", labsvar, stream, new Log(), false));
+
+            Assert.Equal(new object[] { "6f1c2d3e-0000-4000-8000-0000000000b1", "Mottatt svarrapport", 1, 1, "emp1", 4, 1 }, AdapterData.Rows(_db, "SELECT MessageId, Subject, Folder, RelatedPerson, AnsattId, RelatedInstans, RelatedBarn FROM Message").Single());
         }
 
         [Fact]
@@ -124,16 +150,22 @@ namespace Tests.HsPro
         {
             AdapterData.Execute(_db, "INSERT INTO Message (MessageId, MessageType, Folder) VALUES ('req-1', 'U', 5)");
             AdapterData.Execute(_db, "INSERT INTO SVKREKVKODEVERK (KODEVERK, Message) VALUES (1, 1)");
-            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.KodeverkResponse.SysvakKodeverkResponseHandler();
-            response.TargetKodeverkResponse();
-            response.AddBehandlingsresultatTarget(false, false, false);
-            response.AddVaksine("MMR", "9501");
 
-            Sysvak(response, "req-1");
+            Sysvak(_db, KodeverkResponse(), "req-1");
 
             Assert.Equal(new object[] { "MMR", "Meslinger, kusma og røde hunder" }, AdapterData.Rows(_db, "SELECT VACCINECODE, VACCINEDESCRIPTION FROM KODEVERKVACCINERESPONSE WHERE KODEVERKSLNO = 1").Single());
             Assert.Equal(new object[] { 3, true }, AdapterData.Rows(_db, "SELECT Folder, SentDate > 0 FROM Message WHERE MessageId = 'req-1'").Single());
             Assert.Single(AdapterData.Rows(_db, "SELECT Nr FROM SVKREKVKODEVERK WHERE SVARDATO > 0"));
+        }
+
+        /// <summary>A Kodeverk response that lists the vaccine MMR.</summary>
+        internal static IMessage KodeverkResponse()
+        {
+            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.KodeverkResponse.SysvakKodeverkResponseHandler();
+            response.TargetKodeverkResponse();
+            response.AddBehandlingsresultatTarget(false, false, false);
+            response.AddVaksine("MMR", "9501");
+            return response;
         }
 
         [Fact]
@@ -144,13 +176,8 @@ namespace Tests.HsPro
             AdapterData.Execute(_db, "INSERT INTO Barn (RelatedPerson) VALUES (1)");
             AdapterData.Execute(_db, "INSERT INTO Kontakt (RelatedBarn) VALUES (1)");
             AdapterData.Execute(_db, "INSERT INTO Oppgave (Message, SYSVAK, ANSATT, RelatedKontakt) VALUES (1, 1, 'emp1', 1)");
-            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.HendelseResponse.SysvakHendelseResponseHandler();
-            response.TargetHendelseResponse();
-            response.AddBehandlingsresultatTarget(true, false, false);
-            response.AddValideringsmelding("A104", "Ignorert", "Feil", null);
-            response.AddValideringsmelding("A200", "Ukjent vaksine", "Feil", "Vaksine");
 
-            Sysvak(response, "req-1");
+            Sysvak(_db, HendelseResponse(), "req-1");
 
             Assert.Equal(2, Convert.ToInt32(AdapterData.Rows(_db, "SELECT SYSVAK FROM Oppgave").Single()[0]));
             Assert.Equal(new object[] { "emp1", "Ola Nordmann, Ukjent vaksine" }, AdapterData.Rows(_db, "SELECT MOTTAKER, TEKST FROM Mail").Single());
@@ -158,8 +185,54 @@ namespace Tests.HsPro
             Assert.Equal(new object[] { 1, "¿Ukjent vaksine" }, AdapterData.Rows(_db, "SELECT OPPNR, FEILMELDING FROM SVKAVVISTVAKSINE").Single());
         }
 
+        /// <summary>A rejection of a vaccination event, with one ignored and one real reason.</summary>
+        internal static IMessage HendelseResponse()
+        {
+            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.HendelseResponse.SysvakHendelseResponseHandler();
+            response.TargetHendelseResponse();
+            response.AddBehandlingsresultatTarget(true, false, false);
+            response.AddValideringsmelding("A104", "Ignorert", "Feil", null);
+            response.AddValideringsmelding("A200", "Ukjent vaksine", "Feil", "Vaksine");
+            return response;
+        }
+
+        [Fact]
+        public void SysvakSokResponseStoresThePersonsFoundWithTheirVaccinesAndMailsTheEmployeeWhoSearched()
+        {
+            AdapterData.Execute(_db, "INSERT INTO Message (MessageId, MessageType, Folder) VALUES ('req-1', 'U', 3)");
+            AdapterData.Execute(_db, "INSERT INTO SVKPERSONSOK (Message, REGANSATT, GIMELDINGOMSVAR, PERFDT, PERENAVN) VALUES (1, 'emp1', 1, 0, 'Nordmann')");
+
+            Sysvak(_db, SokResponse(), "req-1");
+
+            Assert.Equal(1, AdapterData.Rows(_db, "SELECT AppRecStatus FROM Message WHERE MessageId = 'req-1'").Single()[0]);
+            SokResponseIsStored(_db, "Ola", "Nordmann");
+        }
+
+        /// <summary>One person found, with an address and one vaccination.</summary>
+        internal static IMessage SokResponse()
+        {
+            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.SokResponse.SysvakSokResponseHandler();
+            response.TargetSokResponse();
+            response.AddBehandlingsresultatTarget(false, false, false);
+            response.AddVaksinandTarget("01010012356", "FNR", "8116", new DateTime(2000, 1, 1), "1", "OLA", null, "NORDMANN", "Bosatt", "1");
+            response.AddAdresseTarget("3", new DateTime(2010, 1, 1));
+            response.AddBostedsomrade("03", "Oslo", "0301", "Oslo", null, null, "0150", "Oslo");
+            response.StepOut();
+            response.AddVaksinasjon("Registrering", new DateTime(2001, 1, 1), new DateTime(2001, 1, 2), "MMR", "9501", null, null, null, true, null, null, null, null, null);
+            return response;
+        }
+
+        /// <summary>The search row of SokResponse's request is answered, its hit and vaccination stored and its employee told.</summary>
+        internal static void SokResponseIsStored(string db, string fornavn, string etternavn)
+        {
+            Assert.Equal(new object[] { 0, true }, AdapterData.Rows(db, "SELECT SUKSESSKODE, SVARDATO > 0 FROM SVKPERSONSOK").Single());
+            Assert.Equal(new object[] { 1, "12356", fornavn, etternavn, 301, 150 }, AdapterData.Rows(db, "SELECT SVKPERSONSOKNR, PERPNR, PERFNAVN, PERENAVN, PERKOMMUNENR, PERPOSTNR FROM SVKPERSONSOKSVAR").Single());
+            Assert.Equal(new object[] { 1, "MMR" }, AdapterData.Rows(db, "SELECT SVKPERSONSOKSVARNR, OPPVAKSINEKODE FROM SVKPERSONSOKSVARVAKSINER WHERE OPPHENDELSESTYPE = 1").Single());
+            Assert.Contains("Etternavn:    Nordmann", (string)AdapterData.Rows(db, "SELECT TEKST FROM Mail WHERE MOTTAKER = 'emp1'").Single()[0]);
+        }
+
         /// <summary>Saves a Sysvak response wrapped in a MsgHead that refers to the request with requestId.</summary>
-        private void Sysvak(IMessage response, string requestId)
+        internal static void Sysvak(string db, IMessage response, string requestId)
         {
             MemoryStream payload, stream;
             MessageSerializer.SerializeMessage(response, out payload);
@@ -172,35 +245,7 @@ namespace Tests.HsPro
             stream.Position = 0;
             var message = MessageSerializer.DeserializeMessageAutoDetect(stream, false);
             stream.Position = 0;
-            new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
-        }
-
-        [Fact]
-        public void OnAnHsPro4DatabaseTheOldAdapterListsFetchesAndMarksSentTheSmsReminders()
-        {
-            string db = AdapterData.CreateDatabase("hspro4", "hspro4.sql");
-            try
-            {
-                AdapterData.Execute(db, "INSERT INTO Kontakt (NR) VALUES (77)");
-                AdapterData.Execute(db, "INSERT INTO HsKomSmsView (ScheduleID, Datoen, Sendes, MobilNr, HostSmsId, SMSTekst, Dato, FraKlokka) VALUES (1, @p0, @p1, '91234567', 77, 'Time', 0, 0)", DateTime.Now.AddDays(1), DateTime.Now.AddHours(-1));
-                var adapter = new HsProApplicationAdapter(db, AdapterData.Provider);
-                var log = new Log();
-
-                Assert.Equal(new[] { "77" }, adapter.ListOutgoingMessages(log));
-
-                MemoryStream xml;
-                MessageType type;
-                string conversationId, recipientId, recipientIdType, recipientName;
-                adapter.GetOutgoingMessage("77", out xml, out type, out conversationId, out recipientId, out recipientIdType, out recipientName, log);
-                Assert.Equal(MessageType.SMSLINK, type);
-                Assert.Contains("<receiver>91234567</receiver>", Encoding.UTF8.GetString(xml.ToArray()));
-                adapter.AcceptOutgoingMessage("77", log);
-                Assert.IsType<DateTime>(AdapterData.Rows(db, "SELECT SMSsent FROM Kontakt").Single()[0]);
-            }
-            finally
-            {
-                AdapterData.DropDatabase(db);
-            }
+            new HsProApplicationAdapter(db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
         }
     }
 }
