@@ -307,6 +307,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
 		/// <param name="xmlStream"></param>
 		protected void VerifySchemaBase(Stream xmlStream)
 		{
+			// The message schemas are static and shared by every SchemaSet, and compiling one in
+			// two sets at once corrupts it, so one validation runs at a time.
+			lock (_verifyLock)
+				VerifySchemaOneAtATime(xmlStream);
+		}
+
+		private static readonly object _verifyLock = new object();
+
+		private void VerifySchemaOneAtATime(Stream xmlStream)
+		{
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.ValidationType = ValidationType.Schema;
 			settings.ValidationFlags = XmlSchemaValidationFlags.ProcessInlineSchema;

@@ -13,7 +13,6 @@ namespace Tests.HsPro
     /// HsProApplicationAdapter on an HsPro 4 database (Data/hspro4.sql), where it hands each job to
     /// HsProApplicationAdapterOld, as it does when a failure names APPRECSTATUS.
     /// </summary>
-    [Collection("HsPro")]
     public class HsPro4AdapterTests : IDisposable
     {
         private readonly string _db = AdapterData.CreateDatabase("hspro4", "hspro4.sql");

@@ -14,11 +14,8 @@ namespace Tests.HsPro
 {
     /// <summary>
     /// HsProApplicationAdapter on an HsPro 5 database of its own on the SQL Server stand-in (Data/hspro5.sql),
-    /// through NHibernate's SQL Server dialect. It shares its collection with HsPro4AdapterTests, so the two
-    /// do not validate messages at the same time: MessageTools' schemas are static, shared by every
-    /// schema set, and not safe to compile in two sets at once.
+    /// through NHibernate's SQL Server dialect.
     /// </summary>
-    [Collection("HsPro")]
     public class HsProAdapterTests : IDisposable
     {
         private const string SentMessageId = "6f1c2d3e-0000-4000-8000-0000000000f1";
