@@ -1,5 +1,7 @@
 using Galbemex.Common.NHNAdrReg;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserControls;
+using Galbemex.Unique.Common.Modules.AddressRegistry_v1.HERCom;
 
 namespace Galbemex.Samhandling.Link.LinkGUI.Core
 {
@@ -28,6 +30,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Core
             {
                 ConnectionParameters = new LinkAddressRegistryGuiConnectionParameters(webService.GetHerRegistryUrl(), userName, password)
             };
+            // The HER register search controls search through the backend when it serves them.
+            SearchClient.Client = webService as IAddRegService;
             AppCache = new ULAppCache
             {
                 AppModules = new ULAppModules { PermanentDeleteMessage = webService.getModule(enumModuleType.PermanentDelete) }
