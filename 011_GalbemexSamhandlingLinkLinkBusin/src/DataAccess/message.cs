@@ -869,6 +869,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			ms.MasterIsDeleted = message_master != null && message_master.is_deleted;
 			ms.NextProcessStage = EnumSerializer<enumProcessStage>.convertEnum(next_process_stage);
 			ms.DateNextProcessStageChanged = date_next_process_stage_changed;
+			ms.CacheSat = new MessageCache(this);
 		}
 	}
 }

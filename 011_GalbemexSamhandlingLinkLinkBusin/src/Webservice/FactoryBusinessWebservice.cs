@@ -11,6 +11,7 @@ using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;
 using Galbemex.Unique.Common.Modules.AddressRegistry_v1.HERCom;
 using System.IdentityModel.Selectors;
 using System.Net;
+using Microsoft.ServiceModel.Samples;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 {
@@ -86,7 +87,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 			//  Create a BasicHttpBinding.
 			BasicHttpBinding binding = new BasicHttpBinding();
 			FactoryBusinessWebservice.SetBindingDefaults(binding);
-			host.AddServiceEndpoint(typeof(INoarkExchange), binding, "/");
+			ServiceEndpoint endpoint = host.AddServiceEndpoint(typeof(INoarkExchange), binding, "/");
+			// Mono does not take the contract's behaviour from its attribute.
+			if (endpoint.Contract.Behaviors.Find<DispatchByBodyBehaviorAttribute>() == null) {
+				endpoint.Contract.Behaviors.Add(new DispatchByBodyBehaviorAttribute());
+			}
 
 			return host;
 		}

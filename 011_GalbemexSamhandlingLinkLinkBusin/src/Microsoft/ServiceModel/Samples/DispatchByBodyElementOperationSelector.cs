@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Description;
@@ -38,6 +39,7 @@ namespace Microsoft.ServiceModel.Samples
                 dispatchDictionary.Add(opName, operation.Name);
             }
             dispatchRuntime.OperationSelector = new DispatchByBodyElementOperationSelector(dispatchDictionary);
+            dispatchRuntime.MessageInspectors.Add(new BodyBufferInspector());
         }
 
         public void Validate(ContractDescription contractDescription, ServiceEndpoint endpoint)
@@ -72,12 +74,26 @@ namespace Microsoft.ServiceModel.Samples
         /// </summary>
         public string SelectOperation(ref Message message)
         {
-            XmlDictionaryReader body = message.GetReaderAtBodyContents();
+            XmlDictionaryReader body;
+            object buffer;
+            if (message.Properties.TryGetValue(BodyBufferInspector.Name, out buffer))
+            {
+                // Mono runs the message inspectors before it selects, and drops the message handed
+                // back here: the name is read from a copy of the buffered request instead.
+                body = ((MessageBuffer)buffer).CreateMessage().GetReaderAtBodyContents();
+                body.MoveToContent();
+                return Select(new XmlQualifiedName(body.LocalName, body.NamespaceURI));
+            }
+            body = message.GetReaderAtBodyContents();
             XmlQualifiedName opName = new XmlQualifiedName(body.LocalName, body.NamespaceURI);
             // The reader is still at the body element, so the copy keeps the full body for the
             // operation that runs next.
             message = CreateMessageCopy(message, body);
+            return Select(opName);
+        }
 
+        string Select(XmlQualifiedName opName)
+        {
             if (dispatchDictionary.ContainsKey(opName))
             {
                 return dispatchDictionary[opName];
@@ -92,4 +108,27 @@ namespace Microsoft.ServiceModel.Samples
         #endregion
     }
 
+    /// <summary>
+    /// Keeps the request in a buffer, in a property of the message it hands on, where the selector
+    /// reads it on Mono, which runs the inspectors before it selects the operation.
+    /// </summary>
+    class BodyBufferInspector : IDispatchMessageInspector
+    {
+        public const string Name = "DispatchByBodyBuffer";
+
+        public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
+        {
+            if (!request.Properties.ContainsKey(Name))
+            {
+                MessageBuffer buffer = request.CreateBufferedCopy(int.MaxValue);
+                request = buffer.CreateMessage();
+                request.Properties[Name] = buffer;
+            }
+            return null;
+        }
+
+        public void BeforeSendReply(ref Message reply, object correlationState)
+        {
+        }
+    }
 }

@@ -1,0 +1,61 @@
+using System;
+using System.ServiceModel;
+using System.Threading;
+using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+using Galbemex.Samhandling.Link.LinkBusiness.DataAccess;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
+
+namespace Tests.LinkBusiness.Edges
+{
+    /// <summary>
+    /// One Link database for the web service and notification tests, made once as the server makes
+    /// it (FactoryDatabaseManager), and ports for their hosts. Both belong to this checkout, so that
+    /// test runs of other checkouts on the machine do not meet them.
+    /// </summary>
+    public static class EdgesDatabase
+    {
+        private static readonly int CheckoutHash = AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x3ff;
+        public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkEdges" + CheckoutHash;
+        private static readonly object _lock = new object();
+        private static bool _created;
+
+        /// <summary>A port of this checkout's own, one for each offset below 16.</summary>
+        public static int Port(int offset)
+        {
+            return 30000 + CheckoutHash * 16 + offset;
+        }
+
+        public static ServiceConnection Direct()
+        {
+            Create();
+            return new ServiceConnection
+            {
+                ConnectionType = ConnectionType.DBConnection,
+                ULDBConnection = new ULDBConnection { UseConnectionString = true, ConnectionString = ConnectionString }
+            };
+        }
+
+        public static void Create()
+        {
+            lock (_lock)
+            {
+                if (!_created)
+                {
+                    var dm = FactoryDatabaseManager.CreateDatabaseManager(ConnectionString, DatabaseType.MSSQL);
+                    dm.DropDatabase();
+                    dm.UpdateAll(true);
+                    _created = true;
+                }
+            }
+        }
+
+        /// <summary>Opens the host on a thread of its own: Mono's ServiceHost.Open leaves a transaction current on the thread that opens it.</summary>
+        public static ServiceHost Open(ServiceHost host)
+        {
+            var opening = new Thread(host.Open);
+            opening.Start();
+            opening.Join();
+            return host;
+        }
+    }
+}
