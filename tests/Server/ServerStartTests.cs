@@ -15,8 +15,9 @@ namespace Tests.Server
     /// </summary>
     public class ServerStartTests
     {
-        private const string Database = "ServerStart_Test";
-        private const string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=" + Database;
+        // Of this checkout, so that test runs of other checkouts on the machine do not meet it.
+        private static readonly string Database = "ServerStart_Test" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
+        private static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=" + Database;
 
         private static readonly string ProgramFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
             "..", "..", "..", "..", "021_GalbemexSamhandlingLink", "bin", "Debug", "net48"));

@@ -270,11 +270,11 @@ using Galbemex.Samhandling.Link.LinkServer.Enveloping;
                     dbLock.Dispose();
 
                     List<enumProcessStage> allowedProcessStages = null;
-                    // On a non-master machine SendProcesses is passed as the allowed stages.
+                    // On a non-master machine the send stages are excluded: only the master runs them.
                     if (!isMasterMachine)
                         allowedProcessStages = SendProcesses;
 
-                    List<int> messages = bs.GetProcessingMessages(lockedMessages, allowedProcessStages);
+                    List<int> messages = bs.GetProcessingMessages(lockedMessages, allowedProcessStages, null);
 
                     return messages;
                 }
