@@ -3,6 +3,7 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Xunit;
 
@@ -131,7 +132,8 @@ namespace Tests.Server
                 Assert.Equal(9, Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(DISTINCT [task_type]) FROM [dbo].[schedule]")));
                 Assert.True(WaitFor(() => Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[schedule] WHERE [last_run] IS NOT NULL")) > 0, 30));
 
-                Scalar(ConnectionString, "UPDATE [dbo].[service] SET [counter_restart_service] = [counter_restart_service] + 1");
+                using (var backend = new BusinessLayer(ConnectionString))
+                    backend.setServerReload();
                 Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Reloading the configuration"), 30), ConsoleLog(folder));
                 Assert.True(WaitFor(() => ConsoleLog(folder).Split(new[] { "Server started." }, StringSplitOptions.None).Length == 3, 30), ConsoleLog(folder));
 
