@@ -93,6 +93,7 @@ namespace Tests.LinkBusiness.Edges
             connection.WSConnection.Port = _host.Port;
             connection.WSConnection.Username = "admin";
             connection.WSConnection.Password = "secret";
+            connection.WSConnection.TimeoutMilliseconds = 60000;
             using (var direct = new BusinessWebservice(EdgesDatabase.Direct()))
             using (var client = new BusinessWebservice(connection))
             {
