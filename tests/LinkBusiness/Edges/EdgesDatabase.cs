@@ -14,7 +14,8 @@ namespace Tests.LinkBusiness.Edges
     /// </summary>
     public static class EdgesDatabase
     {
-        private static readonly int CheckoutHash = AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x3ff;
+        // Mono's string hashes of two checkouts' paths can share their low bits: a prime modulus mixes them in.
+        private static readonly int CheckoutHash = (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7fffffff) % 2039;
         public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkEdges" + CheckoutHash;
         private static readonly object _lock = new object();
         private static bool _created;
