@@ -20,7 +20,7 @@ namespace Tests.LinkBusiness.Edges
         private static readonly object _lock = new object();
         private static bool _created;
 
-        /// <summary>A port of this checkout's own, one for each offset below 16.</summary>
+        /// <summary>A port of this checkout's own, one for each offset below 16: 0 the web service, 1 the Noark server, 2 and 3 the Airtouch and PSWinCom gateways.</summary>
         public static int Port(int offset)
         {
             return 30000 + CheckoutHash * 16 + offset;

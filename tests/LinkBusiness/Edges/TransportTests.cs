@@ -63,7 +63,7 @@ namespace Tests.LinkBusiness.Edges
         [Fact]
         public void AirtouchTestConnectionSendsAndFailsOnAClosedPort()
         {
-            string address = "http://localhost:5791/";
+            string address = "http://localhost:" + EdgesDatabase.Port(2) + "/";
             var settings = new ULSMSProviderSettingsAirtouch { PrimaryGateway = address, Username = "link", Password = "link" };
             using (new AirtouchGateway.Gateway(address, "link", "link", null))
             {
@@ -79,7 +79,7 @@ namespace Tests.LinkBusiness.Edges
         [Fact]
         public void PSWinComTestConnectionSendsAndFailsOnAWrongPasswordAndAClosedPort()
         {
-            string address = "http://localhost:5792/";
+            string address = "http://localhost:" + EdgesDatabase.Port(3) + "/";
             var settings = new ULSMSProviderSettingsPsWinCom { PrimaryGateway = address, Username = "link", Password = "link", ConnectTimeoutSeconds = 10 };
             using (new PSWinComGateway.Gateway(address, "link", "link", null))
             {
