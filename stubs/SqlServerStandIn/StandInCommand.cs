@@ -86,7 +86,7 @@ namespace SqlServerStandIn
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             Rewrite();
-            return _inner.ExecuteReader(behavior);
+            return new StandInDataReader(_inner.ExecuteReader(behavior));
         }
 
         public override int ExecuteNonQuery()

@@ -869,6 +869,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			ms.MasterIsDeleted = message_master != null && message_master.is_deleted;
 			ms.NextProcessStage = EnumSerializer<enumProcessStage>.convertEnum(next_process_stage);
 			ms.DateNextProcessStageChanged = date_next_process_stage_changed;
+			ms.CreatedTime = created_time;
+			ms.LastModified = last_modified;
+			ms.IsAttentionNeeded = is_attention_needed;
+			ms.IsErrorOccured = is_error_occured;
+			ms.DateProcessingPausedUntil = date_processing_paused_until;
+			ms.IsDuplicateOfMessageId = message_master != null ? message_master.is_duplicate_of_message_id : null;
+			ms.CacheSat = new MessageCache(this);
 		}
 	}
 }

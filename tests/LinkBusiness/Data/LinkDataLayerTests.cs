@@ -17,7 +17,8 @@ namespace Tests.LinkBusiness.Data
     /// <summary>The Link database as ULService makes it: FactoryDatabaseManager on the SQL Server stand-in.</summary>
     public class LinkDataLayerDatabase
     {
-        public const string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkData_Layer";
+        public const string Name = "Link database";
+        public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkData_Layer" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
 
         public LinkDataLayerDatabase()
         {
@@ -27,13 +28,17 @@ namespace Tests.LinkBusiness.Data
         }
     }
 
+    [CollectionDefinition(LinkDataLayerDatabase.Name)]
+    public class LinkDataLayerCollection : ICollectionFixture<LinkDataLayerDatabase> { }
+
     /// <summary>
-    /// The data jobs of DataLayerUL, the message inserter and the lock table, in one database
-    /// made once for the class.
+    /// The message jobs through BusinessLayer, the message inserter and the lock table, in one
+    /// database made once for the collection.
     /// </summary>
-    public class LinkDataLayerTests : IClassFixture<LinkDataLayerDatabase>
+    [Collection(LinkDataLayerDatabase.Name)]
+    public class LinkDataLayerTests
     {
-        private const string Cs = LinkDataLayerDatabase.ConnectionString;
+        private static readonly string Cs = LinkDataLayerDatabase.ConnectionString;
 
         private static ULpostbox NewPostbox(string name)
         {
@@ -87,27 +92,27 @@ namespace Tests.LinkBusiness.Data
         [Fact]
         public void AStoredPostboxGetsItsScheduleAndDefaultRoutingAndItsRoutingIsReplacedAndRemoved()
         {
-            using (var dl = new DataLayerUL(Cs))
+            using (var bl = new BusinessLayer(Cs))
             {
-                int target = dl.storePostbox(NewPostbox("target"));
-                int postboxId = dl.storePostbox(NewPostbox("routed"));
-                Assert.Contains(dl.GetScheduleEntries(), a => a.TaskType == (int)Galbemex.Samhandling.Link.LinkBusiness.Classes.enumScheduleTaskType.Postbox && a.TaskDesc == "Download messages from routed");
-                var routing = dl.getPostboxRouting(postboxId);
+                int target = bl.storePostbox(NewPostbox("target"));
+                int postboxId = bl.storePostbox(NewPostbox("routed"));
+                Assert.Contains(bl.GetScheduleEntries(), a => a.TaskType == (int)Galbemex.Samhandling.Link.LinkBusiness.Classes.enumScheduleTaskType.Postbox && a.TaskDesc == "Download messages from routed");
+                var routing = bl.getPostboxRouting(postboxId);
                 Assert.IsType<ULroutingSenderAddress>(routing);
                 Assert.IsType<ULroutingPayloadImplicit>(routing.DefaultNode.ChildRouting);
-                Assert.False(dl.hasRoutingPostbox(target));
+                Assert.False(bl.hasRoutingPostbox(target));
 
                 var toTarget = new ULroutingPostbox { DefaultNode = new ULroutingNodeDefault() };
                 toTarget.RoutingNodes.Add(new ULroutingNodePostbox { Postbox = new ULpostbox { PostboxId = target } });
-                dl.storePostboxRouting(postboxId, toTarget);
-                Assert.IsType<ULroutingPostbox>(dl.getPostboxRouting(postboxId));
-                Assert.True(dl.hasRoutingPostbox(target));
+                bl.storePostboxRouting(postboxId, toTarget);
+                Assert.IsType<ULroutingPostbox>(bl.getPostboxRouting(postboxId));
+                Assert.True(bl.hasRoutingPostbox(target));
 
-                dl.removePostboxRouting(postboxId);
-                Assert.Null(dl.getPostboxRouting(postboxId));
-                Assert.False(dl.hasRoutingPostbox(target));
-                dl.removePostbox(postboxId);
-                Assert.DoesNotContain(dl.getPostboxes(), a => a.PostboxId == postboxId);
+                bl.removePostboxRouting(postboxId);
+                Assert.Null(bl.getPostboxRouting(postboxId));
+                Assert.False(bl.hasRoutingPostbox(target));
+                bl.removePostbox(postboxId);
+                Assert.DoesNotContain(bl.getPostboxes(), a => a.PostboxId == postboxId);
             }
         }
 
@@ -115,46 +120,58 @@ namespace Tests.LinkBusiness.Data
         public void ASecondTakerSeesTheHeldLockUntilItIsRemovedOrExpires()
         {
             int held;
-            using (var first = new DataLayerUL(Cs).GetDbLock())
+            using (var first = new BusinessLayer(Cs).GetDbLock())
             {
                 first.LockBegin();
                 held = first.LockAdd(new LockInfo { ResourceType = enumLockResourceType.LGMessageId, ResourceId = 41, TimeoutSeconds = 300 });
                 first.LockAdd(new LockInfo { ResourceType = enumLockResourceType.LGMessageId, ResourceId = 42, TimeoutSeconds = -1 });
             }
-            using (var second = new DataLayerUL(Cs).GetDbLock())
+            using (var second = new BusinessLayer(Cs).GetDbLock())
             {
                 Assert.Equal(new[] { 41 }, second.LockBegin().Where(a => a.ResourceId > 40).Select(a => a.ResourceId));
                 second.LockRemove(held);
             }
-            using (var third = new DataLayerUL(Cs).GetDbLock())
+            using (var third = new BusinessLayer(Cs).GetDbLock())
             {
                 Assert.DoesNotContain(third.LockBegin(), a => a.ResourceId > 40);
             }
         }
 
         [Fact]
-        public void AnInsertedMessageIsProcessedReadListedRestartedAndDeleted()
+        public void AnInsertedMessageMovesThroughItsStagesIsReadListedRestartedAndDeleted()
         {
             int messageId = InsertMessage("<hello/>", new byte[] { 1, 2, 3 });
-            using (var dl = new DataLayerUL(Cs))
+            using (var bl = new BusinessLayer(Cs))
             {
-                Assert.Contains(messageId, dl.getProcessingMessages());
-                var contents = dl.getMessageMultiContents(messageId, enumMessageContentType.EnvelopedContent, 0);
-                Assert.Equal("<hello/>", Encoding.UTF8.GetString(contents.MessageContents));
-                var parts = dl.getMessageById(messageId).MessagePartsCollection.Single();
-                Assert.Equal(new byte[] { 1, 2, 3 }, new BinaryReader(parts.Attachments.Single().Attachment).ReadBytes(10));
+                Assert.Contains(messageId, bl.getProcessingMessages());
+                int masterId = bl.GetMasterMessageId(messageId);
+                var leaf = bl.getMessageLeafById(messageId);
+                Assert.Equal(new byte[] { 1, 2, 3 }, new BinaryReader(leaf.MessagePartsCollection.Single().Attachments.Single().Attachment).ReadBytes(10));
 
-                dl.updateNextProcessStage(messageId, enumProcessStage.FindSender);
-                dl.setMessageProcessState(messageId, enumProcessStage.FindSender, enumProcessStageStatus.ErrorOccured);
-                Assert.Contains(dl.getMessageHeadersByDate(enumMessageBoxType.Inbox, enumMessageStatusType.All, 0, 0, "from:2000-01-01", default(DateTime), default(DateTime)),
+                bl.updateNextProcessStage(messageId, enumProcessStage.FindSender);
+                Assert.Equal(enumProcessStage.FindSender, bl.getNextProcessStage(messageId));
+                bl.addMessageLog(messageId, enumProcessStage.FindSender, new ULMessageLog("no sender found", true));
+                bl.setMessageProcessState(messageId, enumProcessStage.FindSender, enumProcessStageStatus.ErrorOccured);
+                bl.addMessageSatellite(messageId, new ULMessageInfoMessageDetail(enumMessageInfoSatelliteType.SourceMessageDetail) { MessageType = "DIALOG_INNBYGGER", PayloadMessageId = "p-1" });
+                Assert.Equal("DIALOG_INNBYGGER", bl.getMessageLeafById(messageId).SatSourceMessageDetail.MessageType);
+                Assert.Contains(bl.getMessageLog(masterId), a => a.ProcessStage == enumProcessStage.FindSender && a.LogEntries.Any(l => l.LogText == "no sender found"));
+                Assert.Contains(bl.getMessageHeadersByDate(enumMessageBoxType.Inbox, enumMessageStatusType.All, 0, 0, "from:2000-01-01", default(DateTime), default(DateTime)),
                     a => a.MessageCount == 1);
-                Assert.True(dl.getMessageHeaderCount(enumMessageBoxType.Inbox, enumMessageStatusType.AllExceptDeleted, 0, default(DateTime), default(DateTime)) > 0);
+                Assert.True(bl.getMessageHeaderCount(enumMessageBoxType.Inbox, enumMessageStatusType.AllExceptDeleted, 0, default(DateTime), default(DateTime)) > 0);
+                Assert.Contains(bl.getMessageHeaders(enumMessageBoxType.All, enumMessageStatusType.All, 0, 100, null), a => a.MessageMasterId == masterId);
 
-                dl.restartMessageProcessing(new List<int> { messageId });
-                Assert.Contains(messageId, dl.getProcessingMessages());
-                int masterId = dl.GetMasterMessageId(messageId);
-                dl.deleteMessage(new List<int> { masterId });
-                Assert.DoesNotContain(dl.getMessageHeadersByDate(enumMessageBoxType.All, enumMessageStatusType.AllExceptDeleted, 0, 0, null, default(DateTime), default(DateTime)),
+                // Reading the contents asks for a reason first, and logs the access it is given.
+                var access = new ULAccessLogInfo { WindowsUsername = "tester", LinkUsername = "tester" };
+                Assert.True(bl.getMessageMultiContents(messageId, enumMessageContentType.EnvelopedContent, 0, access).NeedAccessDetails);
+                access.GivenReason = "support case";
+                Assert.Equal("<hello/>", Encoding.UTF8.GetString(bl.getMessageMultiContents(messageId, enumMessageContentType.EnvelopedContent, 0, access).MessageContents));
+                Assert.True(bl.hasMessageContents(masterId, enumMessageContentType.EnvelopedContent));
+                Assert.Contains(bl.GetAccessLog(), a => a.MessageMasterId == masterId && a.GivenReason == "support case");
+
+                bl.restartMessageProcessing(new List<int> { messageId });
+                Assert.Contains(messageId, bl.getProcessingMessages());
+                bl.deleteMessage(new List<int> { masterId });
+                Assert.DoesNotContain(bl.getMessageHeadersByDate(enumMessageBoxType.All, enumMessageStatusType.AllExceptDeleted, 0, 0, null, default(DateTime), default(DateTime)),
                     a => a.MessageMasterId == masterId);
             }
         }
@@ -164,18 +181,18 @@ namespace Tests.LinkBusiness.Data
         {
             int kept = InsertMessage("kept");
             int removed = InsertMessage("removed");
-            using (var dl = new DataLayerUL(Cs))
+            using (var bl = new BusinessLayer(Cs))
             {
-                dl.deleteMessage(new List<int> { dl.GetMasterMessageId(removed) });
-                dl.SetCleanupSettings(new CleanupSettings { DaysDeleted = -1 });
-                dl.RunCleanupProcess();
-                dl.SetCleanupSettings(new CleanupSettings());
+                bl.deleteMessage(new List<int> { bl.GetMasterMessageId(removed) });
+                bl.SetCleanupSettings(new CleanupSettings { DaysDeleted = -1 });
+                bl.RunCleanupProcess();
+                bl.SetCleanupSettings(new CleanupSettings());
             }
-            using (var dl = new DataLayerUL(Cs))
+            using (var bl = new BusinessLayer(Cs))
             {
-                Assert.Contains(kept, dl.getProcessingMessages());
-                Assert.DoesNotContain(removed, dl.getProcessingMessages());
-                Assert.Throws<Exception>(() => dl.getMessageById(removed));
+                Assert.Contains(kept, bl.getProcessingMessages());
+                Assert.DoesNotContain(removed, bl.getProcessingMessages());
+                Assert.Throws<Exception>(() => bl.getMessageLeafById(removed));
             }
         }
     }

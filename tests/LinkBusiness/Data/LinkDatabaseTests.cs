@@ -13,7 +13,7 @@ namespace Tests.LinkBusiness.Data
     /// </summary>
     public class LinkDatabaseTests
     {
-        private const string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkData_Schema";
+        private static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkData_Schema" + (System.AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
 
         /// <summary>The Link module as DataLayerUL names it: GalbemexLink 1.0.68, no prefix, scripts in LinkBusiness.</summary>
         private class LinkModule : DataLayerBase<DataContext>
