@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Xml.Linq;
+using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkGUI.Message.Properties;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
@@ -54,7 +55,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                 return;
 
             // The not-found text stays whenever any later step returns early.
-            txtRawMessage.Text = Resources.Common_EnvelopedMessageNotFound;
+            txtRawMessage.Text = Properties.Resources.Common_EnvelopedMessageNotFound;
             _currentMessageContents = null;
 
             if (ActiveMessage == null)
@@ -72,7 +73,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
             // responsive.
             if (_currentMessageContents.MessageContents.GetLength(0) > 10*1024*1024)
             {
-                txtRawMessage.Text = Resources.Common_MessageTooBig;
+                txtRawMessage.Text = Properties.Resources.Common_MessageTooBig;
                 return;
             }
 

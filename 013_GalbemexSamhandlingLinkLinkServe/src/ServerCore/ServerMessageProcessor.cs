@@ -9,7 +9,6 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
     using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 using System.Transactions;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
-using Galbemex.Samhandling.Link.LinkBusiness.Webservice.MessageProcessing;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml.Exceptions;
 using Galbemex.Samhandling.Link.LinkServer.Enveloping;
@@ -271,11 +270,11 @@ using Galbemex.Samhandling.Link.LinkServer.Enveloping;
                     dbLock.Dispose();
 
                     List<enumProcessStage> allowedProcessStages = null;
-                    // On a non-master machine SendProcesses is passed as the allowed stages.
+                    // On a non-master machine the send stages are excluded: only the master runs them.
                     if (!isMasterMachine)
                         allowedProcessStages = SendProcesses;
 
-                    List<int> messages = bs.GetProcessingMessages(lockedMessages, allowedProcessStages);
+                    List<int> messages = bs.GetProcessingMessages(lockedMessages, allowedProcessStages, null);
 
                     return messages;
                 }
