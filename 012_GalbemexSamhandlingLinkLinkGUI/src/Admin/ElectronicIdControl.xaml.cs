@@ -106,7 +106,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         private void ComboBox_Initialized(object sender, EventArgs e)
         {
             var filterComboBox = (ComboBox) sender;
-            var binding = filterComboBox.GetBindingExpression(Selector.SelectedItemProperty);
+            var binding = filterComboBox.GetBindingExpression(Selector.SelectedValueProperty);
             if (binding != null)
             {
                 Validation.ClearInvalid(binding);
