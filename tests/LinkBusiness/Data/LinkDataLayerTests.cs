@@ -162,11 +162,24 @@ namespace Tests.LinkBusiness.Data
 
                 // Reading the contents asks for a reason first, and logs the access it is given.
                 var access = new ULAccessLogInfo { WindowsUsername = "tester", LinkUsername = "tester" };
-                Assert.True(bl.getMessageMultiContents(messageId, enumMessageContentType.EnvelopedContent, 0, access).NeedAccessDetails);
+                Assert.True(bl.getMessageContents(masterId, enumMessageContentType.EnvelopedContent, 0, access).NeedAccessDetails);
                 access.GivenReason = "support case";
-                Assert.Equal("<hello/>", Encoding.UTF8.GetString(bl.getMessageMultiContents(messageId, enumMessageContentType.EnvelopedContent, 0, access).MessageContents));
+                Assert.Equal("<hello/>", Encoding.UTF8.GetString(bl.getMessageContents(masterId, enumMessageContentType.EnvelopedContent, 0, access).MessageContents));
                 Assert.True(bl.hasMessageContents(masterId, enumMessageContentType.EnvelopedContent));
+
+                // A message that arrived on its own as an attachment of this one is joined to it.
+                int attachmentId = InsertMessage("<attachment/>");
+                bl.CombineMainMessageWithAttachment(messageId, attachmentId, 1);
+                Assert.Equal(bl.GetMasterMessageId(attachmentId), bl.GetMessageAttachmentsList((ULMessageMasterId)masterId).Single().MessageMasterId);
                 Assert.Contains(bl.GetAccessLog(), a => a.MessageMasterId == masterId && a.GivenReason == "support case");
+
+                // Sent, not acknowledged, and past its wait: due to be sent again, until it is done.
+                var transport = new ULMessageInfoTransport(enumMessageInfoSatelliteType.DestinationTransport) { MaxNumberRetries = 3, RetryWaitTimeSeconds = 60, DateLastSent = DateTime.Now.AddMinutes(-2) };
+                bl.updateMessageInfoTransport(messageId, transport);
+                Assert.Contains(messageId, bl.getMessagesWithExpiredTransport());
+                transport.IsTransportDone = true;
+                bl.updateMessageInfoTransport(messageId, transport);
+                Assert.DoesNotContain(messageId, bl.getMessagesWithExpiredTransport());
 
                 bl.restartMessageProcessing(new List<int> { messageId });
                 Assert.Contains(messageId, bl.getProcessingMessages());
