@@ -269,6 +269,8 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                 ComHandlers.PSWinComHandler.ClearHandlers();
                 ComHandlers.SMSLinkHandler.ClearHandlers();
                 ComHandlers.AirtouchHandler.ClearHandlers();
+                ComHandlers.PSWinComReceiptListener.ReleaseListeners();
+                ComHandlers.AirtouchReceiptListener.ReleaseListeners();
                 foreach (ULintegration integration in LoadedConfiguration.Integrations)
                 {
                     if (integration.UseSMSProvider)
@@ -280,12 +282,19 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                         {
                             case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.PSWinCom:
                                 ComHandlers.PSWinComHandler.AddHandler((ULSMSProviderSettingsPsWinCom)integration.SMSProviderSettings, integration.IntegrationId);
+                                // Delivery reports come back on the receipt port.
+                                ULSMSProviderSettingsPsWinCom psWinComSettings = (ULSMSProviderSettingsPsWinCom)integration.SMSProviderSettings;
+                                if (psWinComSettings.RequestReceipt)
+                                    ComHandlers.PSWinComReceiptListener.AddListener(_connectionString, psWinComSettings.ReceiptPort);
                                 break;
                             case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.SMSLink:
                                 ComHandlers.SMSLinkHandler.AddHandler((Unique.Common.Modules.SMS_v1.SMSBLClasses.SMSLinkSettings)integration.SMSProviderSettings, integration.IntegrationId);
                                 break;
                             case Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSProviderType.Airtouch:
                                 ComHandlers.AirtouchHandler.AddHandler((ULSMSProviderSettingsAirtouch)integration.SMSProviderSettings, integration.IntegrationId);
+                                ULSMSProviderSettingsAirtouch airtouchSettings = (ULSMSProviderSettingsAirtouch)integration.SMSProviderSettings;
+                                if (airtouchSettings.RequestReceipt)
+                                    ComHandlers.AirtouchReceiptListener.AddListener(_connectionString, airtouchSettings.ReceiptPort);
                                 break;
                             default:
                                 throw new Exception(string.Format("Unknown sms provider type ({0}).", integration.SMSProviderSettings.ProviderType));
