@@ -21,6 +21,11 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Core
         public MainWindow()
         {
             InitializeComponent();
+            // The screens built below hook and own their dialogs by the application's main window.
+            if (Application.Current != null)
+            {
+                Application.Current.MainWindow = this;
+            }
             var mainFrameStack = new StackWidget();
             var leftFrameStack = new StackWidget();
             mainFrameHost.Children.Add(mainFrameStack);
