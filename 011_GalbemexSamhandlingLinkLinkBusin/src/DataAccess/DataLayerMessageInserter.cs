@@ -49,7 +49,12 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                     Adapter = adapterSatellite ?? (ULAdapterSatellite)inputEndpoint.Adapter,
                     MessageInfoAdapterMetadata = messageInfoAdapterMetadata
                 };
-            return TX();
+            var scope = TX();
+            // The context is made again inside the transaction, so that it takes the transaction's
+            // one connection, which a business layer made after this inserter shares.
+            NewDC();
+            ReloadDataContext();
+            return scope;
         }
 
         private linqUniqueLinkDataContext NewDC()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
 using System.Transactions;
 using Starksoft.Net.Ftp;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
@@ -154,12 +155,17 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 
                             logWrapper.Log.Info(String.Format("Found a message with filename ({0}) of size ({1}) on the ftp server ({2}). Will try to download the message", file.Filename, fileSize, Settings.Server));
                             int newMessageId;
+                            byte[] fileHash;
                             // The download goes straight into the storage stream of the new
-                            // message id. Disposing the stream ends the write before the log entry
-                            // is added.
+                            // message id, through the MD5 that the hash file is checked against.
+                            // Disposing the stream ends the write before the log entry is added.
                             using (System.IO.Stream messageStream = messageInserter.GetNewMessageStream(out newMessageId))
+                            using (MD5 md5 = MD5.Create())
+                            using (CryptoStream hashingStream = new CryptoStream(messageStream, md5, CryptoStreamMode.Write))
                             {
-                                client.GetFile(file.Filename, messageStream, false);
+                                client.GetFile(file.Filename, hashingStream, false);
+                                hashingStream.FlushFinalBlock();
+                                fileHash = md5.Hash;
                             }
 
                             logWrapper.Log.Info(String.Format("Successfully downloaded ({0}).", file.Filename));
@@ -178,6 +184,17 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 
                                 logWrapper.Log.Info(String.Format("Successfully downloaded ({0}).", file.HashFilename));
                                 logWrapper.Log.Info(String.Format("Will try to verify the hash of ({0}) against hash file ({1}).", file.Filename, file.HashFilename));
+
+                                // The hash file holds the MD5 of the file in hex. A mismatch leaves
+                                // the transaction uncompleted, so the file stays on the server.
+                                hashfileStream.Position = 0;
+                                string expectedHash = new System.IO.StreamReader(hashfileStream).ReadToEnd().Trim();
+                                if (!String.Equals(expectedHash, BitConverter.ToString(fileHash).Replace("-", ""), StringComparison.OrdinalIgnoreCase))
+                                {
+                                    throw new Exception(String.Format("The hash of ({0}) does not match hash file ({1}).", file.Filename, file.HashFilename));
+                                }
+
+                                logWrapper.Log.Info(String.Format("The hash of ({0}) is verified.", file.Filename));
                             }
                             else
                             {
@@ -279,7 +296,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
 
                     // Finner hash-filen for denne
                     String hashFile;
-                    if (hashFiles.TryGetValue(item.Name.ToLower(), out hashFile))
+                    if (hashFiles.TryGetValue(item.Name.ToLower() + ".hash", out hashFile))
                     {
                         edi.HashFilename = hashFile;
                     }
