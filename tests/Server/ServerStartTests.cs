@@ -3,6 +3,7 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Xunit;
 
@@ -15,8 +16,9 @@ namespace Tests.Server
     /// </summary>
     public class ServerStartTests
     {
-        private const string Database = "ServerStart_Test";
-        private const string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=" + Database;
+        // Of this checkout, so that test runs of other checkouts on the machine do not meet it.
+        private static readonly string Database = "ServerStart_Test" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
+        private static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=" + Database;
 
         private static readonly string ProgramFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
             "..", "..", "..", "..", "021_GalbemexSamhandlingLink", "bin", "Debug", "net48"));
@@ -130,7 +132,8 @@ namespace Tests.Server
                 Assert.Equal(9, Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(DISTINCT [task_type]) FROM [dbo].[schedule]")));
                 Assert.True(WaitFor(() => Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[schedule] WHERE [last_run] IS NOT NULL")) > 0, 30));
 
-                Scalar(ConnectionString, "UPDATE [dbo].[service] SET [counter_restart_service] = [counter_restart_service] + 1");
+                using (var backend = new BusinessLayer(ConnectionString))
+                    backend.setServerReload();
                 Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Reloading the configuration"), 30), ConsoleLog(folder));
                 Assert.True(WaitFor(() => ConsoleLog(folder).Split(new[] { "Server started." }, StringSplitOptions.None).Length == 3, 30), ConsoleLog(folder));
 
