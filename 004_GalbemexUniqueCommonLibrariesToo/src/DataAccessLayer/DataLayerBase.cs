@@ -102,8 +102,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         {
             if (m_DC != null)
             {
-                // Create new data context since the old one is attempted bruken once. 
-                var cnn = DataLayerBaseHelper2.GetConnection(m_connectionString);
+                // Create new data context since the old one is attempted bruken once. Outside a
+                // transaction it keeps its connection, so what the old context loads later inside a
+                // transaction is on the connection that transaction takes.
+                var cnn = Transaction.Current == null ? DataLayerBaseHelper2.KeepConnection(m_connectionString, m_DC.Connection) : DataLayerBaseHelper2.GetConnection(m_connectionString);
                 var newDC = (T)Activator.CreateInstance(typeof(T), new object[] { cnn });
                 newDC.Log = m_DC.Log;
                 // When transaction is used and context is able to participate in transaction (same connection)

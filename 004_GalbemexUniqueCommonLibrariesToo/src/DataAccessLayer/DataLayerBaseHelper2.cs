@@ -51,6 +51,20 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         }
 
         /// <summary>
+        /// A connection kept for a new context outside a transaction is this thread's last one, as
+        /// a new connection would be.
+        /// </summary>
+        public static IDbConnection KeepConnection(string connectionString, IDbConnection connection)
+        {
+            if (_lastConnections == null)
+            {
+                _lastConnections = new Dictionary<string, IDbConnection>();
+            }
+            _lastConnections[connectionString] = connection;
+            return connection;
+        }
+
+        /// <summary>
         /// Called before a transaction of its own (RequiresNew) begins inside the ambient one: the
         /// connections this thread was last given stay with the ambient transaction, and the new
         /// transaction gets connections of its own.

@@ -60,12 +60,12 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCommon {
     }
 
     /// <summary>
-    /// Tries stages from most to least processed: Transformed, then Validated, then
-    /// DeserializedAndSerialized. The first non-null collection wins, so a transformed body always
-    /// takes precedence; null means none of the three stages is stored.
+    /// The parts of the most processed stage stored on the message or its parents: the received
+    /// message, then the deenveloped one, then the enveloped one. The stage names below are one
+    /// stage (deenveloped) in the stored vocabulary, so they are only asked when none is stored.
     /// </summary>
     public virtual ULMessagePartsCollection GetLatestMessageParts() {
-      var messageParts = Message.GetMessageParts(enumMessageStage.Transformed);
+      var messageParts = Message.LatestMessagePartsCollection;
 
       if (messageParts != null)
         return messageParts;

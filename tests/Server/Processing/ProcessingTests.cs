@@ -70,6 +70,7 @@ namespace Tests.Server.Processing
         private static ULintegration StoreIntegration(BusinessLayer bl, ULorg org, string inFolder, string outFolder)
         {
             var integration = new ULintegration { Name = org.Name + "-epj", OrgId = org.OrgId, InSetting = Hdd(inFolder), OutSetting = Hdd(outFolder), ScheduleEntry = new ScheduleEntry { Interval = 60 } };
+            integration.Routing = new ULroutingDirectLink { DefaultNode = new ULroutingNodeDefault() };
             integration.IntegrationId = bl.storeIntegration(integration);
             return integration;
         }
@@ -95,6 +96,12 @@ namespace Tests.Server.Processing
                 + "Content-Type: text/xml; charset=utf-8\r\nContent-Transfer-Encoding: 8bit\r\n\r\n" + body + "\r\n";
         }
 
+        private static int Pending()
+        {
+            using (var bl = Backend())
+                return bl.getProcessingMessages().Count;
+        }
+
         /// <summary>Reads the configuration, fetches the input folder through its handler and processes every message.</summary>
         private static void Run(IInputEndpoint inputEndpoint)
         {
@@ -108,7 +115,8 @@ namespace Tests.Server.Processing
             using (var bl = Backend())
                 Assert.Equal(1, handler.GetMessages(inserter, bl, Log.Instance));
             using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), false, true))
-                processor.ProcessAllMessages(true);
+                for (int tick = 0; tick < 10 && Pending() > 0; tick++)
+                    processor.ProcessAllMessages(true);
         }
 
         [Fact]
