@@ -23,12 +23,30 @@ namespace Tests.Server
         private static readonly string ProgramFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
             "..", "..", "..", "..", "021_GalbemexSamhandlingLink", "bin", "Debug", "net48"));
 
+        // The web service listener's port, and the address register listener's on the next one.
+        private static readonly int Port = 18000 + 2 * (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7ff);
+
         private static string Config(string database)
         {
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?><ULServerConfig><ULDBConnection><Provider>MSSQL</Provider>"
                 + "<UseConnectionString>false</UseConnectionString><Server>.</Server><Database>" + database + "</Database>"
                 + "<UseWindowsAuthentication>true</UseWindowsAuthentication></ULDBConnection>"
-                + "<SchedulerConfig><PollTimeSeconds>1</PollTimeSeconds></SchedulerConfig></ULServerConfig>";
+                + "<WSServerConfig><Port>" + Port + "</Port><StartWSServer>true</StartWSServer></WSServerConfig>"
+                + "<SchedulerConfig><PollTimeSeconds>1</PollTimeSeconds></SchedulerConfig>"
+                + "<AddRegServerConfig><Port>" + (Port + 1) + "</Port></AddRegServerConfig></ULServerConfig>";
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new System.Net.Sockets.TcpClient("localhost", port))
+                    return true;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
         }
 
         private static object Scalar(string connectionString, string sql)
@@ -114,7 +132,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void AStartUpgradesTheDatabaseSchedulesTheBuiltInJobsRunsThemReloadsOnTheCounterAndStops()
+        public void AStartUpgradesTheDatabaseSchedulesTheBuiltInJobsRunsThemReloadsOnTheCounterAndStopsWithItsListeners()
         {
             var dm = new DatabaseManager(ConnectionString, DatabaseType.MSSQL);
             dm.DropDatabase();
@@ -127,10 +145,13 @@ namespace Tests.Server
                 Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Galbemex Samhandling Link Server started."), 60), ConsoleLog(folder));
                 Assert.Equal("1.0.68", dm.QueryVersionString(""));
                 Assert.True(Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[log_service_startup]")) > 0);
+                // No serial key in the database: no licensed feature, so the single-threaded scheduler.
+                Assert.Equal(1, Convert.ToInt32(Scalar(ConnectionString, "SELECT [max_threads] FROM [dbo].[service_info]")));
                 // One entry for each built-in job: mail and SMS notification, message processing, ebXML
                 // resend, SMSLink receipts, address register, cleanup, certificate switch, partner update.
                 Assert.Equal(9, Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(DISTINCT [task_type]) FROM [dbo].[schedule]")));
                 Assert.True(WaitFor(() => Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[schedule] WHERE [last_run] IS NOT NULL")) > 0, 30));
+                Assert.True(Listening(Port) && Listening(Port + 1));
 
                 using (var backend = new BusinessLayer(ConnectionString))
                     backend.setServerReload();
@@ -141,6 +162,7 @@ namespace Tests.Server
                 Assert.True(WaitFor(() => !Alive(pid), 30));
                 pid = 0;
                 Assert.Contains("Galbemex Samhandling Link Server stopped.", ConsoleLog(folder));
+                Assert.False(Listening(Port) || Listening(Port + 1));
             }
             finally
             {
