@@ -24,7 +24,7 @@ namespace Tests.Server
             "..", "..", "..", "..", "021_GalbemexSamhandlingLink", "bin", "Debug", "net48"));
 
         // The web service listener's port, and the address register listener's on the next one.
-        private static readonly int Port = 18000 + 2 * (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7ff);
+        private static readonly int Port = 24000 + 2 * (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7ff);
 
         private static string Config(string database)
         {
