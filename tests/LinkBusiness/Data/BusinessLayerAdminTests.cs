@@ -70,7 +70,13 @@ namespace Tests.LinkBusiness.Data
         {
             using (var bl = NewBL())
             {
-                int orgId = bl.storeOrg(NewOrg("org-i"));
+                var newOrg = NewOrg("org-i");
+                newOrg.HerRegistryUsername = "her-user";
+                newOrg.HerRegistryPassword = "her-pw";
+                int orgId = bl.storeOrg(newOrg);
+                string herUser, herPassword;
+                bl.GetHerRegistryLogin(out herUser, out herPassword);
+                Assert.Equal("her-user her-pw", herUser + " " + herPassword);
                 int partnerId = bl.storePartner(new ULpartner { Name = "routed to" });
                 Assert.IsType<ULroutingSenderAddress>(bl.getOrg(orgId).Routing);
                 Assert.True(bl.getOrg(orgId).Routing.DefaultNode.Fail);

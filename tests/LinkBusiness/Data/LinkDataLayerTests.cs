@@ -181,11 +181,13 @@ namespace Tests.LinkBusiness.Data
                 bl.updateMessageInfoTransport(messageId, transport);
                 Assert.DoesNotContain(messageId, bl.getMessagesWithExpiredTransport());
 
-                bl.restartMessageProcessing(new List<int> { messageId });
+                bl.restartMessageProcessingMaster(new List<int> { masterId });
                 Assert.Contains(messageId, bl.getProcessingMessages());
                 bl.deleteMessage(new List<int> { masterId });
                 Assert.DoesNotContain(bl.getMessageHeadersByDate(enumMessageBoxType.All, enumMessageStatusType.AllExceptDeleted, 0, 0, null, default(DateTime), default(DateTime)),
                     a => a.MessageMasterId == masterId);
+                bl.deleteMessagePermanently(new List<int> { masterId });
+                Assert.Throws<Exception>(() => bl.getMessageLeafById(messageId));
             }
         }
 
