@@ -101,6 +101,12 @@ namespace Tests.LinkBusiness.Data
                 Assert.Throws<Exception>(() => bl.getDatabaseUser(stored.AutoUsername, "wrong"));
                 Assert.Null(bl.getDatabaseUser("nobody", "x"));
 
+                // The scheduler is not given the fetch schedule of an integration that receives by SMS.
+                Assert.Contains(bl.GetScheduleEntries(), a => a.ScheduleId == stored.ScheduleId);
+                stored.InSetting.ProtocolType = enumProtocolType.SMS;
+                bl.storeIntegration(stored);
+                Assert.DoesNotContain(bl.GetScheduleEntries(), a => a.ScheduleId == stored.ScheduleId);
+
                 bl.removeIntegration(integrationId);
                 Assert.Empty(bl.getIntegrationsAtOrg(orgId));
                 Assert.False(bl.hasRoutingPartner(partnerId));
