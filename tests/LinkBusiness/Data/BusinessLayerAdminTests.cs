@@ -70,7 +70,13 @@ namespace Tests.LinkBusiness.Data
         {
             using (var bl = NewBL())
             {
-                int orgId = bl.storeOrg(NewOrg("org-i"));
+                var newOrg = NewOrg("org-i");
+                newOrg.HerRegistryUsername = "her-user";
+                newOrg.HerRegistryPassword = "her-pw";
+                int orgId = bl.storeOrg(newOrg);
+                string herUser, herPassword;
+                bl.GetHerRegistryLogin(out herUser, out herPassword);
+                Assert.Equal("her-user her-pw", herUser + " " + herPassword);
                 int partnerId = bl.storePartner(new ULpartner { Name = "routed to" });
                 Assert.IsType<ULroutingSenderAddress>(bl.getOrg(orgId).Routing);
                 Assert.True(bl.getOrg(orgId).Routing.DefaultNode.Fail);
@@ -94,6 +100,12 @@ namespace Tests.LinkBusiness.Data
                 Assert.Equal(stored.InSetting.AdapterId, user.AdapterId);
                 Assert.Throws<Exception>(() => bl.getDatabaseUser(stored.AutoUsername, "wrong"));
                 Assert.Null(bl.getDatabaseUser("nobody", "x"));
+
+                // The scheduler is not given the fetch schedule of an integration that receives by SMS.
+                Assert.Contains(bl.GetScheduleEntries(), a => a.ScheduleId == stored.ScheduleId);
+                stored.InSetting.ProtocolType = enumProtocolType.SMS;
+                bl.storeIntegration(stored);
+                Assert.DoesNotContain(bl.GetScheduleEntries(), a => a.ScheduleId == stored.ScheduleId);
 
                 bl.removeIntegration(integrationId);
                 Assert.Empty(bl.getIntegrationsAtOrg(orgId));
