@@ -407,7 +407,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         WexEnvelope = EdiStor,
         [EnumMember]
         PlainMessage = 4,
-        XML = PlainMessage,
+        XML = MIME,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]

@@ -42,9 +42,14 @@ namespace Tests.Server.Processing
     /// LoadedConfiguration has read from the database. Each test uses organisations, partners and
     /// folders of its own.
     /// </summary>
-    public class ProcessingTests : IClassFixture<ProcessingDatabase>
+    public class ProcessingTests : IClassFixture<ProcessingDatabase>, IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "LinkProcessing_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            Directory.Delete(_folder, true);
+        }
 
         private static BusinessLayer Backend() { return new BusinessLayer(ProcessingDatabase.ConnectionString); }
 
@@ -67,10 +72,12 @@ namespace Tests.Server.Processing
             return org;
         }
 
-        private static ULintegration StoreIntegration(BusinessLayer bl, ULorg org, string inFolder, string outFolder)
+        private static ULintegration StoreIntegration(BusinessLayer bl, ULorg org, string inFolder, string outFolder, params ULroutingEndpoint[] receivers)
         {
             var integration = new ULintegration { Name = org.Name + "-epj", OrgId = org.OrgId, InSetting = Hdd(inFolder), OutSetting = Hdd(outFolder), ScheduleEntry = new ScheduleEntry { Interval = 60 } };
             integration.Routing = new ULroutingDirectLink { DefaultNode = new ULroutingNodeDefault() };
+            foreach (var receiver in receivers)
+                integration.Routing.DefaultNode.Endpoints.Add(receiver);
             integration.IntegrationId = bl.storeIntegration(integration);
             return integration;
         }
@@ -81,6 +88,12 @@ namespace Tests.Server.Processing
             partner.PartnerAgreements.Add(agreement);
             partner.PartnerId = bl.storePartner(partner);
             return partner;
+        }
+
+        /// <summary>The partner as stored, with the ids of its agreements.</summary>
+        private static ULpartner Stored(BusinessLayer bl, ULpartner partner)
+        {
+            return bl.getPartners().Single(a => a.PartnerId == partner.PartnerId);
         }
 
         private static ULpostbox StorePostbox(BusinessLayer bl, string name, string folder)
@@ -138,6 +151,27 @@ namespace Tests.Server.Processing
             var delivered = Assert.Single(Directory.GetFiles(epjOut, "*.xml"));
             Assert.Contains("<Melding>hei</Melding>", File.ReadAllText(delivered));
             Assert.Empty(Directory.GetFiles(inbox));
+        }
+
+        [Fact]
+        public void AMessageFromAnIntegrationFolderIsRoutedToItsPartnerAndWrittenPlainEnvelopedToTheDefaultOutserverFolder()
+        {
+            string epjIn = Folder("epj-in"), partnerOut = Folder("partner-out");
+            ULintegration integration;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "outorg");
+                var partner = Stored(bl, StorePartner(bl, "outpartner", new ULPartnerAgreementPlain { OrgId = org.OrgId }));
+                integration = StoreIntegration(bl, org, epjIn, Folder("epj-out"), new ULroutingEndpointPartnerAgreement(partner, partner.PartnerAgreements[0]));
+                bl.storeOutserver(new ULoutserver { Name = "out-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+            }
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>til partner</Melding>");
+
+            Run(integration);
+
+            var sent = File.ReadAllText(Assert.Single(Directory.GetFiles(partnerOut, "*.xml")));
+            Assert.Contains("outpartner@partner.test", sent);
+            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<Melding>til partner</Melding>")), sent);
         }
     }
 }
