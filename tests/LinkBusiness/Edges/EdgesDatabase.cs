@@ -50,9 +50,15 @@ namespace Tests.LinkBusiness.Edges
             }
         }
 
-        /// <summary>Opens the host on a thread of its own: Mono's ServiceHost.Open leaves a transaction current on the thread that opens it.</summary>
+        /// <summary>
+        /// Opens the host on a thread of its own: Mono's ServiceHost.Open leaves a transaction current on
+        /// the thread that opens it. The 10 seconds FactoryBusinessWebservice gives a call are raised for
+        /// a machine that runs the other checkouts' tests beside these.
+        /// </summary>
         public static ServiceHost Open(ServiceHost host)
         {
+            foreach (var endpoint in host.Description.Endpoints)
+                endpoint.Binding.ReceiveTimeout = endpoint.Binding.SendTimeout = TimeSpan.FromMinutes(2);
             var opening = new Thread(host.Open);
             opening.Start();
             opening.Join();

@@ -74,6 +74,14 @@ namespace Tests.LinkBusiness.Edges
             return new BusinessLayer(EdgesDatabase.ConnectionString);
         }
 
+        /// <summary>The messages stored since before whose content holds the text (other tests store messages beside these).</summary>
+        private static List<int> NewMessages(BusinessLayer backend, IEnumerable<int> before, string text)
+        {
+            return backend.getProcessingMessages().Except(before)
+                .Where(id => Encoding.UTF8.GetString(StreamHelper.ReadAll(backend.getMessageLeafById(id).LatestMessagePartsCollection.Message)).Contains(text))
+                .ToList();
+        }
+
         [Fact]
         public void TheWebServiceAnswersAUserOfTheDatabaseAndRefusesAWrongPassword()
         {
@@ -130,7 +138,7 @@ namespace Tests.LinkBusiness.Edges
                     client.SendMessageCompability(
                         new List<ExternalClientIdentCompability> { new ExternalClientIdentCompability { TypeId = "ENH", Ident = WebserviceHost.ReceiverOrgnr } },
                         new ExternalClientMessageCompability { MessageBase64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(text)), MessageType = "DIALOG" });
-                    int messageId = backend.getProcessingMessages().Except(before).Single();
+                    int messageId = NewMessages(backend, before, text).Single();
                     backend.addMessageSatellite(messageId, new ULMessageInfoOutbox(enumMessageInfoSatelliteType.MessageInfoOutbox) { IntegrationId = integrationId });
                     return messageId;
                 }
@@ -179,17 +187,16 @@ namespace Tests.LinkBusiness.Edges
                 Func<string, PutMessageRequestType> request = orgnr => new PutMessageRequestType
                 {
                     envelope = new EnvelopeType { sender = new AddressType { orgnr = "123456789" }, receiver = new AddressType { orgnr = orgnr }, conversationId = Guid.NewGuid().ToString() },
-                    payload = "<Melding>arkiv</Melding>"
+                    payload = "<Melding>arkiv " + orgnr + "</Melding>"
                 };
                 using (var backend = Backend())
                 {
                     var before = backend.getProcessingMessages();
                     new NoarkBase(url.ToString()).PutMessage(request(WebserviceHost.ReceiverOrgnr), Log.Instance);
-                    int messageId = backend.getProcessingMessages().Except(before).Single();
-                    Assert.Contains("arkiv", Encoding.UTF8.GetString(StreamHelper.ReadAll(backend.getMessageLeafById(messageId).LatestMessagePartsCollection.Message)));
+                    Assert.Single(NewMessages(backend, before, "arkiv " + WebserviceHost.ReceiverOrgnr));
 
                     Assert.ThrowsAny<Exception>(() => new NoarkBase(url.ToString()).PutMessage(request("111111111"), Log.Instance));
-                    Assert.Empty(backend.getProcessingMessages().Except(before).Except(new[] { messageId }));
+                    Assert.Empty(NewMessages(backend, before, "arkiv 111111111"));
                 }
             }
             finally
