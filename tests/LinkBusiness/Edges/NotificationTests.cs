@@ -63,7 +63,15 @@ namespace Tests.LinkBusiness.Edges
                 foreach (Pop3StreamClient.POP3Message listed in pop3.List())
                 {
                     var stream = new MemoryStream();
-                    pop3.GetMessage(listed.MessageId, stream);
+                    try
+                    {
+                        pop3.GetMessage(listed.MessageId, stream);
+                    }
+                    catch (Pop3StreamException)
+                    {
+                        // Taken by a test of another checkout that shares the mailbox.
+                        continue;
+                    }
                     stream.Position = 0;
                     var message = new MimeMessage(stream, Log);
                     string text = message.Subject + string.Concat(message.Attachments.Select(a => Encoding.UTF8.GetString(StreamHelper.ReadAll(a.GetAttachment()))));
