@@ -109,9 +109,10 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
                 switch (a.AgreementType)
                 {
                     case enumAgreementType.NotEbxml:
+                    case enumAgreementType.SymCrypt:
                     case enumAgreementType.PeppolAS2:
-                        // NotEbxml and PeppolAS2 share this map, so one org cannot hold one of
-                        // each with the same partner.
+                        // NotEbxml (plain), SymCrypt and PeppolAS2 share this map, so one org
+                        // cannot hold two of them with the same partner.
                         if (nonebxmlAgreements.ContainsKey(a.OrgId) == true)
                         {
                             log.Warn(string.Format("Org id ({0}) has more than one partner agreement that is not of ebXml type. " +

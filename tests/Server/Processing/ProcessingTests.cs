@@ -82,9 +82,9 @@ namespace Tests.Server.Processing
             return integration;
         }
 
-        private static ULpartner StorePartner(BusinessLayer bl, string name, ULPartnerAgreement agreement)
+        private static ULpartner StorePartner(BusinessLayer bl, string name, ULPartnerAgreement agreement, string emailAddress = null)
         {
-            var partner = new ULpartner { Name = name, EmailAddress = name + "@partner.test" };
+            var partner = new ULpartner { Name = name, EmailAddress = emailAddress ?? name + "@partner.test" };
             partner.PartnerAgreements.Add(agreement);
             partner.PartnerId = bl.storePartner(partner);
             return partner;
@@ -172,6 +172,37 @@ namespace Tests.Server.Processing
             var sent = File.ReadAllText(Assert.Single(Directory.GetFiles(partnerOut, "*.xml")));
             Assert.Contains("outpartner@partner.test", sent);
             Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<Melding>til partner</Melding>")), sent);
+        }
+
+        /// <summary>
+        /// The partner's address is the organisation's own, so what the server writes to the
+        /// partner's folder comes back to it as that partner's message in a postbox.
+        /// </summary>
+        [Fact]
+        public void ASymCryptEnvelopedMessageToAPartnerComesBackThroughAPostboxDecryptedToTheIntegrationFolder()
+        {
+            string epjIn = Folder("epj-in"), epjOut = Folder("epj-out"), partnerOut = Folder("partner-out");
+            ULintegration integration;
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "symorg");
+                var agreement = new ULPartnerAgreementSymCrypt { OrgId = org.OrgId };
+                agreement.SymCryptSetting.Key = "hemmelig nokkel";
+                var partner = Stored(bl, StorePartner(bl, "sympartner", agreement, org.EmailAddress));
+                integration = StoreIntegration(bl, org, epjIn, epjOut, new ULroutingEndpointPartnerAgreement(partner, partner.PartnerAgreements[0]));
+                bl.storeOutserver(new ULoutserver { Name = "sym-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+                postbox = StorePostbox(bl, "symbox", Folder("postbox"));
+            }
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>hemmelig</Melding>");
+
+            Run(integration);
+            var sent = Assert.Single(Directory.GetFiles(partnerOut, "*.xml"));
+            Assert.DoesNotContain(Convert.ToBase64String(Encoding.UTF8.GetBytes("<Melding>hemmelig</Melding>")), File.ReadAllText(sent));
+            File.Move(sent, Path.Combine(postbox.Adapter.AdapterHdd.Directory, "m1.eml"));
+            Run(postbox);
+
+            Assert.Equal("<Melding>hemmelig</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
         }
     }
 }
