@@ -788,7 +788,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         // Names the server, the GUI and the adapters use: each has the number of the member with
         // the same meaning. A meaning no member had gets a new number.
         AckNegative = Ebxml,
-        AppRec0501 = Apprec,
+        // ProcessSendSMS asks for the PSWinCom delivery receipt under this name.
+        AppRec0501 = PsWinCom,
         ApplicationReceiptOrApprec = Apprec,
         SmsLink = Smslink,
         SMSFenrerel = FenrerelSMSReceipt,

@@ -33,6 +33,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                 case enumProtocolType.BUPData:
                 case enumProtocolType.OpusDocuBizz:
                 case enumProtocolType.INVALID:
+                // Web service integrations and the Noark server receive through their hosts.
+                case enumProtocolType.WebService:
+                case enumProtocolType.NoarkServer:
                     return null;
                 case enumProtocolType.HsPro:
                     return new HsProESamHandler(inputEndpoint);

@@ -246,6 +246,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                 }
                 foreach (ULintegration integration in LoadedConfiguration.Integrations)
                 {
+                    // A Noark server integration receives on a web service host of its own port.
+                    if (integration.InSetting.ProtocolType == enumProtocolType.NoarkServer)
+                        LinkBusiness.Webservice.FactoryBusinessWebservice.CreateNoarkServer(LinkBusiness.Webservice.FactoryBusinessWebservice.GetLocalUri(integration.InSetting.AdapterNoarkExchangeServer.Port, null), _config.ULDBConnection)?.Open();
                     IInputHandler inputHandler = ComHandlers.ComHandler.GetInputHandler(integration, this);
                     if (inputHandler != null)
                     {

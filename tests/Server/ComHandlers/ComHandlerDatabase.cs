@@ -12,7 +12,15 @@ namespace Tests.Server.ComHandlers
     [CollectionDefinition("ComHandlerDatabase")]
     public class ComHandlerDatabase : ICollectionFixture<ComHandlerDatabase>
     {
-        public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkComHandlers" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0xffff);
+        // Mono's string hashes of two checkouts' paths can share their low bits: a prime modulus mixes them in.
+        private static readonly int CheckoutHash = (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7fffffff) % 2039;
+        public static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=LinkComHandlers" + CheckoutHash;
+
+        /// <summary>A port of this checkout's own, one for each offset below 8.</summary>
+        public static int Port(int offset)
+        {
+            return 13000 + CheckoutHash * 8 + offset;
+        }
 
         public ComHandlerDatabase()
         {
