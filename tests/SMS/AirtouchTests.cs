@@ -14,6 +14,9 @@ namespace Tests.SMS
     /// <summary>
     /// The Airtouch client and receipt listener of the SMS module against the Airtouch stand-in.
     /// </summary>
+    // The listener's ReceiptReceived is static: this class shares a collection with the Link
+    // server's Airtouch receipt test, so that the two never run side by side.
+    [Collection("ComHandlerDatabase")]
     public class AirtouchTests
     {
         private static int FreePort()
