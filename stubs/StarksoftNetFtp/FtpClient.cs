@@ -42,6 +42,8 @@ namespace Starksoft.Net.Ftp
         {
             _client = new FluentFTP.FtpClient(host, port);
             _client.Config.EncryptionMode = securityProtocol == FtpSecurityProtocol.Tls1Explicit ? FtpEncryptionMode.Explicit : FtpEncryptionMode.None;
+            // Names go to the server as given, as Starksoft sends them (EDI-Stor names hold a ';').
+            _client.Config.SanitizeControlChars = false;
         }
 
         public void Open(string user, string password)
