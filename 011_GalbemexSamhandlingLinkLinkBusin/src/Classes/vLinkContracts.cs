@@ -1284,8 +1284,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         KIT_H = Kith,
         NOARK5 = Noark,
         Fenrerel = FenreRel,
-        [EnumMember]
-        Ehandel = 7,
+        Ehandel = NAVEdifact,
         [EnumMember]
         LINK = 8,
     }

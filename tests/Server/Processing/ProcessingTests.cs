@@ -204,5 +204,31 @@ namespace Tests.Server.Processing
 
             Assert.Equal("<Melding>hemmelig</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
         }
+
+        [Fact]
+        public void APartnersMessageIsRoutedByTheOrganisationsPartnerRoutingToOneOfItsIntegrations()
+        {
+            string inbox = Folder("postbox"), aOut = Folder("a-out"), bOut = Folder("b-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "routedorg");
+                StoreIntegration(bl, org, Folder("a-in"), aOut);
+                var b = StoreIntegration(bl, org, Folder("b-in"), bOut);
+                var partner = StorePartner(bl, "routedpartner", new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                var node = new ULroutingNodePartner { PartnerIds = new System.Collections.Generic.List<int> { partner.PartnerId } };
+                node.Endpoints.Add(new ULroutingEndpointIntegration(b));
+                org.Routing = new ULroutingPartner { DefaultNode = new ULroutingNodeDefault { Fail = true } };
+                org.Routing.RoutingNodes.Add(node);
+                bl.storeOrg(org);
+                postbox = StorePostbox(bl, "routedbox", inbox);
+            }
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("routedpartner@partner.test", "routedorg@org.test", "Test", "<Melding>til b</Melding>"));
+
+            Run(postbox);
+
+            Assert.Empty(Directory.GetFiles(aOut));
+            Assert.Contains("<Melding>til b</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(bOut, "*.xml"))));
+        }
     }
 }
