@@ -230,5 +230,70 @@ namespace Tests.Server.Processing
             Assert.Empty(Directory.GetFiles(aOut));
             Assert.Contains("<Melding>til b</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(bOut, "*.xml"))));
         }
+
+        /// <summary>A self-signed certificate and its private key, as PEM.</summary>
+        private static string[] CertificateAndKey(string subject)
+        {
+            var random = new Org.BouncyCastle.Security.SecureRandom();
+            var keys = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
+            keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(random, 1024));
+            var key = keys.GenerateKeyPair();
+            var generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+            var name = new Org.BouncyCastle.Asn1.X509.X509Name(subject);
+            generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+            generator.SetIssuerDN(name);
+            generator.SetSubjectDN(name);
+            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            generator.SetPublicKey(key.Public);
+            var certificate = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WITHRSA", key.Private, random));
+            return new[] { certificate, (object)key.Private }.Select(o =>
+            {
+                var writer = new StringWriter();
+                new Org.BouncyCastle.OpenSsl.PemWriter(writer).WriteObject(o);
+                return writer.ToString();
+            }).ToArray();
+        }
+
+        [Fact]
+        public void AMessageFromAnIntegrationIsEbXmlEnvelopedAndSignedForItsKithPartner()
+        {
+            string epjIn = Folder("epj-in"), partnerOut = Folder("partner-out");
+            ULintegration integration;
+            using (var bl = Backend())
+            {
+                var orgKeys = CertificateAndKey("CN=ebxorg");
+                var org = new ULorg { Name = "ebxorg", EmailAddress = "ebxorg@org.test", Certificate = orgKeys[0], PrivateKey = orgKeys[1] };
+                org.OrgIdents.Add(new ULident { TypeId = "HER", Ident = "1001" });
+                org.OrgId = bl.storeOrg(org);
+                bl.storeCA(new ULRootCertificate { Cn = "ebxorg", Cert = orgKeys[0] });
+                var agreement = new ULPartnerAgreementEbxml { OrgId = org.OrgId, CpaId = "cpa-ebx-" + Guid.NewGuid().ToString("N") };
+                agreement.Cppa = new ULCppa { Process = enumEbxmlProcess.Kith, CppTemplate = new ULPartnerAgreementEbxmlTemplate { CppTemplateId = 1, IsDefinedTemplate = true } };
+                var partnerCertificate = CertificateAndKey("CN=ebxpartner")[0];
+                bl.storeCA(new ULRootCertificate { Cn = "ebxpartner", Cert = partnerCertificate });
+                var partner = new ULpartner { Name = "ebxpartner", EmailAddress = "ebxpartner@partner.test", Certificate = partnerCertificate };
+                partner.PartnerIdents.Add(new ULident { TypeId = "HER", Ident = "2002" });
+                partner.PartnerAgreements.Add(agreement);
+                partner.PartnerId = bl.storePartner(partner);
+                partner = Stored(bl, partner);
+                integration = StoreIntegration(bl, org, epjIn, Folder("epj-out"), new ULroutingEndpointPartnerAgreement(partner, partner.PartnerAgreements[0]));
+                bl.storeOutserver(new ULoutserver { Name = "ebx-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+            }
+            integration.InSetting.AdapterHdd.IsOverrideMessageType = true;
+            integration.InSetting.AdapterHdd.OverrideMessageType = "DIALOGMELDING";
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>ebxml</Melding>");
+
+            Run(integration);
+
+            using (var sent = File.OpenRead(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))))
+            {
+                var mime = new Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.MimeMessage(sent, Log.Instance);
+                Assert.Equal("ebxpartner@partner.test", mime.Recipients[0].Address);
+                var soap = new StreamReader(mime.Attachments[0].GetAttachment()).ReadToEnd();
+                Assert.Contains("<eb:Service>S-DIALOGMELDING</eb:Service>", soap);
+                Assert.Contains("<SignatureValue>", soap);
+                Assert.DoesNotContain("<Melding>ebxml</Melding>", new StreamReader(mime.Attachments[1].GetAttachment()).ReadToEnd());
+            }
+        }
     }
 }

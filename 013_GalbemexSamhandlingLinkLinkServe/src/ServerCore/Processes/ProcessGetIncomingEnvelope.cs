@@ -46,6 +46,8 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             string messageType = null;
             if (SourceMessageDetail != null && !string.IsNullOrEmpty(SourceMessageDetail.MessageType))
                 messageType = SourceMessageDetail.MessageType; // This could have been fetched from an envelope prior to arriving at the server (EDOC)!
+            else if (SourceAdapterInfo.MessageInfoAdapterMetadata != null && !string.IsNullOrEmpty(SourceAdapterInfo.MessageInfoAdapterMetadata.MessageType))
+                messageType = SourceAdapterInfo.MessageInfoAdapterMetadata.MessageType; // Set by the input adapter, e.g. its message type override.
             // Defaults to the message type check; only a HoldDoChecksum attachment status sends
             // the message to the checksum stage instead.
             enumProcessStage nextStage = enumProcessStage.AllowedMessageType;
