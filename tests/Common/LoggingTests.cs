@@ -13,7 +13,8 @@ namespace Tests.Common
         {
             var console = Console.Out;
             var captured = new StringWriter();
-            Console.SetOut(captured);
+            var synchronizedCaptured = TextWriter.Synchronized(captured);
+            Console.SetOut(synchronizedCaptured);
             try
             {
                 LogOutputLog4Net.DefaultConfiguration();
@@ -24,8 +25,14 @@ namespace Tests.Common
             {
                 Console.SetOut(console);
             }
-            Assert.Contains(" WARN - log4net warning line", captured.ToString());
-            Assert.Contains("inner problem", captured.ToString());
+            string text;
+            // Other tests write to the console at the same time; read under the writer's lock.
+            lock (synchronizedCaptured)
+            {
+                text = captured.ToString();
+            }
+            Assert.Contains(" WARN - log4net warning line", text);
+            Assert.Contains("inner problem", text);
         }
 
         [Fact]

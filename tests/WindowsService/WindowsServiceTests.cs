@@ -90,7 +90,8 @@ namespace Tests.WindowsService
         {
             var console = Console.Out;
             var output = new StringWriter();
-            Console.SetOut(output);
+            var synchronizedOutput = TextWriter.Synchronized(output);
+            Console.SetOut(synchronizedOutput);
             try
             {
                 new ExposedErrorLoggerDb("xWS_no_such_table").Write("lost");
@@ -99,7 +100,11 @@ namespace Tests.WindowsService
             {
                 Console.SetOut(console);
             }
-            Assert.Contains("Error occurred while logging", output.ToString());
+            // Other tests write to the console at the same time; read under the writer's lock.
+            lock (synchronizedOutput)
+            {
+                Assert.Contains("Error occurred while logging", output.ToString());
+            }
         }
 
         [Fact]
