@@ -20,7 +20,7 @@ namespace Tests.Server.ComHandlers
     public class HsProInputTests : IDisposable
     {
         private static readonly string Cs = ComHandlerDatabase.ConnectionString;
-        private readonly string _hsPro = AdapterData.CreateDatabase("hspro5", "hspro5.sql");
+        private readonly string _hsPro = AdapterData.CreateDatabase("hspro5input", "hspro5.sql");
 
         public void Dispose()
         {
