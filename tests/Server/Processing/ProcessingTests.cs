@@ -295,5 +295,47 @@ namespace Tests.Server.Processing
                 Assert.DoesNotContain("<Melding>ebxml</Melding>", new StreamReader(mime.Attachments[1].GetAttachment()).ReadToEnd());
             }
         }
+
+        /// <summary>
+        /// The partner has the organisation's own certificate, so the message the server envelopes
+        /// for it can come back through a postbox as that partner's message to the organisation.
+        /// </summary>
+        [Fact]
+        public void AnEbXmlMessageToAKithPartnerComesBackThroughAPostboxToTheIntegrationAndIsAcknowledged()
+        {
+            string epjIn = Folder("epj-in"), epjOut = Folder("epj-out"), partnerOut = Folder("partner-out");
+            ULintegration integration;
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var orgKeys = CertificateAndKey("CN=rtorg");
+                var org = new ULorg { Name = "rtorg", EmailAddress = "rtorg@org.test", Certificate = orgKeys[0], PrivateKey = orgKeys[1] };
+                org.OrgIdents.Add(new ULident { TypeId = "HER", Ident = "1001" });
+                org.OrgId = bl.storeOrg(org);
+                bl.storeCA(new ULRootCertificate { Cn = "rtorg", Cert = orgKeys[0] });
+                var agreement = new ULPartnerAgreementEbxml { OrgId = org.OrgId, CpaId = "cpa-ebx-" + Guid.NewGuid().ToString("N") };
+                agreement.Cppa = new ULCppa { Process = enumEbxmlProcess.Kith, CppTemplate = new ULPartnerAgreementEbxmlTemplate { CppTemplateId = 1, IsDefinedTemplate = true } };
+                var partner = new ULpartner { Name = "rtpartner", EmailAddress = "rtpartner@partner.test", Certificate = orgKeys[0] };
+                partner.PartnerIdents.Add(new ULident { TypeId = "HER", Ident = "2002" });
+                partner.PartnerAgreements.Add(agreement);
+                partner.PartnerId = bl.storePartner(partner);
+                partner = Stored(bl, partner);
+                postbox = StorePostbox(bl, "rtbox", Folder("postbox"));
+                integration = StoreIntegration(bl, org, epjIn, epjOut, new ULroutingEndpointPartnerAgreement(partner, partner.PartnerAgreements[0]));
+                bl.storeOutserver(new ULoutserver { Name = "rt-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+            }
+            integration.InSetting.AdapterHdd.IsOverrideMessageType = true;
+            integration.InSetting.AdapterHdd.OverrideMessageType = "DIALOGMELDING";
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>ebxml</Melding>");
+
+            Run(integration);
+
+            File.Move(Assert.Single(Directory.GetFiles(partnerOut, "*.xml")), Path.Combine(postbox.Adapter.AdapterHdd.Directory, "m1.eml"));
+            Run(postbox);
+
+            Assert.Equal("<Melding>ebxml</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
+            using (var ack = File.OpenRead(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))))
+                Assert.Contains("<eb:Acknowledgment", new StreamReader(new Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.MimeMessage(ack, Log.Instance).Attachments[0].GetAttachment()).ReadToEnd());
+        }
     }
 }

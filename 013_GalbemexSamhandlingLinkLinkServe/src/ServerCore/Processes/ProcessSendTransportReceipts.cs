@@ -75,7 +75,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
 
             // The acknowledgement is built from the envelope as it was received, not from later
             // processing stages.
-            ULMessagePartsCollection originalEnvelope = Message.GetMessageParts(enumMessageStage.Enveloped);
+            ULMessagePartsCollection originalEnvelope = Message.GetMessageParts(enumMessageStage.Received);
             EnvelopedMessage em = GetEnvelopedMessage(originalEnvelope.Message, originalEnvelope.CreatedTime);
 
             ReceiptMessage receiptMessage = new ReceiptMessage();
