@@ -116,7 +116,7 @@ namespace Tests.Server.Processing
         }
 
         /// <summary>Reads the configuration, fetches the input folder through its handler and processes every message.</summary>
-        private static void Run(IInputEndpoint inputEndpoint)
+        private static void Run(IInputEndpoint inputEndpoint, bool testMode = true)
         {
             var factory = new BusinessFactory();
             using (var bl = Backend())
@@ -127,7 +127,7 @@ namespace Tests.Server.Processing
             using (var inserter = factory.CreateMessageInserter())
             using (var bl = Backend())
                 Assert.Equal(1, handler.GetMessages(inserter, bl, Log.Instance));
-            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), false, true))
+            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), false, testMode))
                 for (int tick = 0; tick < 10 && Pending() > 0; tick++)
                     processor.ProcessAllMessages(true);
         }
@@ -336,6 +336,26 @@ namespace Tests.Server.Processing
             Assert.Equal("<Melding>ebxml</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
             using (var ack = File.OpenRead(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))))
                 Assert.Contains("<eb:Acknowledgment", new StreamReader(new Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.MimeMessage(ack, Log.Instance).Attachments[0].GetAttachment()).ReadToEnd());
+        }
+
+        [Fact]
+        public void AMessageFromAnUnknownSenderEndsInTheErrorStateAndIsNotDelivered()
+        {
+            string inbox = Folder("postbox"), epjOut = Folder("epj-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "errororg");
+                StoreIntegration(bl, org, Folder("epj-in"), epjOut);
+                postbox = StorePostbox(bl, "errorbox", inbox);
+            }
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("\"Ukjent avsender\" <ukjent@nowhere.test>", "errororg@org.test", "Test", "<Melding>hei</Melding>"));
+
+            Run(postbox, false);
+
+            Assert.Empty(Directory.GetFiles(epjOut));
+            using (var bl = Backend())
+                Assert.Contains(bl.getMessageHeaders(enumMessageBoxType.Inbox, enumMessageStatusType.ErrorOccured, 0, 100, null), a => a.From == "Ukjent avsender");
         }
     }
 }
