@@ -357,5 +357,33 @@ namespace Tests.Server.Processing
             using (var bl = Backend())
                 Assert.Contains(bl.getMessageHeaders(enumMessageBoxType.Inbox, enumMessageStatusType.ErrorOccured, 0, 100, null), a => a.From == "Ukjent avsender");
         }
+
+        [Fact]
+        public void AMessageFromAnIntegrationIsRoutedByItsMessageTypeToThePartnerOfThatType()
+        {
+            string epjIn = Folder("epj-in"), partnerOut = Folder("partner-out");
+            ULintegration integration;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "typeorg");
+                var labs = Stored(bl, StorePartner(bl, "typelab", new ULPartnerAgreementPlain { OrgId = org.OrgId }));
+                var others = Stored(bl, StorePartner(bl, "typeother", new ULPartnerAgreementPlain { OrgId = org.OrgId }));
+                var node = new ULroutingNodeMessageType { MessageTypes = new System.Collections.Generic.List<string> { "REKVISISJON" } };
+                node.Endpoints.Add(new ULroutingEndpointPartnerAgreement(labs, labs.PartnerAgreements[0]));
+                var routing = new ULroutingMessageType { DefaultNode = new ULroutingNodeDefault() };
+                routing.DefaultNode.Endpoints.Add(new ULroutingEndpointPartnerAgreement(others, others.PartnerAgreements[0]));
+                routing.RoutingNodes.Add(node);
+                integration = new ULintegration { Name = "typeorg-epj", OrgId = org.OrgId, InSetting = Hdd(epjIn), OutSetting = Hdd(Folder("epj-out")), ScheduleEntry = new ScheduleEntry { Interval = 60 }, Routing = routing };
+                integration.IntegrationId = bl.storeIntegration(integration);
+                bl.storeOutserver(new ULoutserver { Name = "type-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+            }
+            integration.InSetting.AdapterHdd.IsOverrideMessageType = true;
+            integration.InSetting.AdapterHdd.OverrideMessageType = "REKVISISJON";
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>rekvisisjon</Melding>");
+
+            Run(integration);
+
+            Assert.Contains("typelab@partner.test", File.ReadAllText(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))));
+        }
     }
 }
