@@ -51,6 +51,48 @@ namespace Tests.Server.ComHandlers
             return messageId;
         }
 
+        private static void AssertPositiveAppRec(List<ApplicationReceipt> receipts)
+        {
+            var receipt = receipts.Single();
+            Assert.Equal("APPREC", receipt.MessageType);
+            string error;
+            Assert.Equal(AppRecCommon.Status.Ok, ((Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces.IAppRecHandler)MessageSerializer.DeserializeMessageAutoDetect(new MemoryStream(receipt.Message.ToArray()), false)).GetStatus(out error));
+        }
+
+        private static List<ApplicationReceipt> Send(int messageId, ULAdapterSatellite adapter)
+        {
+            List<ApplicationReceipt> receipts;
+            using (var backend = new BusinessLayer(Cs))
+            {
+                var message = new MessageLeafWrapper(backend.getMessageLeafById(messageId));
+                ComHandler.GetOutputHandler(adapter, null).SendMessage(message.Message.LatestMessagePartsCollection.Message, message, out receipts, Log.Instance, false);
+            }
+            return receipts;
+        }
+
+        [Theory]
+        [InlineData(enumProtocolType.OpusDocuBizz, "opus.sql")]
+        [InlineData(enumProtocolType.Profil, "profil.sql")]
+        [InlineData(enumProtocolType.BUPData, "bupdata.sql")]
+        public void AMessageForAnEpjDatabaseIsSavedThereAndItsPositiveAppRecReturned(enumProtocolType protocol, string script)
+        {
+            string db = AdapterData.CreateDatabase("esam_" + protocol.ToString().ToLower(), script);
+            try
+            {
+                var connection = new ULDBConnection { UseConnectionString = true, ConnectionString = db };
+                var adapter = new ULAdapterSatellite { ProtocolType = protocol };
+                adapter.AdapterOpus = new ULAdapterSatelliteOpus { DBConnection = connection };
+                adapter.AdapterProfil = new ULAdapterSatelliteProfil { DBConnection = connection };
+                adapter.AdapterBUPData = new ULAdapterSatelliteBUPData { DBConnection = connection, BupInstitutionId = "7" };
+
+                AssertPositiveAppRec(Send(StoreOutgoingMessage(AdapterData.Text("dialogmelding.xml")), adapter));
+            }
+            finally
+            {
+                AdapterData.DropDatabase(db);
+            }
+        }
+
         [Fact]
         public void AMessageForTheOpusWebServiceIsTransferredAndItsPositiveAppRecReturned()
         {
@@ -61,18 +103,10 @@ namespace Tests.Server.ComHandlers
 
             List<ApplicationReceipt> receipts;
             using (service.Open(address))
-            using (var backend = new BusinessLayer(Cs))
-            {
-                var adapter = new ULAdapterSatellite { ProtocolType = enumProtocolType.OpusDocuBizzWs, AdapterOpusWs = new ULAdapterSatelliteOpusWs { Url = address.ToString() } };
-                var message = new MessageLeafWrapper(backend.getMessageLeafById(messageId));
-                ComHandler.GetOutputHandler(adapter, null).SendMessage(message.Message.LatestMessagePartsCollection.Message, message, out receipts, Log.Instance, false);
-            }
+                receipts = Send(messageId, new ULAdapterSatellite { ProtocolType = enumProtocolType.OpusDocuBizzWs, AdapterOpusWs = new ULAdapterSatelliteOpusWs { Url = address.ToString() } });
 
             Assert.Equal(Encoding.UTF8.GetBytes(xml), Convert.FromBase64String(service.Received.Single().MessageBase64));
-            var receipt = receipts.Single();
-            Assert.Equal("APPREC", receipt.MessageType);
-            string error;
-            Assert.Equal(AppRecCommon.Status.Ok, ((Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.Interfaces.IAppRecHandler)MessageSerializer.DeserializeMessageAutoDetect(new MemoryStream(receipt.Message.ToArray()), false)).GetStatus(out error));
+            AssertPositiveAppRec(receipts);
         }
     }
 }
