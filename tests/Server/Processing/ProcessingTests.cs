@@ -116,7 +116,7 @@ namespace Tests.Server.Processing
         }
 
         /// <summary>Reads the configuration, fetches the input folder through its handler and processes every message.</summary>
-        private static void Run(IInputEndpoint inputEndpoint, bool testMode = true)
+        private static void Run(IInputEndpoint inputEndpoint, bool testMode = true, bool multiThreaded = false)
         {
             var factory = new BusinessFactory();
             using (var bl = Backend())
@@ -127,7 +127,7 @@ namespace Tests.Server.Processing
             using (var inserter = factory.CreateMessageInserter())
             using (var bl = Backend())
                 Assert.Equal(1, handler.GetMessages(inserter, bl, Log.Instance));
-            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), false, testMode))
+            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), multiThreaded, testMode))
                 for (int tick = 0; tick < 10 && Pending() > 0; tick++)
                     processor.ProcessAllMessages(true);
         }
@@ -384,6 +384,26 @@ namespace Tests.Server.Processing
             Run(integration);
 
             Assert.Contains("typelab@partner.test", File.ReadAllText(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))));
+        }
+
+        /// <summary>What the licensed multi-threaded mode runs: messages are taken one at a time under a database lock.</summary>
+        [Fact]
+        public void InMultiThreadedModeAPartnersMessageIsDeliveredToTheIntegrationFolder()
+        {
+            string inbox = Folder("postbox"), epjOut = Folder("epj-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "mtorg");
+                StoreIntegration(bl, org, Folder("epj-in"), epjOut);
+                StorePartner(bl, "mtpartner", new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                postbox = StorePostbox(bl, "mtbox", inbox);
+            }
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("mtpartner@partner.test", "mtorg@org.test", "Test", "<Melding>flertraad</Melding>"));
+
+            Run(postbox, true, true);
+
+            Assert.Contains("<Melding>flertraad</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
         }
     }
 }
