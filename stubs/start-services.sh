@@ -45,8 +45,9 @@ echo "PostgreSQL $ver is running; System.Data.SqlClient is the SQL Server stand-
 
 # Mail and FTP hosts for the MailTools tests, from Debian's packages, on loopback only. Postfix takes
 # SMTP on 127.0.0.1:25 for galbemex.test into maildirs that Dovecot serves by POP3 on 127.0.0.1:110
-# (user link@galbemex.test, password link); pyftpdlib serves FTP on 127.0.0.1:2121 (user link,
-# password link) from /var/tmp/link-ftp.
+# (user link@galbemex.test, password link; server0..server63@galbemex.test, password link, are
+# mailboxes for the server's postbox, one picked per checkout); pyftpdlib serves FTP on
+# 127.0.0.1:2121 (user link, password link) from /var/tmp/link-ftp.
 need=""
 command -v postfix >/dev/null || need="$need postfix"
 command -v dovecot >/dev/null || need="$need dovecot-pop3d"
@@ -58,15 +59,14 @@ fi
 id vmail >/dev/null 2>&1 || $as_root useradd -r -d /var/mail/vhosts -s /usr/sbin/nologin vmail
 $as_root mkdir -p /var/mail/vhosts/galbemex.test /etc/dovecot/link /var/tmp/link-ftp
 $as_root chown -R vmail:vmail /var/mail/vhosts
-echo "link@galbemex.test galbemex.test/link/" | $as_root tee /etc/postfix/link-mailboxes >/dev/null
+for box in link $(seq -f server%g 0 63); do echo "$box@galbemex.test galbemex.test/$box/"; done | $as_root tee /etc/postfix/link-mailboxes >/dev/null
 $as_root touch /etc/postfix/main.cf
 $as_root postconf -e "inet_interfaces = loopback-only" "inet_protocols = ipv4" "myhostname = localhost" \
   "mydestination =" "mynetworks = 127.0.0.0/8" "compatibility_level = 3.6" \
   "virtual_mailbox_domains = galbemex.test" "virtual_mailbox_base = /var/mail/vhosts" \
   "virtual_mailbox_maps = texthash:/etc/postfix/link-mailboxes" \
   "virtual_uid_maps = static:$(id -u vmail)" "virtual_gid_maps = static:$(id -g vmail)"
-$as_root postfix status >/dev/null 2>&1 || $as_root postfix start >/dev/null 2>&1
-echo "link@galbemex.test:{PLAIN}link" | $as_root tee /etc/dovecot/link/users >/dev/null
+$as_root postfix status >/dev/null 2>&1 && $as_root postfix reload >/dev/null 2>&1 || $as_root postfix start >/dev/null 2>&1
 $as_root tee /etc/dovecot/link/dovecot.conf >/dev/null <<CONF
 protocols = pop3
 listen = 127.0.0.1
@@ -76,15 +76,17 @@ ssl = no
 disable_plaintext_auth = no
 mail_location = maildir:/var/mail/vhosts/%d/%n
 passdb {
-  driver = passwd-file
-  args = scheme=PLAIN /etc/dovecot/link/users
+  driver = static
+  args = password=link
 }
 userdb {
   driver = static
   args = uid=vmail gid=vmail home=/var/mail/vhosts/%d/%n
 }
 CONF
-[ -e /run/dovecot-link/master.pid ] && kill -0 "$(cat /run/dovecot-link/master.pid)" 2>/dev/null || $as_root dovecot -c /etc/dovecot/link/dovecot.conf >/dev/null 2>&1
+if [ -e /run/dovecot-link/master.pid ] && kill -0 "$(cat /run/dovecot-link/master.pid)" 2>/dev/null; then
+  $as_root dovecot -c /etc/dovecot/link/dovecot.conf reload >/dev/null 2>&1
+else $as_root dovecot -c /etc/dovecot/link/dovecot.conf >/dev/null 2>&1; fi
 port_open() { (echo >"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 port_open 2121 || { nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d /var/tmp/link-ftp -u link -P link >/var/tmp/link-ftp.log 2>&1 & }
 for port in 25 110 2121; do

@@ -386,6 +386,55 @@ namespace Tests.Server.Processing
             Assert.Contains("typelab@partner.test", File.ReadAllText(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))));
         }
 
+        /// <summary>
+        /// The postbox is this checkout's own mailbox on the local Postfix and Dovecot
+        /// (stubs/start-services.sh), as POP3Handler takes and deletes all it finds.
+        /// </summary>
+        [Fact]
+        public void AMessageSentByMailToAPop3PostboxIsFetchedDeletedAndDeliveredToTheIntegrationFolder()
+        {
+            string mailbox = "server" + (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 63) + "@galbemex.test", epjOut = Folder("epj-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = new ULorg { Name = "pop3org", EmailAddress = mailbox };
+                org.OrgId = bl.storeOrg(org);
+                StoreIntegration(bl, org, Folder("epj-in"), epjOut);
+                StorePartner(bl, "pop3partner", new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                var adapter = new ULadapter { ProtocolType = enumProtocolType.POP3, AdapterPop3 = new ULadapterPop3 { Server = "127.0.0.1", Port = 110, Username = mailbox, Password = "link" } };
+                postbox = new ULpostbox { Name = "pop3box", Adapter = adapter, ScheduleEntry = new ScheduleEntry { Interval = 60 } };
+                postbox.PostboxId = bl.storePostbox(postbox);
+            }
+            Func<bool, int> inMailbox = delete =>
+            {
+                using (var pop3 = new Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.Pop3StreamClient(Log.Instance))
+                {
+                    pop3.Connect("127.0.0.1", 110);
+                    pop3.Login(mailbox, "link");
+                    var listed = pop3.List();
+                    if (delete)
+                        foreach (var message in listed)
+                            pop3.Delete(message.MessageId);
+                    pop3.Disconnect();
+                    return listed.Count;
+                }
+            };
+            inMailbox(true);
+            using (var smtp = new Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.SmtpStreamClient(Log.Instance))
+            {
+                smtp.Connect("127.0.0.1", 25);
+                smtp.SendMail(new Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.MimeMessage(new MemoryStream(Encoding.UTF8.GetBytes(
+                    Mime("pop3partner@partner.test", mailbox, "Test", "<Melding>pop3</Melding>"))), Log.Instance));
+            }
+            for (int attempt = 0; attempt < 40 && inMailbox(false) == 0; attempt++)
+                System.Threading.Thread.Sleep(250);
+
+            Run(postbox);
+
+            Assert.Contains("<Melding>pop3</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
+            Assert.Equal(0, inMailbox(false));
+        }
+
         /// <summary>What the licensed multi-threaded mode runs: messages are taken one at a time under a database lock.</summary>
         [Fact]
         public void InMultiThreadedModeAPartnersMessageIsDeliveredToTheIntegrationFolder()
