@@ -246,9 +246,10 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                 }
                 foreach (ULintegration integration in LoadedConfiguration.Integrations)
                 {
-                    // A Noark server integration receives on a web service host of its own port.
+                    // A Noark server integration receives on a web service host of its own port, opened on a
+                    // thread of its own: Mono's ServiceHost.Open leaves a completed transaction scope current.
                     if (integration.InSetting.ProtocolType == enumProtocolType.NoarkServer)
-                        LinkBusiness.Webservice.FactoryBusinessWebservice.CreateNoarkServer(LinkBusiness.Webservice.FactoryBusinessWebservice.GetLocalUri(integration.InSetting.AdapterNoarkExchangeServer.Port, null), _config.ULDBConnection)?.Open();
+                        System.Threading.Tasks.Task.Factory.StartNew(() => LinkBusiness.Webservice.FactoryBusinessWebservice.CreateNoarkServer(LinkBusiness.Webservice.FactoryBusinessWebservice.GetLocalUri(integration.InSetting.AdapterNoarkExchangeServer.Port, null), _config.ULDBConnection)?.Open(), System.Threading.Tasks.TaskCreationOptions.LongRunning).Wait();
                     IInputHandler inputHandler = ComHandlers.ComHandler.GetInputHandler(integration, this);
                     if (inputHandler != null)
                     {
