@@ -435,6 +435,43 @@ namespace Tests.Server.Processing
             Assert.Equal(0, inMailbox(false));
         }
 
+        /// <summary>An application receipt from a partner, for a message of the type in its OriginalMsgId.</summary>
+        private static string AppRec(string originalType, string originalId)
+        {
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><AppRec xmlns=\"http://www.kith.no/xmlstds/apprec/2004-11-21\"><MsgType V=\"APPREC\" />"
+                + "<MIGversion>v1.0 2004-11-21</MIGversion><GenDate>2026-12-02T09:00:00</GenDate><Id>" + Guid.NewGuid() + "</Id>"
+                + "<Sender><Role V=\"SENDER\" /><HCP><Inst><Name>Lab</Name><Id>111</Id><TypeId V=\"HER\" DN=\"HER-id\" /></Inst></HCP></Sender>"
+                + "<Receiver><Role V=\"RECEIVER\" /><HCP><Inst><Name>Org</Name><Id>222</Id><TypeId V=\"HER\" DN=\"HER-id\" /></Inst></HCP></Receiver>"
+                + "<Status V=\"1\" DN=\"OK\" /><OriginalMsgId><MsgType V=\"" + originalType + "\" /><IssueDate>2026-12-01T10:00:00</IssueDate><Id>" + originalId + "</Id></OriginalMsgId></AppRec>";
+        }
+
+        [Fact]
+        public void AnApplicationReceiptIsRoutedByTheTypeOfTheMessageItAcknowledges()
+        {
+            string inbox = Folder("postbox"), aOut = Folder("a-out"), bOut = Folder("b-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "aptypeorg");
+                var a = StoreIntegration(bl, org, Folder("a-in"), aOut);
+                var b = StoreIntegration(bl, org, Folder("b-in"), bOut);
+                StorePartner(bl, "aptypepartner", new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                var node = new ULroutingNodeApprecOriginalMessageType { OriginalMessageTypes = new System.Collections.Generic.List<string> { "DIALOG_NOTAT" } };
+                node.Endpoints.Add(new ULroutingEndpointIntegration(b));
+                org.Routing = new ULroutingAppRecOriginalMessageType { DefaultNode = new ULroutingNodeDefault() };
+                org.Routing.DefaultNode.Endpoints.Add(new ULroutingEndpointIntegration(a));
+                org.Routing.RoutingNodes.Add(node);
+                bl.storeOrg(org);
+                postbox = StorePostbox(bl, "aptypebox", inbox);
+            }
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("aptypepartner@partner.test", "aptypeorg@org.test", "AppRec", AppRec("DIALOG_NOTAT", Guid.NewGuid().ToString())));
+
+            Run(postbox);
+
+            Assert.Empty(Directory.GetFiles(aOut));
+            Assert.Contains("<OriginalMsgId><MsgType V=\"DIALOG_NOTAT\" />", File.ReadAllText(Assert.Single(Directory.GetFiles(bOut, "*.xml"))));
+        }
+
         /// <summary>What the licensed multi-threaded mode runs: messages are taken one at a time under a database lock.</summary>
         [Fact]
         public void InMultiThreadedModeAPartnersMessageIsDeliveredToTheIntegrationFolder()
