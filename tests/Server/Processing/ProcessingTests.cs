@@ -436,10 +436,10 @@ namespace Tests.Server.Processing
         }
 
         /// <summary>An application receipt from a partner, for a message of the type in its OriginalMsgId.</summary>
-        private static string AppRec(string originalType, string originalId)
+        private static string AppRec(string originalType, string originalId, string id = null)
         {
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?><AppRec xmlns=\"http://www.kith.no/xmlstds/apprec/2004-11-21\"><MsgType V=\"APPREC\" />"
-                + "<MIGversion>v1.0 2004-11-21</MIGversion><GenDate>2026-12-02T09:00:00</GenDate><Id>" + Guid.NewGuid() + "</Id>"
+                + "<MIGversion>v1.0 2004-11-21</MIGversion><GenDate>2026-12-02T09:00:00</GenDate><Id>" + (id ?? Guid.NewGuid().ToString()) + "</Id>"
                 + "<Sender><Role V=\"SENDER\" /><HCP><Inst><Name>Lab</Name><Id>111</Id><TypeId V=\"HER\" DN=\"HER-id\" /></Inst></HCP></Sender>"
                 + "<Receiver><Role V=\"RECEIVER\" /><HCP><Inst><Name>Org</Name><Id>222</Id><TypeId V=\"HER\" DN=\"HER-id\" /></Inst></HCP></Receiver>"
                 + "<Status V=\"1\" DN=\"OK\" /><OriginalMsgId><MsgType V=\"" + originalType + "\" /><IssueDate>2026-12-01T10:00:00</IssueDate><Id>" + originalId + "</Id></OriginalMsgId></AppRec>";
@@ -470,6 +470,34 @@ namespace Tests.Server.Processing
 
             Assert.Empty(Directory.GetFiles(aOut));
             Assert.Contains("<OriginalMsgId><MsgType V=\"DIALOG_NOTAT\" />", File.ReadAllText(Assert.Single(Directory.GetFiles(bOut, "*.xml"))));
+        }
+
+        /// <summary>The original is itself an application receipt, the message whose id the server records most simply.</summary>
+        [Fact]
+        public void AnApplicationReceiptIsReturnedToTheIntegrationThatSentTheOriginalMessage()
+        {
+            string epjIn = Folder("epj-in"), epjOut = Folder("epj-out"), inbox = Folder("postbox"), partnerOut = Folder("partner-out");
+            string originalId = Guid.NewGuid().ToString();
+            ULintegration integration;
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "rtsorg");
+                var partner = Stored(bl, StorePartner(bl, "rtspartner", new ULPartnerAgreementPlain { OrgId = org.OrgId }));
+                integration = StoreIntegration(bl, org, epjIn, epjOut, new ULroutingEndpointPartnerAgreement(partner, partner.PartnerAgreements[0]));
+                org.Routing = new ULroutingAppRecReturnToSender { DefaultNode = new ULroutingNodeDefault { Fail = true } };
+                bl.storeOrg(org);
+                bl.storeOutserver(new ULoutserver { Name = "rts-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+                postbox = StorePostbox(bl, "rtsbox", inbox);
+            }
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), AppRec("DIALOG_NOTAT", Guid.NewGuid().ToString(), originalId));
+            Run(integration);
+            Assert.Single(Directory.GetFiles(partnerOut, "*.xml"));
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("rtspartner@partner.test", "rtsorg@org.test", "AppRec", AppRec("APPREC", originalId)));
+
+            Run(postbox);
+
+            Assert.Contains(originalId + "</Id></OriginalMsgId>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
         }
 
         /// <summary>What the licensed multi-threaded mode runs: messages are taken one at a time under a database lock.</summary>
