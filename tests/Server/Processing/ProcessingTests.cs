@@ -500,6 +500,31 @@ namespace Tests.Server.Processing
             Assert.Contains(originalId + "</Id></OriginalMsgId>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
         }
 
+        [Fact]
+        public void AMessageFromAnIntegrationIsRoutedToThePartnerWithTheHerIdOfItsReceiver()
+        {
+            string epjIn = Folder("epj-in"), partnerOut = Folder("partner-out");
+            ULintegration integration;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "implorg");
+                StorePartner(bl, "implother", new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                var partner = new ULpartner { Name = "implpartner", EmailAddress = "implpartner@partner.test" };
+                partner.PartnerIdents.Add(new ULident { TypeId = "HER", Ident = "222" });
+                partner.PartnerAgreements.Add(new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                bl.storePartner(partner);
+                integration = new ULintegration { Name = "implorg-epj", OrgId = org.OrgId, InSetting = Hdd(epjIn), OutSetting = Hdd(Folder("epj-out")), ScheduleEntry = new ScheduleEntry { Interval = 60 } };
+                integration.Routing = new ULroutingPayloadImplicit { DefaultNode = new ULroutingNodeDefault { Fail = true } };
+                integration.IntegrationId = bl.storeIntegration(integration);
+                bl.storeOutserver(new ULoutserver { Name = "impl-hdd", IsDefaultOutserver = true, Adapter = Hdd(partnerOut) });
+            }
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), AppRec("DIALOG_NOTAT", Guid.NewGuid().ToString()));
+
+            Run(integration);
+
+            Assert.Contains("implpartner@partner.test", File.ReadAllText(Assert.Single(Directory.GetFiles(partnerOut, "*.xml"))));
+        }
+
         /// <summary>What the licensed multi-threaded mode runs: messages are taken one at a time under a database lock.</summary>
         [Fact]
         public void InMultiThreadedModeAPartnersMessageIsDeliveredToTheIntegrationFolder()
