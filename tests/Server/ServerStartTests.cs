@@ -3,7 +3,9 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
+using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Xunit;
 
@@ -154,7 +156,11 @@ namespace Tests.Server
                 Assert.True(Listening(Port) && Listening(Port + 1));
 
                 using (var backend = new BusinessLayer(ConnectionString))
+                {
+                    // A postbox and its routing tree go into the configuration the server's AppDomain is given.
+                    backend.storePostbox(new ULpostbox { Name = "reloaded", Adapter = new ULadapter { ProtocolType = enumProtocolType.Hdd, AdapterHdd = new ULadapterHdd { Directory = Path.Combine(folder, "postbox") } }, ScheduleEntry = new ScheduleEntry() });
                     backend.setServerReload();
+                }
                 Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Reloading the configuration"), 30), ConsoleLog(folder));
                 Assert.True(WaitFor(() => ConsoleLog(folder).Split(new[] { "Server started." }, StringSplitOptions.None).Length == 3, 30), ConsoleLog(folder));
 

@@ -67,6 +67,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 			}
 		}
 
+        [NonSerialized]
         private RoutingNodeListWrapper _nodeListWrapper;
 		[Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DoNotCopy]
         public RoutingNodeListWrapper CompleteNodeList

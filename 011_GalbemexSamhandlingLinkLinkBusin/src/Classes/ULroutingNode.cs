@@ -24,6 +24,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	{
 		protected ULrouting _childRouting;
 		protected ObservableCollection<ULroutingEndpoint> _endpoints;
+		[NonSerialized]
 		private EndpointListWrapper _endpointListWrapper;
 		
 		/// <summary>
