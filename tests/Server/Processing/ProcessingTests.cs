@@ -42,7 +42,7 @@ namespace Tests.Server.Processing
     /// LoadedConfiguration has read from the database. Each test uses organisations, partners and
     /// folders of its own.
     /// </summary>
-    public class ProcessingTests : IClassFixture<ProcessingDatabase>, IDisposable
+    public partial class ProcessingTests : IClassFixture<ProcessingDatabase>, IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "LinkProcessing_" + Guid.NewGuid().ToString("N"));
 
