@@ -474,8 +474,9 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         Unknown = NotRecognized,
         Ignore = NoAttachments,
         Hold = AttachmentMessage,
-        [EnumMember]
-        HoldDoChecksum = 4,
+        // The EPJ handler's MainMessage names itself by its reference and waits for the message
+        // that refers to it, as the server's HoldDoChecksum does.
+        HoldDoChecksum = MainMessage,
     }
 
     [DataContract(Namespace = "http://www.linkservice.example/samhandling/link/")]

@@ -233,13 +233,19 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			return ids.FirstOrDefault();
 		}
 
-		/// <summary>The message that holds the attachment whose data has the key and value, or 0.</summary>
+		/// <summary>
+		/// The message that waits for its main message and holds the attachment whose data has the
+		/// key and value, or null. The main message's own references have the same data.
+		/// </summary>
 		public ULMessageId GetAttachmentIdFromAttachmentData(string data_key, string data_value)
 		{
-			return DC.message_info_attachment_datas
-				.Where(a => a.data_key == data_key && a.data_value == data_value && !a.message_info_attachment.message_info.is_deleted)
+			byte waiting = EnumSerializer<enumProcessStage>.convertEnum(enumProcessStage.AttachmentWaitForMainMessage);
+			int? id = DC.message_info_attachment_datas
+				.Where(a => a.data_key == data_key && a.data_value == data_value && !a.message_info_attachment.message_info.is_deleted
+					&& a.message_info_attachment.message_info.message.next_process_stage == waiting)
 				.OrderByDescending(a => a.message_info_attachment_data_id)
-				.Select(a => a.message_info_attachment.message_info.message_id).FirstOrDefault();
+				.Select(a => (int?)a.message_info_attachment.message_info.message_id).FirstOrDefault();
+			return id == null ? null : (ULMessageId)(int)id;
 		}
 
 		public System.Collections.ObjectModel.ObservableCollection<ULMessageHeader> getMessageHeadersByDateOPTIMIZED(enumMessageBoxType messageBoxType, enumMessageStatusType messageStatusType, int position, int limit, string searchText, DateTime from, DateTime to)
