@@ -1,6 +1,6 @@
 using System;
-using System.ServiceModel;
 using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Common.NHNAdrReg
 {
@@ -14,30 +14,7 @@ namespace Galbemex.Common.NHNAdrReg
 
         public T Call<T>(Func<ICommunicationPartyService, T> call)
         {
-            string address = ConnectionParameters.Uri;
-            bool secure = address.StartsWith("https:", StringComparison.OrdinalIgnoreCase);
-            BasicHttpBinding binding = new BasicHttpBinding(secure ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
-            binding.MaxReceivedMessageSize = int.MaxValue;
-            if (secure)
-            {
-                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-            }
-
-            ChannelFactory<ICommunicationPartyService> factory = new ChannelFactory<ICommunicationPartyService>(binding, new EndpointAddress(address));
-            factory.Credentials.UserName.UserName = ConnectionParameters.UserName;
-            factory.Credentials.UserName.Password = ConnectionParameters.Password;
-            ICommunicationPartyService channel = factory.CreateChannel();
-            try
-            {
-                T result = call(channel);
-                ((IClientChannel)channel).Close();
-                return result;
-            }
-            finally
-            {
-                ((IClientChannel)channel).Abort();
-                factory.Abort();
-            }
+            return BasicHttpChannel.Call(ConnectionParameters.Uri, ConnectionParameters.UserName, ConnectionParameters.Password, call);
         }
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using System.ServiceModel;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.SOAP
 {
@@ -11,29 +11,7 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.SOAP
     {
         public static T Call<T>(string address, string username, string password, Func<CommunicationPartyServiceInterface, T> call)
         {
-            bool secure = address.StartsWith("https:", StringComparison.OrdinalIgnoreCase);
-            BasicHttpBinding binding = new BasicHttpBinding(secure ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
-            binding.MaxReceivedMessageSize = int.MaxValue;
-            if (secure)
-            {
-                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-            }
-
-            ChannelFactory<CommunicationPartyServiceInterface> factory = new ChannelFactory<CommunicationPartyServiceInterface>(binding, new EndpointAddress(address));
-            factory.Credentials.UserName.UserName = username;
-            factory.Credentials.UserName.Password = password;
-            CommunicationPartyServiceInterface channel = factory.CreateChannel();
-            try
-            {
-                T result = call(channel);
-                ((IClientChannel)channel).Close();
-                return result;
-            }
-            finally
-            {
-                ((IClientChannel)channel).Abort();
-                factory.Abort();
-            }
+            return BasicHttpChannel.Call(address, username, password, call);
         }
     }
 }
