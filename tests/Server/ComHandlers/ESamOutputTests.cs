@@ -74,6 +74,7 @@ namespace Tests.Server.ComHandlers
         [InlineData(enumProtocolType.OpusDocuBizz, "opus.sql")]
         [InlineData(enumProtocolType.Profil, "profil.sql")]
         [InlineData(enumProtocolType.BUPData, "bupdata.sql")]
+        [InlineData(enumProtocolType.HsPro, "hspro5.sql")]
         public void AMessageForAnEpjDatabaseIsSavedThereAndItsPositiveAppRecReturned(enumProtocolType protocol, string script)
         {
             string db = AdapterData.CreateDatabase("esam_" + protocol.ToString().ToLower(), script);
@@ -84,6 +85,7 @@ namespace Tests.Server.ComHandlers
                 adapter.AdapterOpus = new ULAdapterSatelliteOpus { DBConnection = connection };
                 adapter.AdapterProfil = new ULAdapterSatelliteProfil { DBConnection = connection };
                 adapter.AdapterBUPData = new ULAdapterSatelliteBUPData { DBConnection = connection, BupInstitutionId = "7" };
+                adapter.AdapterHsPro = new ULAdapterSatelliteHsPro { DBConnection = connection };
 
                 AssertPositiveAppRec(Send(StoreOutgoingMessage(AdapterData.Text("dialogmelding.xml")), adapter));
             }
