@@ -195,16 +195,15 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		}
 
 		/// <summary>
-		/// Messages whose transport receipt has not come within the wait time since they were
-		/// last sent, and that have retries left.
+		/// Messages whose transport receipt has not come within the pause that sending them set
+		/// (updateMessageInfoTransportDateIndex). The receipt and the error state clear the pause.
 		/// </summary>
 		public IList<int> getMessagesWithExpiredTransport()
 		{
 			DateTime now = DateTime.Now;
 			return DC.message_info_transports
 				.Where(a => !a.is_transport_done && !a.message_info.is_deleted && !a.message_info.message.is_deleted
-					&& a.counter_retries < a.max_number_retries
-					&& a.date_last_resent != null && ((DateTime)a.date_last_resent).AddSeconds(a.retry_wait_time_seconds) < now)
+					&& a.date_processing_paused_until != null && a.date_processing_paused_until < now)
 				.Select(a => a.message_info.message_id).Distinct().ToList();
 		}
 
@@ -220,14 +219,18 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			return id == null ? null : (ULMessageId)(int)id;
 		}
 
-		/// <summary>The newest message from an integration that carries the ebXML message id.</summary>
+		/// <summary>
+		/// The newest message from an integration that carries the ebXML message id: the message
+		/// sent to the partner is a child, and has its source integration from its parent.
+		/// </summary>
 		public int? getLastMessageIdFromIntegrationByEbxmlMessageId(string ebxml_message_id)
 		{
 			byte sourceIntegration = EnumSerializer<enumMessageInfoSatelliteType>.convertEnum(enumMessageInfoSatelliteType.SourceIntegration);
 			var ids = from e in DC.message_log_envelope_ebxmls
 					  let m = e.message_log_envelope.message_info_envelope.message_info.message
 					  where e.ebxml_message_id == ebxml_message_id
-						&& m.message_infos.Any(i => i.message_info_type == sourceIntegration && !i.is_deleted)
+						&& (m.message_infos.Any(i => i.message_info_type == sourceIntegration && !i.is_deleted)
+							|| m.message1.message_infos.Any(i => i.message_info_type == sourceIntegration && !i.is_deleted))
 					  orderby m.message_id descending
 					  select (int?)m.message_id;
 			return ids.FirstOrDefault();

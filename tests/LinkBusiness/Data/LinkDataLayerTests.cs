@@ -174,6 +174,7 @@ namespace Tests.LinkBusiness.Data
                 Assert.Contains(bl.GetAccessLog(), a => a.MessageMasterId == masterId && a.GivenReason == "support case");
 
                 // Sent, not acknowledged, and past its wait: due to be sent again, until it is done.
+                bl.setMessageSentTime(messageId, DateTime.Now.AddMinutes(-2));
                 var transport = new ULMessageInfoTransport(enumMessageInfoSatelliteType.DestinationTransport) { MaxNumberRetries = 3, RetryWaitTimeSeconds = 60, DateLastSent = DateTime.Now.AddMinutes(-2) };
                 bl.updateMessageInfoTransport(messageId, transport);
                 Assert.Contains(messageId, bl.getMessagesWithExpiredTransport());
