@@ -88,5 +88,38 @@ namespace Tests.Server.Processing
                 Assert.DoesNotContain(messageId, bl.getMessagesWithExpiredTransport());
             }
         }
+
+        /// <summary>
+        /// The partner's certificate is replaced after the server sent its message, so the message
+        /// that comes back is not signed by the partner's certificate.
+        /// </summary>
+        [Fact]
+        public void AnEbXmlMessageThatFailsEndsInTheErrorStateAndANegativeEbXmlReceiptIsSentBack()
+        {
+            string epjIn = Folder("epj-in"), epjOut = Folder("epj-out"), partnerOut = Folder("partner-out");
+            ULpostbox postbox;
+            var integration = StoreKithRoundTrip("negative", epjIn, epjOut, partnerOut, out postbox);
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>feil signatur</Melding>");
+            Run(integration);
+            string sent = Assert.Single(Directory.GetFiles(partnerOut, "*.xml"));
+            string ebXmlId = Regex.Match(Soap(sent), "<eb:MessageId>([^<]+)</eb:MessageId>").Groups[1].Value;
+            File.Move(sent, Path.Combine(postbox.Adapter.AdapterHdd.Directory, "m1.eml"));
+            using (var bl = Backend())
+            {
+                var partner = bl.getPartners().Single(a => a.Name == "negativepartner");
+                partner.Certificate = CertificateAndKey("CN=negativeother")[0];
+                bl.storeCA(new ULRootCertificate { Cn = "negativeother", Cert = partner.Certificate });
+                bl.storePartner(partner);
+            }
+
+            Run(postbox, false);
+
+            Assert.Empty(Directory.GetFiles(epjOut));
+            using (var bl = Backend())
+                Assert.Contains(bl.getMessageHeaders(enumMessageBoxType.Inbox, enumMessageStatusType.ErrorOccured, 0, 100, null), a => a.From == "negativepartner");
+            string receipt = Soap(Assert.Single(Directory.GetFiles(partnerOut, "*.xml")));
+            Assert.Contains("<eb:ErrorList", receipt);
+            Assert.Contains("<eb:RefToMessageId>" + ebXmlId + "</eb:RefToMessageId>", receipt);
+        }
     }
 }
