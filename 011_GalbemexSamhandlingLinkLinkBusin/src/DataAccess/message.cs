@@ -875,6 +875,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			ms.IsErrorOccured = is_error_occured;
 			ms.DateProcessingPausedUntil = date_processing_paused_until;
 			ms.IsDuplicateOfMessageId = message_master != null ? message_master.is_duplicate_of_message_id : null;
+			ms.IsFromPartner = message_master != null && message_master.cache_box == EnumSerializer<enumMessageBoxType>.convertEnum(enumMessageBoxType.Inbox);
 			ms.CacheSat = new MessageCache(this);
 		}
 	}
