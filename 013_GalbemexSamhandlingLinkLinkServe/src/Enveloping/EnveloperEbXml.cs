@@ -593,6 +593,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             var transportInfo = new ULMessageInfoTransport(enumMessageInfoSatelliteType.PROCESS_OUT_PARTNER);
             transportInfo.MaxNumberRetries = ebXmlInfo.MaxNumberRetries;
             transportInfo.RetryWaitTimeSeconds = ebXmlInfo.RetryWaitTimeSeconds;
+            transportInfo.ReceiptType = receiptInfo.ReceiptType;
             newSatellites.Add(transportInfo);
         }
 
@@ -609,6 +610,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             var transportInfo = new ULMessageInfoTransport(enumMessageInfoSatelliteType.PROCESS_OUT_PARTNER);
             transportInfo.MaxNumberRetries = ebXmlInfo.MaxNumberRetries;
             transportInfo.RetryWaitTimeSeconds = ebXmlInfo.RetryWaitTimeSeconds;
+            transportInfo.ReceiptType = receiptInfo.ReceiptType;
             newSatellites.Add(transportInfo);
         }
 

@@ -121,5 +121,39 @@ namespace Tests.Server.Processing
             Assert.Contains("<eb:ErrorList", receipt);
             Assert.Contains("<eb:RefToMessageId>" + ebXmlId + "</eb:RefToMessageId>", receipt);
         }
+
+        /// <summary>
+        /// The message the server sends comes back to it through the postbox, and the acknowledgment
+        /// it sends for that comes back too: the acknowledgment ends the resending of the message.
+        /// </summary>
+        [Fact]
+        public void AnAcknowledgedEbXmlMessageIsNotResent()
+        {
+            string epjIn = Folder("epj-in"), partnerOut = Folder("partner-out");
+            ULpostbox postbox;
+            var integration = StoreKithRoundTrip("acked", epjIn, Folder("epj-out"), partnerOut, out postbox);
+            File.WriteAllText(Path.Combine(epjIn, "m1.xml"), "<Melding>med kvittering</Melding>");
+            Run(integration);
+            string sent = Assert.Single(Directory.GetFiles(partnerOut, "*.xml"));
+            string ebXmlId = Regex.Match(Soap(sent), "<eb:MessageId>([^<]+)</eb:MessageId>").Groups[1].Value;
+            using (var bl = Backend())
+            {
+                int messageId = bl.getLastMessageIdFromIntegrationByEbxmlMessageId(ebXmlId).Value;
+                var transport = bl.getMessageLeafById(messageId).SatDestinationTransport;
+                transport.RetryWaitTimeSeconds = 0;
+                bl.updateMessageInfoTransport(messageId, transport);
+            }
+            File.Move(sent, Path.Combine(postbox.Adapter.AdapterHdd.Directory, "m1.eml"));
+            Run(postbox);
+            string ack = Assert.Single(Directory.GetFiles(partnerOut, "*.xml"));
+            Assert.Contains("<eb:RefToMessageId>" + ebXmlId + "</eb:RefToMessageId>", Soap(ack));
+            File.Move(ack, Path.Combine(postbox.Adapter.AdapterHdd.Directory, "m2.eml"));
+
+            Run(postbox);
+            System.Threading.Thread.Sleep(20);
+            new EbXmlReliableMessagingSched(0, ProcessingDatabase.ConnectionString).Run();
+
+            Assert.Empty(Directory.GetFiles(partnerOut));
+        }
     }
 }
