@@ -16,6 +16,7 @@ namespace Tests.Server
     /// own with its galbemex_samhandling_link.config, on a database of its own on the SQL Server
     /// stand-in. What it does is read from its logs/console.log and from the database.
     /// </summary>
+    [Collection("LinkServer")]
     public class ServerStartTests
     {
         // Of this checkout, so that test runs of other checkouts on the machine do not meet it.
@@ -28,7 +29,7 @@ namespace Tests.Server
         // The web service listener's port, and the address register listener's on the next one.
         private static readonly int Port = 24000 + 2 * (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7ff);
 
-        private static string Config(string database)
+        internal static string Config(string database)
         {
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?><ULServerConfig><ULDBConnection><Provider>MSSQL</Provider>"
                 + "<UseConnectionString>false</UseConnectionString><Server>.</Server><Database>" + database + "</Database>"
@@ -64,7 +65,7 @@ namespace Tests.Server
         }
 
         /// <summary>A copy of the program in a new folder, with the given config file (none when null).</summary>
-        private static string CopyProgram(string config)
+        internal static string CopyProgram(string config)
         {
             var folder = Path.Combine(Path.GetTempPath(), "ServerStart_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -77,7 +78,7 @@ namespace Tests.Server
             return folder;
         }
 
-        private static string ConsoleLog(string folder)
+        internal static string ConsoleLog(string folder)
         {
             var path = Path.Combine(folder, "logs", "console.log");
             if (!File.Exists(path))
@@ -87,7 +88,7 @@ namespace Tests.Server
                 return reader.ReadToEnd();
         }
 
-        private static bool WaitFor(Func<bool> condition, int seconds)
+        internal static bool WaitFor(Func<bool> condition, int seconds)
         {
             var until = DateTime.Now.AddSeconds(seconds);
             while (!condition())
@@ -100,7 +101,7 @@ namespace Tests.Server
         }
 
         /// <summary>Starts the program as a service; returns its process id, or 0 when it ended at once.</summary>
-        private static int StartService(string folder)
+        internal static int StartService(string folder)
         {
             var lockFile = Path.Combine(folder, "ULService.lock");
             Process.Start(new ProcessStartInfo("mono-service", "-l:" + lockFile + " -d:" + folder + " ULService.exe") { UseShellExecute = false }).WaitForExit();

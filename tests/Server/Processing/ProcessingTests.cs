@@ -232,7 +232,7 @@ namespace Tests.Server.Processing
         }
 
         /// <summary>A self-signed certificate and its private key, as PEM.</summary>
-        private static string[] CertificateAndKey(string subject)
+        internal static string[] CertificateAndKey(string subject)
         {
             var random = new Org.BouncyCastle.Security.SecureRandom();
             var keys = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
