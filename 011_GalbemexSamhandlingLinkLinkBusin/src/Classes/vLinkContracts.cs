@@ -1031,7 +1031,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         GenerateSmsResponseAndFeedback = SendSMS,
         RESENDNOTRANSACTIONRECEIPT = ReSendMessage,
         mshUpdateSend = ReSendMessage,
-        ProcessRunning = ReceiveReceipt,
+        ProcessRunning = NoProcess,
         mshQuittingNegativeMessageSend = SendReceipt,
         mshQuittingPositiveMessageSend = SendReceipt,
     }

@@ -61,6 +61,8 @@ namespace Tests.Server.ComHandlers
                     int outgoing = process.OutgoingMessages.Single();
                     Assert.Equal("4791234567", gateway.Sent.Single().Receiver);
                     Assert.Equal(enumSMSStatus.NoReceipt, new MessageLeafWrapper(backend.getMessageLeafById(outgoing)).DestinationSMSLink.SMSMessage.Status);
+                    // The sent SMS waits for its receipt, not for the message processor.
+                    Assert.DoesNotContain(outgoing, backend.getProcessingMessages());
 
                     new SMSLinkSched(0, Cs).RunProcess(backend);
                     Assert.Equal(enumSMSStatus.Ok, new MessageLeafWrapper(backend.getMessageLeafById(outgoing)).DestinationSMSLink.SMSMessage.Status);
