@@ -380,11 +380,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		/// <summary>
 		/// Stores the settings of ProtocolType only: the POP3, SMTP, disk, Noark and external
 		/// client settings in their own rows, any other kind as XML in adapter_xml. The rows of a
-		/// kind the adapter had before are replaced.
+		/// kind the adapter had before are replaced. AdapterId is not read: the row is the one its
+		/// integration, postbox or outserver holds, and a new row gets its id from the database.
 		/// </summary>
 		public void populateFromUL(ULadapter ms)
 		{
-			adapter_id = ms.AdapterId;
 			adapter_type = EnumSerializer<enumProtocolType>.convertEnum(ms.ProtocolType);
 			adapter_pop3s.Clear();
 			adapter_smtps.Clear();

@@ -28,6 +28,11 @@ namespace Tests.LinkBusiness.Data
             return org;
         }
 
+        private static ULadapter Hdd(string directory)
+        {
+            return new ULadapter { ProtocolType = enumProtocolType.Hdd, AdapterHdd = new ULadapterHdd { Directory = directory } };
+        }
+
         [Fact]
         public void PartnersAndTheirAgreementsAreStoredReadChangedAndRemoved()
         {
@@ -113,6 +118,41 @@ namespace Tests.LinkBusiness.Data
                 bl.removePartner(partnerId);
                 bl.removeOrg(orgId);
                 Assert.DoesNotContain(bl.getOrgs(), a => a.OrgId == orgId);
+            }
+        }
+
+        [Fact]
+        public void AnEditedIntegrationPostboxOrOutserverIsStoredAgainWithItsAdapter()
+        {
+            using (var bl = NewBL())
+            {
+                int orgId = bl.storeOrg(NewOrg("org-e"));
+                int integrationId = bl.storeIntegration(new ULintegration { Name = "edited", OrgId = orgId, ScheduleEntry = new ScheduleEntry(),
+                    Routing = new ULroutingPartner { DefaultNode = new ULroutingNodeDefault() }, InSetting = Hdd("/tmp/in"), OutSetting = Hdd("/tmp/out") });
+                var integration = bl.getIntegrations().Single(a => a.IntegrationId == integrationId);
+                integration.InSetting.AdapterHdd.Directory = "/tmp/in2";
+                // An adapter set anew carries no AdapterId.
+                integration.OutSetting = Hdd("/tmp/out2");
+                bl.storeIntegration(integration);
+                integration = bl.getIntegrations().Single(a => a.IntegrationId == integrationId);
+                Assert.Equal("/tmp/in2 /tmp/out2", integration.InSetting.AdapterHdd.Directory + " " + integration.OutSetting.AdapterHdd.Directory);
+
+                int postboxId = bl.storePostbox(new ULpostbox { Name = "edited", Adapter = Hdd("/tmp/pb"), ScheduleEntry = new ScheduleEntry() });
+                var postbox = bl.getPostboxes().Single(a => a.PostboxId == postboxId);
+                postbox.Adapter = Hdd("/tmp/pb2");
+                bl.storePostbox(postbox);
+                Assert.Equal("/tmp/pb2", bl.getPostboxes().Single(a => a.PostboxId == postboxId).Adapter.AdapterHdd.Directory);
+
+                int outserverId = bl.storeOutserver(new ULoutserver { Name = "edited", Adapter = new ULadapter { ProtocolType = enumProtocolType.SMTP, AdapterSmtp = new ULadapterSmtp { Server = "localhost" } } });
+                var outserver = bl.getOutservers().Single(a => a.OutserverId == outserverId);
+                outserver.Adapter = new ULadapter { ProtocolType = enumProtocolType.SMTP, AdapterSmtp = new ULadapterSmtp { Server = "127.0.0.1" } };
+                bl.storeOutserver(outserver);
+                Assert.Equal("127.0.0.1", bl.getOutservers().Single(a => a.OutserverId == outserverId).Adapter.AdapterSmtp.Server);
+
+                bl.removeOutserver(outserverId);
+                bl.removePostbox(postboxId);
+                bl.removeIntegration(integrationId);
+                bl.removeOrg(orgId);
             }
         }
 
