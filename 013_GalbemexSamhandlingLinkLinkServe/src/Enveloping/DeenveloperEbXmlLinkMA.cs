@@ -19,7 +19,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
     /// <summary>
     /// Ebxml deenveloper for the Messaging Agent. This class handles ebxml delivered messages (FenreRel).
     /// </summary>
-    public class DeenveloperEbXmlLinkMA : DeenveloperEbXmlLinkBase
+    public class DeenveloperEbXmlLinkMA : DeenveloperEbXmlLinkBase, IDeenveloper
     {
         protected IEnvelopeOverrides EbXmlReceiptOverrides { get; set; }
 
@@ -32,6 +32,16 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
         }
 
         #region Public methods
+
+        /// <summary>
+        /// Deenvelope the specified MIME enveloped ebxml message.
+        /// </summary>
+        public void Deenvelope(EnvelopedMessage envelopedMessage, List<ULMessageInfoSatellite> satellites, out DeenvelopedMessage deenvelopedMessage)
+        {
+            EbXmlParser ebXmlParser;
+            using (MimeMessage mime = new MimeMessage(envelopedMessage.Message, log))
+                Deenvelope(mime, satellites, out deenvelopedMessage, out ebXmlParser);
+        }
 
         /// <summary>
         /// Deenvelope the specified ebxml message.

@@ -24,8 +24,11 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
             {
                 case enumAgreementType.Ebxml:
 
-                    // Incoming ebXML always goes through the Link standard unwrapper, whatever
-                    // process description the message later resolves to.
+                    // An agreement on the FenreRel process is the Messaging Agent's form; every
+                    // other incoming ebXML goes through the Link standard unwrapper.
+                    ULPartnerAgreementEbxml loaded = LoadedConfiguration.GetPartnerAgreement(partnerAgreement.PartnerAgreementId) as ULPartnerAgreementEbxml;
+                    if (loaded != null && loaded.Cppa != null && loaded.Cppa.Process == enumEbxmlProcess.FenreRel)
+                        return new DeenveloperEbXmlLinkMA(messageId, recipientOrg, backend, log);
                     return new DeenveloperEbXmlLinkStandard(
                         messageId,
                         partnerAgreement,
