@@ -6,13 +6,15 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
 {
     /// <summary>
     /// Base for bindable settings and data classes. The event is not serialized, so subclasses stay
-    /// serializable by XML, binary and data contract serializers.
+    /// serializable by XML, binary and data contract serializers. Cloner copies subclasses deep
+    /// (the GUI's dialogs edit such copies), without the copied object's listeners.
     /// </summary>
     [Serializable]
     [DataContract]
+    [Cloneable]
     public abstract class NotifyPropertyChangedBase : INotifyPropertyChanged
     {
-        [field: NonSerialized]
+        [field: NonSerialized, NotCloneable]
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void NotifyPropertyChanged(string propertyName)

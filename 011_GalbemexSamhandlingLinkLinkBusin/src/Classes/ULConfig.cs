@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 {
@@ -8,6 +9,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
     /// Link server's web service, as ConnectionType says.
     /// </summary>
     [Serializable]
+    [Cloneable]
     public class ServiceConnection
     {
         public ServiceConnection()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Samhandling.Link.LinkBusiness.Serial;
 using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
 using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
@@ -129,7 +130,8 @@ namespace Tests.LinkBusiness.Data
                 int orgId = bl.storeOrg(NewOrg("org-e"));
                 int integrationId = bl.storeIntegration(new ULintegration { Name = "edited", OrgId = orgId, ScheduleEntry = new ScheduleEntry(),
                     Routing = new ULroutingPartner { DefaultNode = new ULroutingNodeDefault() }, InSetting = Hdd("/tmp/in"), OutSetting = Hdd("/tmp/out") });
-                var integration = bl.getIntegrations().Single(a => a.IntegrationId == integrationId);
+                // Edited as the GUI's dialogs edit: on a copy.
+                var integration = Cloner.Clone(bl.getIntegrations().Single(a => a.IntegrationId == integrationId));
                 integration.InSetting.AdapterHdd.Directory = "/tmp/in2";
                 // An adapter set anew carries no AdapterId.
                 integration.OutSetting = Hdd("/tmp/out2");
@@ -138,13 +140,13 @@ namespace Tests.LinkBusiness.Data
                 Assert.Equal("/tmp/in2 /tmp/out2", integration.InSetting.AdapterHdd.Directory + " " + integration.OutSetting.AdapterHdd.Directory);
 
                 int postboxId = bl.storePostbox(new ULpostbox { Name = "edited", Adapter = Hdd("/tmp/pb"), ScheduleEntry = new ScheduleEntry() });
-                var postbox = bl.getPostboxes().Single(a => a.PostboxId == postboxId);
+                var postbox = Cloner.Clone(bl.getPostboxes().Single(a => a.PostboxId == postboxId));
                 postbox.Adapter = Hdd("/tmp/pb2");
                 bl.storePostbox(postbox);
                 Assert.Equal("/tmp/pb2", bl.getPostboxes().Single(a => a.PostboxId == postboxId).Adapter.AdapterHdd.Directory);
 
                 int outserverId = bl.storeOutserver(new ULoutserver { Name = "edited", Adapter = new ULadapter { ProtocolType = enumProtocolType.SMTP, AdapterSmtp = new ULadapterSmtp { Server = "localhost" } } });
-                var outserver = bl.getOutservers().Single(a => a.OutserverId == outserverId);
+                var outserver = Cloner.Clone(bl.getOutservers().Single(a => a.OutserverId == outserverId));
                 outserver.Adapter = new ULadapter { ProtocolType = enumProtocolType.SMTP, AdapterSmtp = new ULadapterSmtp { Server = "127.0.0.1" } };
                 bl.storeOutserver(outserver);
                 Assert.Equal("127.0.0.1", bl.getOutservers().Single(a => a.OutserverId == outserverId).Adapter.AdapterSmtp.Server);

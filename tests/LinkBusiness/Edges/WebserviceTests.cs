@@ -103,7 +103,8 @@ namespace Tests.LinkBusiness.Edges
             connection.WSConnection.Password = "secret";
             connection.WSConnection.TimeoutMilliseconds = 60000;
             using (var direct = new BusinessWebservice(EdgesDatabase.Direct()))
-            using (var client = new BusinessWebservice(connection))
+            // The login dialog hands on a copy of the chosen connection.
+            using (var client = new BusinessWebservice(Cloner.Clone(connection)))
             {
                 direct.setDisableAccessLogPopup(true);
                 Assert.True(client.getDisableAccessLogPopup());
