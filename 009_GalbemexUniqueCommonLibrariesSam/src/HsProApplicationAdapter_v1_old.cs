@@ -397,7 +397,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                             }
                             break;
                         case "AppRecHandler":
-                        case "AppRec11Handler":
+                        case "AppRecHandler11":
                             // Receipts are passed to ApplicationReceipt and are not stored as
                             // inbox messages, so messageId stays null for them.
                             new ApplicationReceipt( apph, session, ConnectionString, ProviderName, log );

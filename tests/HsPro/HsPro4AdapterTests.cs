@@ -42,14 +42,16 @@ namespace Tests.HsPro
             Assert.IsType<DateTime>(AdapterData.Rows(_db, "SELECT SMSsent FROM Kontakt").Single()[0]);
         }
 
-        [Fact]
-        public void IncomingReceiptUpdatesTheRequestAndItsOpenClaimsAndMailsTheirOwner()
+        [Theory]
+        [InlineData("2004-11-21")]
+        [InlineData("2012-02-15")]
+        public void IncomingReceiptUpdatesTheRequestAndItsOpenClaimsAndMailsTheirOwner(string appRecVersion)
         {
             AdapterData.Execute(_db, "INSERT INTO Person (Etternavn) VALUES ('Nordmann')");
             AdapterData.Execute(_db, "INSERT INTO INTERFACEMAPPING (MSGID, REQUESTSLNO, STATUS) VALUES ('6f1c2d3e-0000-4000-8000-0000000000f1', 1, 1)");
             AdapterData.Execute(_db, "INSERT INTO HELFOMESSAGE (PERSONNR, STATUS, RAISEDBYEMPLOYEE) VALUES (1, 1, 'emp1')");
             MemoryStream stream;
-            var appRec = AdapterData.Parse(AdapterData.Text("apprec.xml"), out stream);
+            var appRec = AdapterData.Parse(AdapterData.Text("apprec.xml").Replace("2004-11-21", appRecVersion), out stream);
 
             Assert.Null(new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", appRec, stream, new HsProAdapterTests.Log(), false));
 
