@@ -5,7 +5,6 @@ using System.Linq;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.DataAccess;
 using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
-using Galbemex.Samhandling.Link.LinkServer.ServerCore;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
 using Xunit;
@@ -55,9 +54,7 @@ namespace Tests.Server.Processing
                 waiting.date_processing_paused_until = null;
                 dc.SubmitChanges();
             }
-            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), new BusinessFactory()), false, true))
-                for (int tick = 0; tick < 10 && Pending() > 0; tick++)
-                    processor.ProcessAllMessages(true);
+            ProcessAll();
             return waiting.message_id;
         }
 

@@ -127,7 +127,13 @@ namespace Tests.Server.Processing
             using (var inserter = factory.CreateMessageInserter())
             using (var bl = Backend())
                 Assert.Equal(1, handler.GetMessages(inserter, bl, Log.Instance));
-            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), factory), multiThreaded, testMode))
+            ProcessAll(testMode, multiThreaded);
+        }
+
+        /// <summary>Runs ServerMessageProcessor until no message is due, ten rounds at the most.</summary>
+        private static void ProcessAll(bool testMode = true, bool multiThreaded = false)
+        {
+            using (var processor = new ServerMessageProcessor(new ServerMessageProcessObjectFactory(new ProcessFactory(), new BusinessFactory()), multiThreaded, testMode))
                 for (int tick = 0; tick < 10 && Pending() > 0; tick++)
                     processor.ProcessAllMessages(true);
         }
