@@ -2,7 +2,6 @@ extern alias SMS;
 
 using System;
 using System.Text;
-using System.Threading;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Tools;
 using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
@@ -21,13 +20,6 @@ namespace Tests.Server.ComHandlers
     public class SmsReceiptTests
     {
         private static readonly string Cs = ComHandlerDatabase.ConnectionString;
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !condition(); i++)
-                Thread.Sleep(100);
-            return condition();
-        }
 
         [Fact]
         public void AnSmsSentThroughPSWinComGetsItsDeliveryReportOnTheReceiptListener()
@@ -56,11 +48,11 @@ namespace Tests.Server.ComHandlers
                 {
                     ULMessageInfoPSWinCom sent = PSWinComHandler.AddHandler(settings, 1).SendMessage("2077", "91234567", "Hei", null);
                     Assert.Equal("1", sent.Reference);
-                    Assert.True(WaitFor(() =>
+                    Assert.True(ServerStartTests.WaitFor(() =>
                     {
                         using (var backend = new BusinessLayer(Cs))
                             return backend.getMessageLeafById(messageId).SatDestinationPSWinCom.Status == enumSMSStatus.Ok;
-                    }));
+                    }, 10));
                 }
             }
             finally
@@ -86,7 +78,7 @@ namespace Tests.Server.ComHandlers
                 using (new AirtouchGateway.Gateway(address, "link", "link", "http://localhost:" + receiptPort + "/"))
                 {
                     AirtouchBase.TestConnection(new ULSMSProviderSettingsAirtouch { PrimaryGateway = address, Username = "link", Password = "link", ReceiptPort = receiptPort }, "91234567", "Hei");
-                    Assert.True(WaitFor(() => { lock (seen) return seen.ToString().Contains("Receiver number (4791234567), state (DELIVRD)"); }));
+                    Assert.True(ServerStartTests.WaitFor(() => { lock (seen) return seen.ToString().Contains("Receiver number (4791234567), state (DELIVRD)"); }, 10));
                 }
             }
             finally
