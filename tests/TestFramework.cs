@@ -1,0 +1,23 @@
+using System.Configuration;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: Xunit.TestFramework("Tests.TestFramework", "Tests")]
+
+namespace Tests
+{
+    /// <summary>
+    /// xunit's own framework, which first reads the WCF configuration sections once. Mono's
+    /// configuration system fills its section collections on first use without a lock, so test
+    /// classes that ran side by side and made their first WCF host or channel at the same moment
+    /// failed there ("Item has already been added", "Collection was modified").
+    /// </summary>
+    public class TestFramework : XunitTestFramework
+    {
+        public TestFramework(IMessageSink messageSink) : base(messageSink)
+        {
+            foreach (string section in new[] { "services", "client", "bindings", "behaviors", "extensions", "commonBehaviors", "diagnostics", "standardEndpoints", "serviceHostingEnvironment", "protocolMapping" })
+                ConfigurationManager.GetSection("system.serviceModel/" + section);
+        }
+    }
+}
