@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Threading;
+using Galbemex.Unique.Common.Libraries.Tools.CommonLog4net;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Galbemex.Unique.Common.Modules.AddressBook_v1.AddressBookDA;
 using Galbemex.Unique.Common.Modules.SMS_v1.SMSBL;
@@ -25,6 +27,10 @@ namespace Galbemex.Unique.Common.Modules.SMS_v1.SMSServiceHost
     {
         public static void Main(string[] args)
         {
+            // The log (the scheduler's jobs, the fault handler's errors) goes to the console, or where
+            // the log4net section of the program's .config file says.
+            LogOutputLog4Net.DefaultConfiguration();
+            LogManager.AddDefaultOutput(new LogOutputLog4Net());
             string address = args.Length > 0 ? args[0] : "http://localhost:8732/SMSService.svc";
             int intervalSeconds = args.Length > 1 ? int.Parse(args[1]) : 60;
             string connectionString = UserDirectory.GetConnectionString();

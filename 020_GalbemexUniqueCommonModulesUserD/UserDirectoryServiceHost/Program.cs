@@ -1,6 +1,8 @@
 using System;
 using System.ServiceModel;
 using System.Threading;
+using Galbemex.Unique.Common.Libraries.Tools.CommonLog4net;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
 using Galbemex.Unique.Common.Modules.UserDirectory_v1.ServiceCommon;
 using Galbemex.Unique.Common.Modules.UserDirectory_v1.ServiceLayer.UserDirectoryService;
@@ -19,6 +21,10 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryServiceHo
     {
         public static void Main(string[] args)
         {
+            // The log (the fault handler's errors) goes to the console, or where the log4net section
+            // of the program's .config file says.
+            LogOutputLog4Net.DefaultConfiguration();
+            LogManager.AddDefaultOutput(new LogOutputLog4Net());
             string address = args.Length > 0 ? args[0] : "http://localhost:8731/UserDirectoryService.svc";
             DatabaseManager databaseManager = new DatabaseManager(UserDirectory.GetConnectionString(), DatabaseType.MSSQL);
             databaseManager.Add(typeof(UserDirectoryDataLayer));

@@ -2,11 +2,17 @@ using System;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.ServiceModel;
 using System.Threading;
+using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration.Entities;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Webservice;
 using Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClasses;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer;
+using Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1;
+using Galbemex.Unique.Common.Modules.AddressRegistry_v1.HERCom;
 using Xunit;
 
 namespace Tests.Server
@@ -29,13 +35,13 @@ namespace Tests.Server
         // The web service listener's port, and the address register listener's on the next one.
         private static readonly int Port = 24000 + 2 * (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7ff);
 
-        internal static string Config(string database)
+        internal static string Config(string database, int pollTimeSeconds = 1)
         {
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?><ULServerConfig><ULDBConnection><Provider>MSSQL</Provider>"
                 + "<UseConnectionString>false</UseConnectionString><Server>.</Server><Database>" + database + "</Database>"
                 + "<UseWindowsAuthentication>true</UseWindowsAuthentication></ULDBConnection>"
                 + "<WSServerConfig><Port>" + Port + "</Port><StartWSServer>true</StartWSServer></WSServerConfig>"
-                + "<SchedulerConfig><PollTimeSeconds>1</PollTimeSeconds></SchedulerConfig>"
+                + "<SchedulerConfig><PollTimeSeconds>" + pollTimeSeconds + "</PollTimeSeconds></SchedulerConfig>"
                 + "<AddRegServerConfig><Port>" + (Port + 1) + "</Port></AddRegServerConfig></ULServerConfig>";
         }
 
@@ -87,6 +93,9 @@ namespace Tests.Server
             using (var reader = new StreamReader(stream))
                 return reader.ReadToEnd();
         }
+
+        // A line of the log, as LogOutputLog4Net's default configuration writes it.
+        private const string LogLine = @"(?m)^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d \[[^\]]+\] +";
 
         internal static bool WaitFor(Func<bool> condition, int seconds)
         {
@@ -146,6 +155,9 @@ namespace Tests.Server
             {
                 Assert.NotEqual(0, pid);
                 Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Galbemex Samhandling Link Server started."), 60), ConsoleLog(folder));
+                // The scheduler's AppDomain logs through the program's outputs, in the form of its own lines.
+                Assert.Matches(LogLine + "INFO - Started Scheduler\r?$", ConsoleLog(folder));
+                Assert.Matches(LogLine + "INFO - Galbemex Samhandling Link Server started\\.\r?$", ConsoleLog(folder));
                 Assert.Equal("1.0.68", dm.QueryVersionString(""));
                 Assert.True(Convert.ToInt32(Scalar(ConnectionString, "SELECT COUNT(*) FROM [dbo].[log_service_startup]")) > 0);
                 // No serial key in the database: no licensed feature, so the single-threaded scheduler.
@@ -177,6 +189,110 @@ namespace Tests.Server
                     Process.Start("kill", "-9 " + pid).WaitForExit();
                 Directory.Delete(folder, true);
                 dm.DropDatabase();
+            }
+        }
+
+        /// <summary>The program started as a service on a new, empty database of this checkout.</summary>
+        private static string StartOnNewDatabase(string config, out int pid)
+        {
+            new DatabaseManager(ConnectionString, DatabaseType.MSSQL).DropDatabase();
+            Scalar("Data Source=.;Integrated Security=True", "CREATE DATABASE [" + Database + "]");
+            var folder = CopyProgram(config);
+            pid = StartService(folder);
+            return folder;
+        }
+
+        private static void Stop(int pid, string folder)
+        {
+            if (pid != 0)
+            {
+                Process.Start("kill", pid.ToString()).WaitForExit();
+                if (!WaitFor(() => !Alive(pid), 30))
+                    Process.Start("kill", "-9 " + pid).WaitForExit();
+            }
+            Directory.Delete(folder, true);
+            new DatabaseManager(ConnectionString, DatabaseType.MSSQL).DropDatabase();
+        }
+
+        private static ULadapter Hdd(string directory)
+        {
+            return new ULadapter { ProtocolType = enumProtocolType.Hdd, AdapterHdd = new ULadapterHdd { Directory = Directory.CreateDirectory(directory).FullName } };
+        }
+
+        [Fact]
+        public void AConfigurationStoredAndReloadedBeforeTheSchedulersFirstTickIsLoadedAndItsMessagesProcessed()
+        {
+            int pid;
+            // The scheduler's first tick comes ten seconds after it started.
+            var folder = StartOnNewDatabase(Config(Database, 10), out pid);
+            try
+            {
+                Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Galbemex Samhandling Link Server started."), 60), ConsoleLog(folder));
+                var postbox = Hdd(Path.Combine(folder, "postbox"));
+                var epjOut = Hdd(Path.Combine(folder, "epj-out"));
+                using (var backend = new BusinessLayer(ConnectionString))
+                {
+                    var org = new ULorg { Name = "earlyorg", EmailAddress = "earlyorg@org.test" };
+                    org.OrgId = backend.storeOrg(org);
+                    backend.storeIntegration(new ULintegration { Name = "early-epj", OrgId = org.OrgId, InSetting = Hdd(Path.Combine(folder, "epj-in")), OutSetting = epjOut, ScheduleEntry = new ScheduleEntry { Interval = 60 }, Routing = new ULroutingDirectLink { DefaultNode = new ULroutingNodeDefault() } });
+                    var partner = new ULpartner { Name = "earlypartner", EmailAddress = "earlypartner@partner.test" };
+                    partner.PartnerAgreements.Add(new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                    backend.storePartner(partner);
+                    backend.storePostbox(new ULpostbox { Name = "earlybox", Adapter = postbox, ScheduleEntry = new ScheduleEntry { Interval = 60 } });
+                    backend.setServerReload();
+                }
+                File.WriteAllText(Path.Combine(postbox.AdapterHdd.Directory, "m1.eml"), "From: earlypartner@partner.test\r\nTo: earlyorg@org.test\r\nSubject: Test\r\n"
+                    + "MIME-Version: 1.0\r\nContent-Type: text/xml; charset=utf-8\r\n\r\n<Melding>hei</Melding>\r\n");
+
+                Assert.True(WaitFor(() => Directory.GetFiles(epjOut.AdapterHdd.Directory, "*.xml").Length > 0, 120), ConsoleLog(folder));
+                Assert.Contains("<Melding>hei</Melding>", File.ReadAllText(Directory.GetFiles(epjOut.AdapterHdd.Directory, "*.xml").Single()));
+            }
+            finally
+            {
+                Stop(pid, folder);
+            }
+        }
+
+        [Fact]
+        public void IAddRegServiceOnBothPortsSearchesTheHerRegisterTheDatabaseNamesFromTheNextReloadOn()
+        {
+            var register = new NhnAddressRegister.NhnAddressRegisterService();
+            register.Parties.Add(new CommunicationParty { HerId = 1001, Type = CommunicationPartyType.Organization, Name = "Fjordby legekontor" });
+            var free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var registerAddress = new Uri("http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/nhn/");
+            free.Stop();
+            var registerHost = register.Open(registerAddress);
+            int pid;
+            var folder = StartOnNewDatabase(Config(Database), out pid);
+            try
+            {
+                Assert.True(WaitFor(() => ConsoleLog(folder).Contains("Galbemex Samhandling Link Server started."), 60), ConsoleLog(folder));
+                using (var backend = new BusinessLayer(ConnectionString))
+                {
+                    backend.StoreUser(new User { Username = "admin", Password = MD5Crypt.crypt("secret"), Firstname = "Kari", Lastname = "Admin", IsAdministrator = true });
+                    backend.SetHerRegistryUrl(registerAddress.ToString());
+                    backend.setServerReload();
+                }
+                Assert.True(WaitFor(() => ConsoleLog(folder).Split(new[] { "Server started." }, StringSplitOptions.None).Length == 3, 30), ConsoleLog(folder));
+
+                // The web service's port asks for a user of the database; the address register's for none.
+                foreach (var port in new[] { Port, Port + 1 })
+                {
+                    var binding = new BasicHttpBinding(port == Port ? BasicHttpSecurityMode.TransportCredentialOnly : BasicHttpSecurityMode.None);
+                    binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+                    var factory = new ChannelFactory<IAddRegService>(binding, new EndpointAddress(string.Format("http://{0}:{1}/", Dns.GetHostName(), port)));
+                    factory.Credentials.UserName.UserName = "admin";
+                    factory.Credentials.UserName.Password = "secret";
+                    var parties = factory.CreateChannel().GetCommunicationPartiesWrapper("fjordby", false, true);
+                    Assert.Equal("1001", parties.OrganizationResult.Single().HerID);
+                    factory.Abort();
+                }
+            }
+            finally
+            {
+                Stop(pid, folder);
+                registerHost.Close();
             }
         }
 

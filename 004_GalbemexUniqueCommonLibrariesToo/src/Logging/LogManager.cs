@@ -18,7 +18,11 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             }
         }
 
-        internal static void Write(LogLevel logLevel, string message, Exception exception)
+        /// <summary>
+        /// Writes an entry to the default outputs, as Log does; also for entries logged in another
+        /// AppDomain of the program, which this domain's outputs write.
+        /// </summary>
+        public static void Write(LogLevel logLevel, string message, Exception exception)
         {
             LogOutput[] outputs;
             lock (_defaultOutputs)

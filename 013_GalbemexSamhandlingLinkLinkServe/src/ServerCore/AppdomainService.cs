@@ -131,6 +131,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                 foreach (ISchedulable e in schedulables)
                     _scheduler.Add(e);
 
+                // The baseline of the reload check is the counter the loaded configuration was made
+                // with, so a reload asked for before the first tick is taken up.
+                ((SchedulerBase)_scheduler).CounterSchedulerCreate = LoadedConfiguration.CounterCreateTime;
                 _scheduler.Start();
             }
         }
@@ -184,8 +187,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                 return;
             _loggerConfigured = true;
 
-            Galbemex.Unique.Common.Libraries.Tools.CommonLog4net.LogOutputLog4Net.DefaultConfiguration();
-            Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogManager.AddDefaultOutput(new Galbemex.Unique.Common.Libraries.Tools.CommonLog4net.LogOutputLog4Net());
+            // This domain's Console is not the program's (logs/console.log, the log window): its
+            // entries are written by the outputs of the server master's domain.
+            Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.LogManager.AddDefaultOutput(new ServerMaster.LogOutputServerMaster(_serverMaster));
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.Serial;
 using Galbemex.Samhandling.Link.LinkServer.ServerCommon;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBL;
 
 namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
 {
@@ -90,6 +91,36 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
         }
 
         /// <summary>
+        /// Writes an entry logged in the service domain to this domain's log outputs (logs/console.log,
+        /// the log window), one whole entry at a time, in the form of this domain's own lines. The
+        /// exception comes as text: not every exception crosses a domain boundary.
+        /// </summary>
+        public void WriteLog(LogLevel logLevel, string message, string exception)
+        {
+            LogManager.Write(logLevel, exception == null ? message : message + Environment.NewLine + exception, null);
+        }
+
+        /// <summary>
+        /// The service domain's log output: hands each entry to the server master in the host's
+        /// domain.
+        /// </summary>
+        public class LogOutputServerMaster : LogOutput
+        {
+            private readonly ServerMaster _serverMaster;
+
+            public LogOutputServerMaster(ServerMaster serverMaster)
+                : base(LogLevel.All)
+            {
+                _serverMaster = serverMaster;
+            }
+
+            protected override void Log(LogLevel logLevel, string message, Exception exception)
+            {
+                _serverMaster.WriteLog(logLevel, message, exception == null ? null : exception.ToString());
+            }
+        }
+
+        /// <summary>
         /// The host's proxy is held by the service domain for as long as the server runs.
         /// </summary>
         public override object InitializeLifetimeService()
@@ -123,6 +154,13 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                         {
                             serialWrapper = CreateSerialWrapper(backend.getSerialKey());
                             LoadedConfiguration.Init(backend);
+                            // The web service and address register listeners answer in this domain:
+                            // they search the HER register the database names, read again on each
+                            // reload, as the service domain's jobs do.
+                            string herUsername;
+                            string herPassword;
+                            backend.GetHerRegistryLogin(out herUsername, out herPassword);
+                            AddressRegistryBL.SetAdressRegistryLoginStatic(backend.GetHerRegistryUrl(), herUsername, herPassword);
                         }
                         _appdomainService.StartService(_connectionString, this, _config, serialWrapper, LoadedConfiguration.LoadedContainer);
                         _started = true;

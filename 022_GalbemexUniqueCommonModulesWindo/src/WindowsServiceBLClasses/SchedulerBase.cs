@@ -20,7 +20,12 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
         protected event ReloadSchedulerDelegate ReloadSchedulerEvent;
         protected Dictionary<int, ISchedulable> SchedulableList { get; private set; } 
         protected TickCallbackDelegate TickCallback { get; private set; }
-        protected int? CounterSchedulerCreate { get; private set; }
+        /// <summary>
+        /// The reload counter the scheduler's configuration was made with: a reload is reported once
+        /// the store's counter rises above it. Set by the creator before Start; left unset, it is
+        /// the counter at the first check.
+        /// </summary>
+        public int? CounterSchedulerCreate { get; set; }
 
         protected abstract void SchedulerTick(object source, ElapsedEventArgs eventArgs);
 
@@ -85,9 +90,10 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
         }
 
         /// <summary>
-        /// The first call records the store's reload counter as the baseline. A reload is reported
-        /// only after the counter rises above it. The baseline is never moved afterwards, so once
-        /// the counter has risen, every later call reports true.
+        /// A reload is reported once the store's reload counter rises above CounterSchedulerCreate;
+        /// when the creator set none, the first call records the counter then as the baseline. The
+        /// baseline is never moved afterwards, so once the counter has risen, every later call
+        /// reports true.
         /// </summary>
         protected bool ShouldReload(ISchedulerBackend backend)
         {
