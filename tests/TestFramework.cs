@@ -7,7 +7,7 @@ using Xunit.Sdk;
 namespace Tests
 {
     /// <summary>
-    /// xunit's own framework, which first reads the WCF configuration sections once. Mono's
+    /// xunit's own framework, which first reads the WCF and DataContractSerializer configuration sections once. Mono's
     /// configuration system fills its section collections on first use without a lock, so test
     /// classes that ran side by side and made their first WCF host or channel at the same moment
     /// failed there ("Item has already been added", "Collection was modified").
@@ -18,6 +18,7 @@ namespace Tests
         {
             foreach (string section in new[] { "services", "client", "bindings", "behaviors", "extensions", "commonBehaviors", "diagnostics", "standardEndpoints", "serviceHostingEnvironment", "protocolMapping" })
                 ConfigurationManager.GetSection("system.serviceModel/" + section);
+            ConfigurationManager.GetSection("system.runtime.serialization/dataContractSerializer");
         }
     }
 }

@@ -62,7 +62,9 @@ namespace Tests.SMS
             {
                 scheduler.Add(new SMSQueueSchedule(1, ModuleDatabase.ConnectionString));
                 scheduler.Start();
-                for (int i = 0; i < 300 && entries[1].ErrorOnLastRun == null; i++)
+                // The run is over when it sets its error flag. Its gateway calls end on the settings'
+                // timeout, so this waits for that end, not for a bound that a cold, busy machine passes.
+                while (entries[1].ErrorOnLastRun == null)
                     Thread.Sleep(100);
                 scheduler.Stop();
             }

@@ -190,7 +190,10 @@ namespace Tests.Server
             try
             {
                 var pid = StartService(folder);
-                Assert.True(WaitFor(() => pid == 0 || !Alive(pid), 30));
+                // In the first 400000 ms after the machine's boot the service retries an unreachable
+                // database every 30 s (ULService.OnStart) before it gives up: the start ends that much later.
+                var uptime = Environment.TickCount;
+                Assert.True(WaitFor(() => pid == 0 || !Alive(pid), 30 + (uptime > 0 && uptime < 400000 ? (400000 - uptime) / 1000 + 30 : 0)));
                 Assert.Contains(message, ConsoleLog(folder));
             }
             finally
