@@ -232,10 +232,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	public class ULadapterNoarkExchange : NotifyPropertyChangedBase, System.ComponentModel.IDataErrorInfo
 	{
 		private String __server;
-		/// <summary>
-		/// Server has no DataMember, so it is not part of the data contract; only Port and Path
-		/// travel through DataContract serialization.
-		/// </summary>
+		[DataMember]
 		public String Server
 		{
 			get { return __server; }
@@ -645,6 +642,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	public class ULadapterOpusWs : NotifyPropertyChangedBase
 	{
 		private string __server;
+		[DataMember]
 		public string Server
 		{
 			get { return __server; }

@@ -449,6 +449,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 		}
 		private byte[] _iv = new byte[8];
 
+		[DataMember]
 		public System.Security.Cryptography.CipherMode CipherMode
 		{
 			get

@@ -52,6 +52,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// Hvilken databasetype?
         /// </summary>
+        [DataMember]
         public DatabaseType Provider
         {
             get { return __Provider; }
@@ -71,6 +72,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// Bruk komplett connectionstring.
         /// </summary>
+        [DataMember]
         public bool UseConnectionString
         {
             get { return __UseConnectionString; }
@@ -85,9 +87,9 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         }
         /// <summary>
         /// Public so XmlSerializer writes the CryptoString under the element name ConnectionString,
-        /// while the plain-text property below is ignored.
+        /// while the plain-text property below is ignored. The data contract carries it the same way.
         /// </summary>
-        [XmlElement(ElementName = "ConnectionString")]
+        [XmlElement(ElementName = "ConnectionString"), DataMember(Name = "ConnectionString")]
         public CryptoString __ConnectionString = new CryptoString();
         /// <summary>
         /// Connectionstring.
@@ -112,6 +114,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// Databaseserveren.
         /// </summary>
+        [DataMember]
         public string Server
         {
             get { return __Server; }
@@ -129,6 +132,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// Databasen.
         /// </summary>
+        [DataMember]
         public string Database
         {
             get { return __Database; }
@@ -146,6 +150,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// True = Benytt aktuell windows-bruker.
         /// </summary>
+        [DataMember]
         public bool UseWindowsAuthentication
         {
             get { return __UseWindowsAuthentication; }
@@ -163,6 +168,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// Brukernavnet som skal benytte seg av tilkoblingen.
         /// </summary>
+        [DataMember]
         public string Username
         {
             get { return __Username; }
@@ -180,7 +186,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// Same pattern as the connection string: serialized as a CryptoString element named
         /// Password, with the string property ignored.
         /// </summary>
-        [XmlElement(ElementName = "Password")]
+        [XmlElement(ElementName = "Password"), DataMember(Name = "Password")]
         public CryptoString __Password = new CryptoString();
         /// <summary>
         /// Passordet til tilkoblingen.
@@ -202,6 +208,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         /// <summary>
         /// Mirroring/Redundancy
         /// </summary>
+        [DataMember]
         public string FailoverPartner { get; set; }
 
         public string CreateConnectionString()

@@ -22,6 +22,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
     /// </summary>
     [Serializable]
     [DataContract(Namespace = "http://schemas.linkservice.example/samhandling/link/")]
+    [KnownType(typeof(ULSMSProviderSettingsPsWinCom)), KnownType(typeof(ULSMSProviderSettingsAirtouch))]
     public class ULintegration : ULintegrationBase, IInputEndpoint, IDataErrorInfo, IUniqueId
     {
         private int __orgId;

@@ -146,12 +146,9 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 			}
 		}
 
-		/// <summary>
-		/// OrgIdents has no DataMember, so it is not part of the data contract and stays an empty
-		/// collection after data-contract deserialisation.
-		/// </summary>
 		protected ObservableCollection<ULident> __orgIdents = new ObservableCollection<ULident>();
 
+		[DataMember]
 		public ObservableCollection<ULident> OrgIdents
 		{
 			get

@@ -118,13 +118,9 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
             }
         }
 
-        /// <summary>
-        /// PartnerIdents has no DataMember, so it is not transferred. DataContractSerializer does
-        /// not run field initializers, so after deserialization this field can be null rather than
-        /// an empty collection.
-        /// </summary>
         protected ObservableCollection<ULident> __partnerIdents = new ObservableCollection<ULident>();
 
+        [DataMember]
         public ObservableCollection<ULident> PartnerIdents
         {
             get

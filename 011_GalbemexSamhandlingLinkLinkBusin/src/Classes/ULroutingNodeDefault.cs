@@ -11,8 +11,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	public class ULroutingNodeDefault : ULroutingNode
 	{
 		/// <summary>
-		/// Starts true; this member has no DataMember, so it is not carried by DataContract
-		/// serialization.
+		/// Starts true.
 		/// </summary>
 		protected bool _fail = true;
 
@@ -24,6 +23,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 			}
 		}
 
+		[DataMember]
 		public bool Fail
 		{
 			get

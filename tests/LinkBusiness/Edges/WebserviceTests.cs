@@ -93,8 +93,8 @@ namespace Tests.LinkBusiness.Edges
             Assert.ThrowsAny<Exception>(() => _host.Client<IGalbemexLinkService>("nobody", "secret").GetUsers());
         }
 
-        [Fact]
-        public void BusinessWebserviceAsAClientOfTheWebServiceReadsWhatTheServerStored()
+        /// <summary>The GUI's data source on a web-service connection to the host, as the login dialog makes it.</summary>
+        private BusinessWebservice Gui()
         {
             var connection = new ServiceConnection { ConnectionType = ConnectionType.WSConnection };
             connection.WSConnection.Host = Dns.GetHostName();
@@ -102,9 +102,15 @@ namespace Tests.LinkBusiness.Edges
             connection.WSConnection.Username = "admin";
             connection.WSConnection.Password = "secret";
             connection.WSConnection.TimeoutMilliseconds = 60000;
-            using (var direct = new BusinessWebservice(EdgesDatabase.Direct()))
             // The login dialog hands on a copy of the chosen connection.
-            using (var client = new BusinessWebservice(Cloner.Clone(connection)))
+            return new BusinessWebservice(Cloner.Clone(connection));
+        }
+
+        [Fact]
+        public void BusinessWebserviceAsAClientOfTheWebServiceReadsWhatTheServerStored()
+        {
+            using (var direct = new BusinessWebservice(EdgesDatabase.Direct()))
+            using (var client = Gui())
             {
                 direct.setDisableAccessLogPopup(true);
                 Assert.True(client.getDisableAccessLogPopup());
@@ -112,6 +118,40 @@ namespace Tests.LinkBusiness.Edges
 
                 client.setDisableAccessLogPopup(false);
                 Assert.False(direct.getDisableAccessLogPopup());
+            }
+        }
+
+        [Fact]
+        public void WhatTheGuiStoresOverTheWebServiceKeepsWhatItsDialogsSet()
+        {
+            using (var gui = Gui())
+            {
+                var org = new ULorg { Name = "Idents legekontor", EmailAddress = "post@idents.example" };
+                org.OrgIdents.Add(new ULident { TypeId = ULident.OrgIdTypeId, Ident = "912345678" });
+                int orgId = gui.storeOrg(org);
+                Assert.Equal("912345678", gui.getOrg(orgId).OrgIdents.Single().Ident);
+
+                var partner = new ULpartner { Name = "Idents sykehus", EmailAddress = "post@idents-sykehus.example" };
+                partner.PartnerIdents.Add(new ULident { TypeId = ULident.HerIdTypeId, Ident = "8765432" });
+                partner.PartnerAgreements.Add(new ULPartnerAgreementSymCrypt { OrgId = orgId });
+                int partnerId = gui.storePartner(partner);
+                var partnerBack = gui.getPartners().Single(p => p.PartnerId == partnerId);
+                Assert.Equal("8765432", partnerBack.PartnerIdents.Single().Ident);
+                Assert.Equal(System.Security.Cryptography.CipherMode.CBC, ((ULPartnerAgreementSymCrypt)partnerBack.PartnerAgreements.Single()).SymCryptSetting.DESSetting.CipherMode);
+
+                // An Opus web-service output, a database adapter's connection, a default routing node that fails and PSWinCom SMS.
+                var integration = new ULintegration { Name = "Opus", OrgId = orgId, Routing = new ULroutingPayloadImplicit { DefaultNode = new ULroutingNodeDefault() } };
+                integration.InSetting.ProtocolType = enumProtocolType.Hspro;
+                integration.InSetting.AdapterHspro.DBConnection = new ULDBConnection { Server = "epj.example", Database = "HsPro", Username = "link", Password = "epj-secret" };
+                integration.OutSetting.ProtocolType = enumProtocolType.OpusWs;
+                integration.OutSetting.AdapterOpusWs = new ULadapterOpusWs { Server = "opus.example", Port = 8731, Path = "Opus/" };
+                integration.SMSProviderSettings = new ULSMSProviderSettingsPsWinCom { Username = "sms" };
+                int integrationId = gui.storeIntegration(integration);
+                var back = gui.getIntegrations().Single(i => i.IntegrationId == integrationId);
+                Assert.Equal("http://opus.example:8731/Opus/", back.OutSetting.AdapterOpusWs.Url);
+                Assert.Equal(new[] { "epj.example", "HsPro", "link", "epj-secret" }, new[] { back.InSetting.AdapterHspro.DBConnection.Server, back.InSetting.AdapterHspro.DBConnection.Database, back.InSetting.AdapterHspro.DBConnection.Username, back.InSetting.AdapterHspro.DBConnection.Password });
+                Assert.True(back.Routing.DefaultNode.Fail);
+                Assert.Equal("sms", ((ULSMSProviderSettingsPsWinCom)back.SMSProviderSettings).Username);
             }
         }
 
