@@ -19,6 +19,9 @@ namespace PSWinComGateway
         private readonly string _receiptAddress;
         private int _lastReference;
 
+        /// <summary>How long after the send's answer the delivery reports go out.</summary>
+        private static readonly TimeSpan ReceiptDelay = TimeSpan.FromSeconds(2);
+
         public Gateway(string address, string username, string password, string receiptAddress)
         {
             _username = username;
@@ -45,12 +48,12 @@ namespace PSWinComGateway
                 XElement session = XElement.Load(context.Request.InputStream);
                 bool loggedOn = (string)session.Element("CLIENT") == _username && (string)session.Element("PW") == _password;
                 var reply = new XElement("SESSION", new XElement("LOGON", loggedOn ? "OK" : "FAIL"));
+                var receipts = new XElement("MSGLST");
                 if (!loggedOn)
                     reply.Add(new XElement("REASON", "Invalid username or password"));
                 else
                 {
                     var list = new XElement("MSGLST");
-                    var receipts = new XElement("MSGLST");
                     foreach (XElement msg in session.Descendants("MSG"))
                     {
                         string reference = Interlocked.Increment(ref _lastReference).ToString();
@@ -60,17 +63,22 @@ namespace PSWinComGateway
                                 new XElement("STATE", "DELIVRD"), new XElement("DELIVERYTIME", DateTime.Now.ToString("yyyyMMddHHmmss"))));
                     }
                     reply.Add(list);
-                    if (_receiptAddress != null && receipts.HasElements)
-                        ThreadPool.QueueUserWorkItem(_ => SendReceipts(receipts));
                 }
                 using (var output = context.Response.OutputStream)
                     reply.Save(output);
+                if (_receiptAddress != null && receipts.HasElements)
+                    ThreadPool.QueueUserWorkItem(_ => SendReceipts(receipts));
             }
         }
 
-        /// <summary>Sends the delivery reports on one connection and reads the listener's acknowledgement.</summary>
+        /// <summary>
+        /// Sends the delivery reports on one connection and reads the listener's acknowledgement, a
+        /// short while after the send was answered: the client stores a message's reference only
+        /// when the send returns, as a real gateway reports delivery only once the phone has it.
+        /// </summary>
         private void SendReceipts(XElement receipts)
         {
+            Thread.Sleep(ReceiptDelay);
             string[] hostPort = _receiptAddress.Split(':');
             using (var client = new TcpClient(hostPort[0], int.Parse(hostPort[1])))
             using (var stream = client.GetStream())
