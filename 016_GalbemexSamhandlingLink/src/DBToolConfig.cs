@@ -16,8 +16,8 @@ namespace Galbemex.Samhandling.Link
     public class DBToolConfig : IDBToolConfig
     {
         /// <summary>
-        /// Set by LoadDBConnection. StoreDBConnection writes this whole object to the file, so it
-        /// must come from a previous load.
+        /// Set by LoadDBConnection. StoreDBConnection writes this whole object to the file with the
+        /// connection it is given, so the rest of a loaded config is kept.
         /// </summary>
         public ULServerConfig CurrentServerConfig { get; set; }
 
@@ -53,7 +53,8 @@ namespace Galbemex.Samhandling.Link
 
         /// <summary>
         /// Store database connection.
-        /// The current server configuration is written to the server config file.
+        /// The connection is put in the current server configuration, or a new one when none was
+        /// loaded, which is written to the server config file.
         /// </summary>
         public void StoreDBConnection(IDBConnection dbConfig)
         {
@@ -61,6 +62,15 @@ namespace Galbemex.Samhandling.Link
             // comes from its registry setting.
             if (ULRegistryHelper.IsUniqueLinkInstalled())
             {
+                if (CurrentServerConfig == null)
+                    CurrentServerConfig = new ULServerConfig();
+                // A connection added in the dialog is a plain DBConfig; the server config holds a ULDBConnection.
+                CurrentServerConfig.ULDBConnection = dbConfig as ULDBConnection ?? new ULDBConnection
+                {
+                    Provider = dbConfig.Provider, UseConnectionString = dbConfig.UseConnectionString, ConnectionString = dbConfig.ConnectionString,
+                    Server = dbConfig.Server, Database = dbConfig.Database, UseWindowsAuthentication = dbConfig.UseWindowsAuthentication,
+                    Username = dbConfig.Username, Password = dbConfig.Password, FailoverPartner = dbConfig.FailoverPartner
+                };
                 ConfigHandler.WriteToFile(ULRegistryHelper.GetServerConfigFilePath(), CurrentServerConfig);
             }
         }
