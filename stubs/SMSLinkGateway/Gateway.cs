@@ -160,8 +160,10 @@ namespace SMSLinkGateway
                 {
                     case "sendMessageBase64":
                         var linkmessage = XDocument.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Value(call, "message")))).Root;
-                        var response = new XElement(SmsLink + "sendMessageBase64Response");
-                        foreach (var data in linkmessage.Descendants().Where(e => e.Elements().Any(c => c.Name.LocalName == "receiver")))
+                        // The answers are written with an end tag, which the client reads as an empty
+                        // list where there are no messages or receipts (an empty tag, as null).
+                        var response = new XElement(SmsLink + "sendMessageBase64Response", "");
+                        foreach (var data in linkmessage.Descendants().Where(e => e.Name.LocalName == "messagedata"))
                         {
                             var sent = new SentMessage
                             {
@@ -174,6 +176,7 @@ namespace SMSLinkGateway
                             if (string.IsNullOrEmpty(sent.Receiver))
                                 throw new ArgumentException("The message has no receiver.");
                             _sent.Add(sent);
+                            Console.WriteLine("SMSLink gateway: took message " + sent.OutgoingId + " for " + sent.Receiver + ".");
                             response.Add(new XElement("message",
                                 new XElement("receiver", sent.Receiver),
                                 new XElement("message", sent.Text),
@@ -188,12 +191,17 @@ namespace SMSLinkGateway
                         }
                         return response;
                     case "getNewReceipts":
-                        return new XElement(SmsLink + "getNewReceiptsResponse", _sent.Where(s => !s.Accepted).Select(s =>
-                            new XElement("status",
+                        var receipts = new XElement(SmsLink + "getNewReceiptsResponse", "");
+                        foreach (var s in _sent.Where(s => !s.Accepted))
+                        {
+                            receipts.Add(new XElement("status",
                                 new XElement("remoteMessageId", s.RemoteId),
                                 new XElement("smsOutgoingId", s.OutgoingId),
                                 new XElement("status", "statusOk"),
-                                new XElement("time", DateTime.Now.ToString("s")))));
+                                new XElement("time", DateTime.Now.ToString("s"))));
+                            Console.WriteLine("SMSLink gateway: sent receipt statusOk for message " + s.OutgoingId + " to " + s.Receiver + ".");
+                        }
+                        return receipts;
                     case "acceptReceipt":
                         uint id = uint.Parse(Value(call, "smsOutgoingId"));
                         foreach (var s in _sent.Where(s => s.OutgoingId == id))
