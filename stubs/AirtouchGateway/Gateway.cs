@@ -55,6 +55,7 @@ namespace AirtouchGateway
                 _sent.Add(message);
                 id = (_nextId++).ToString();
             }
+            Console.WriteLine("Airtouch gateway: took message " + id + " for " + message.destinationAddress + ".");
             if (_receiptAddress != null)
                 ThreadPool.QueueUserWorkItem(_ => Notify(new DeliveryNotification { MessageId = id, DestinationAddress = message.destinationAddress, StatusText = "DELIVRD", OperatorTimeStamp = DateTime.Now }));
             return new sendSmsResponse { responseCode = 0, responseMessage = "Message accepted.", messageId = id };
@@ -66,6 +67,7 @@ namespace AirtouchGateway
             try
             {
                 factory.CreateChannel().deliveryNotification(notification);
+                Console.WriteLine("Airtouch gateway: sent delivery notification " + notification.StatusText + " for message " + notification.MessageId + " to " + notification.DestinationAddress + ".");
             }
             catch (Exception e)
             {

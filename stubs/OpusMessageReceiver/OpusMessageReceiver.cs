@@ -23,8 +23,9 @@ namespace OpusMessageReceiver
         public MessageResponse TransferMessage(Message message)
         {
             lock (_received) _received.Add(message);
-            Console.WriteLine("Received {0} message in conversation {1}", message.MessageType, message.RefToConversationId);
-            return new MessageResponse { IsMessageAccepted = true, NewMessageId = Guid.NewGuid().ToString() };
+            var response = new MessageResponse { IsMessageAccepted = true, NewMessageId = Guid.NewGuid().ToString() };
+            Console.WriteLine("Received {0} message for {1} in conversation {2}; accepted it as {3}", message.MessageType, message.ReceiverName, message.RefToConversationId, response.NewMessageId);
+            return response;
         }
 
         public MessageResponse TestConnection()

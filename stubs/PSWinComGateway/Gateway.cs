@@ -58,6 +58,7 @@ namespace PSWinComGateway
                     {
                         string reference = Interlocked.Increment(ref _lastReference).ToString();
                         list.Add(new XElement("MSG", msg.Element("ID"), new XElement("STATUS", "OK"), new XElement("REF", reference)));
+                        Console.WriteLine("PSWinCom gateway: took message " + reference + " for " + (string)msg.Element("RCV") + ".");
                         if ((string)msg.Element("RCPREQ") == "Y")
                             receipts.Add(new XElement("MSG", new XElement("ID", reference), new XElement("REF", reference), msg.Element("RCV"), msg.Element("SND"),
                                 new XElement("STATE", "DELIVRD"), new XElement("DELIVERYTIME", DateTime.Now.ToString("yyyyMMddHHmmss"))));
@@ -88,6 +89,8 @@ namespace PSWinComGateway
                 client.Client.Shutdown(SocketShutdown.Send);
                 XElement.Load(stream);
             }
+            foreach (XElement receipt in receipts.Elements("MSG"))
+                Console.WriteLine("PSWinCom gateway: sent delivery report DELIVRD for message " + (string)receipt.Element("REF") + " to " + (string)receipt.Element("RCV") + ".");
         }
 
         public void Dispose()
