@@ -1,12 +1,15 @@
 // Stand-in for the NHN address register: its communication-party service (searches, HER-id
 // lookups, certificates; the contract Galbemex.Common.NHNAdrReg calls) and the IRRESH
 // CommunicationPartyService (the contract AddressRegistry_v1 calls), both at one address on
-// loopback. It answers from the parties and certificates its caller puts in it.
+// loopback. It answers from the parties and certificates its caller puts in it, or, run as a
+// program, from those in the file named on its command line (a RegisterFile, as XmlSerializer
+// writes it; register.xml beside this file is an example).
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
+using System.Xml.Serialization;
 using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration;
 using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration.Entities;
 
@@ -18,6 +21,25 @@ namespace NhnAddressRegister
     {
     }
 
+    /// <summary>
+    /// The register's contents in a file: its parties, with their electronic addresses, and the
+    /// certificates (DER, base64) of each HER id.
+    /// </summary>
+    [XmlRoot("Register")]
+    public class RegisterFile
+    {
+        public List<CommunicationParty> Parties = new List<CommunicationParty>();
+        public List<PartyCertificates> Certificates = new List<PartyCertificates>();
+    }
+
+    public class PartyCertificates
+    {
+        [XmlAttribute]
+        public int HerId;
+        public byte[] Encryption;
+        public byte[] Signature;
+    }
+
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     public class NhnAddressRegisterService : INhnAddressRegister
     {
@@ -27,6 +49,22 @@ namespace NhnAddressRegister
         /// <summary>Certificates (DER) by HER id.</summary>
         public readonly Dictionary<int, byte[]> EncryptionCertificates = new Dictionary<int, byte[]>();
         public readonly Dictionary<int, byte[]> SignatureCertificates = new Dictionary<int, byte[]>();
+
+        /// <summary>Adds the parties and certificates of a register file.</summary>
+        public void Load(string path)
+        {
+            RegisterFile file;
+            using (var stream = System.IO.File.OpenRead(path))
+                file = (RegisterFile)new XmlSerializer(typeof(RegisterFile)).Deserialize(stream);
+            Parties.AddRange(file.Parties);
+            foreach (var certificates in file.Certificates)
+            {
+                if (certificates.Encryption != null)
+                    EncryptionCertificates[certificates.HerId] = certificates.Encryption;
+                if (certificates.Signature != null)
+                    SignatureCertificates[certificates.HerId] = certificates.Signature;
+            }
+        }
 
         #region The register's communication-party service
 
@@ -175,13 +213,16 @@ namespace NhnAddressRegister
             return host;
         }
 
-        /// <summary>mono NhnAddressRegister.exe [address], e.g. http://localhost:8732/nhn/</summary>
+        /// <summary>mono NhnAddressRegister.exe [address [register file]], e.g. http://localhost:8732/nhn/ register.xml</summary>
         public static void Main(string[] args)
         {
             var address = new Uri(args.Length > 0 ? args[0] : "http://localhost:8732/nhn/");
-            using (new NhnAddressRegisterService().Open(address))
+            var register = new NhnAddressRegisterService();
+            if (args.Length > 1)
+                register.Load(args[1]);
+            using (register.Open(address))
             {
-                Console.WriteLine("NHN address register stand-in at {0}; Enter stops it.", address);
+                Console.WriteLine("NHN address register stand-in at {0} with {1} parties; Enter stops it.", address, register.Parties.Count);
                 Console.ReadLine();
             }
         }
