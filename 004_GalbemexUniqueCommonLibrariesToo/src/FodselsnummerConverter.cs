@@ -237,13 +237,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             //Setup string builder
             var sb = new System.Text.StringBuilder(fodselsnummer);
 
-            //Check if it already is fodselsnummer
-            if (FodselsnummerValidator.IsFodselsnummer(fodselsnummer))
-            {
-                return fodselsnummer;
-            }
-
             //Check what kind of person number it is - then convert it to fodselsnummer
+            //(a D- or H-number has check digits of its own, so it is converted before an ordinary one is returned)
             int temp;
             if (FodselsnummerValidator.IsDnummer(fodselsnummer))
             {
@@ -252,14 +247,6 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
                 temp = Int32.Parse(sb[0].ToString());
                 temp -= 4;
                 sb.Replace(sb[0], Char.Parse(temp.ToString()), 0, 1);
-
-                //Check if it was fodselsnummer now
-                if (!FodselsnummerValidator.IsFodselsnummer(sb.ToString()))
-                {
-                    throw new FodselsnummerException(
-                        String.Format("D-nummer [{0}] kan ikke konverteres til gyldig fødselsnummer",
-                                      fodselsnummer));
-                }
             }
             else
             {
@@ -270,17 +257,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
                     temp = Int32.Parse(sb[2].ToString());
                     temp -= 4;
                     sb.Replace(sb[2], Char.Parse(temp.ToString()), 2, 1);
-
-                    //Check if it was fodselsnummer now
-                    if (!FodselsnummerValidator.IsFodselsnummer(sb.ToString()))
-                    {
-                        throw new FodselsnummerException(
-                            String.Format(String.Format("H-nummer [{0}] kan ikke konverteres til gylding fødselsnummer", fodselsnummer)));
-                    }
                 }
                 else
                 {
-                    //Might be just a 11 digit nummer, return it
+                    //A fodselsnummer, or just a 11 digit nummer, return it
                     if (FodselsnummerValidator.IsElevenDigitNumber(fodselsnummer))
                     {
                         return fodselsnummer;

@@ -75,17 +75,12 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             if (!IsElevenDigitNumber(dNummer)) { return false; }
 
             int firstDigit = int.Parse(dNummer[0].ToString());
-            // A D-number has 4 to 7 as its first digit; anything else is rejected before the check
-            // digits are tested.
+            // A D-number has 4 to 7 as its first digit (40 added to the day, e.g. 41 for 01);
+            // anything else is rejected before the check digits are tested.
             if (firstDigit < 4 || firstDigit > 7) { return false; }
 
-            StringBuilder builder = new StringBuilder(dNummer);
-            int x = int.Parse(builder[0].ToString());
-            // Subtracting 4 turns the first digit back into an ordinary day digit, e.g. 41 becomes
-            // 01, before the number is checked as a regular one.
-            x -= 4;
-            builder.Replace(builder[0], char.Parse(x.ToString()), 0, 1);
-            return IsFodselsnummer(builder.ToString());
+            // The check digits are those of the D-number as given.
+            return IsFodselsnummer(dNummer);
         }
 
         /// <summary>
@@ -99,16 +94,12 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             if (!IsElevenDigitNumber(hNummer)) { return false; }
 
             int sixthDigit = int.Parse(hNummer[2].ToString());
-            // An H-number has 4 or 5 at index 2, the first month digit; anything else is rejected.
+            // An H-number has 4 or 5 at index 2, the first month digit (40 added to the month,
+            // e.g. 41 for January); anything else is rejected.
             if (sixthDigit < 4 || sixthDigit > 5) { return false; }
 
-            StringBuilder builder = new StringBuilder(hNummer);
-            int x = int.Parse(builder[2].ToString());
-            // Subtracting 4 restores the month digit, e.g. month 41 becomes 01, before the regular
-            // check runs.
-            x -= 4;
-            builder.Replace(builder[2], char.Parse(x.ToString()), 2, 1);
-            return IsFodselsnummer(builder.ToString());
+            // The check digits are those of the H-number as given.
+            return IsFodselsnummer(hNummer);
         }
 
         /// <summary>

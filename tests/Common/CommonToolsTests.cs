@@ -23,10 +23,16 @@ namespace Tests.Common
             Assert.True(FodselsnummerValidator.IsMale(Fnr));
             Assert.Equal(new DateTime(1990, 5, 15), FodselsnummerConverter.ToDateOfBirth(Fnr));
             Assert.Equal(Fnr, FodselsnummerConverter.ToFodselsnummer(new DateTime(1990, 5, 15), "12387"));
-            // D-number: day + 40; H-number: month + 40, as the validators read them.
-            Assert.Equal("D", FodselsnummerConverter.ToTypeOfId("55059012387"));
-            Assert.Equal("H", FodselsnummerConverter.ToTypeOfId("15459012387"));
-            Assert.Equal(new DateTime(1990, 5, 15), FodselsnummerConverter.ToDateOfBirth("55059012387"));
+            // D-number: day + 40; H-number: month + 40 (01.01.1970, individual number 100). Their
+            // check digits are those of the number as given, not of the birth number they convert to.
+            Assert.True(FodselsnummerValidator.IsDnummer("41017010083"));
+            Assert.True(FodselsnummerValidator.IsHnummer("01417010072"));
+            Assert.False(FodselsnummerValidator.IsDnummer("55059012387"));
+            Assert.False(FodselsnummerValidator.IsHnummer("15459012387"));
+            Assert.Equal("D", FodselsnummerConverter.ToTypeOfId("41017010083"));
+            Assert.Equal("H", FodselsnummerConverter.ToTypeOfId("01417010072"));
+            Assert.Equal("01017010083", FodselsnummerConverter.ToFodselsnummer("410170 100 83"));
+            Assert.Equal(new DateTime(1970, 1, 1), FodselsnummerConverter.ToDateOfBirth("01417010072"));
             Assert.True(new NINValidator().IsValidNIN(Fnr));
         }
 
