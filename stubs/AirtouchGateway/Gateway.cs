@@ -4,7 +4,8 @@
 // loopback and does the exchange for real: a text message on the configured account is taken and
 // gets a message id (response code 0); another account gets code 17 (content provider and user do
 // not match) and a message without destination code 15 (invalid address). For each message taken,
-// a delivery notification (DELIVRD) goes to the receipt listener, when one is configured.
+// a delivery notification (DELIVRD) goes to the receipt listener, when one is configured, two
+// seconds after the send is answered (the sender stores the message id once it has the answer).
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
@@ -62,6 +63,7 @@ namespace AirtouchGateway
 
         private void Notify(DeliveryNotification notification)
         {
+            Thread.Sleep(TimeSpan.FromSeconds(2));
             var factory = new ChannelFactory<IDeliveryNotificationService>(new BasicHttpBinding(), _receiptAddress);
             try
             {

@@ -5,6 +5,7 @@ using System.ServiceModel;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 using Galbemex.Unique.Common.Modules.SMS_v1.Airtouch;
 using System.Net;
+using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 
 namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
 {
@@ -25,16 +26,25 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
 			Client.Open();
 		}
 
+		public bool RequestReceipt
+		{
+			get { return Settings.RequestReceipt; }
+		}
+
 		/// <summary>
 		/// Sends one real message, so a successful test reaches the given number.
 		/// </summary>
 		public static void TestConnection( ULSMSProviderSettingsAirtouch settings, string cellphoneNumber, string message )
 		{
 			var hdd = new AirtouchBase( settings );
-			hdd.SendMessage( cellphoneNumber, message );
+			hdd.SendMessage( cellphoneNumber, message, null );
 		}
 
-		private void SendMessage( string cellphoneNumber, string message )
+		/// <summary>
+		/// Sends the message; the message id the gateway gives it is returned as the reference that
+		/// its delivery notification names.
+		/// </summary>
+		public ULMessageInfoPSWinCom SendMessage( string cellphoneNumber, string message, ILog log )
 		{
 			smsTextMessage m = new smsTextMessage();
 			m.username = Settings.Username;
@@ -49,9 +59,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
 
 			// Both a provider failure code and any transport error surface as TryAgainException,
 			// so callers can retry later.
+			sendSmsResponse response;
 			try
 			{
-				var response = Client.sendTextMessage( m );
+				response = Client.sendTextMessage( m );
 				if( SmsFailed( response ) )
 				{
 					throw new Exception( response.responseMessage );
@@ -61,6 +72,18 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
 			{
 				throw new TryAgainException("Exception while sending sms message. Will try again later.", ex);
 			}
+
+			if (log != null)
+				log.Info("Sent SMS message and got message id (" + response.messageId + ") from Airtouch.", null);
+
+			var messageInfo = new ULMessageInfoPSWinCom(enumMessageInfoSatelliteType.DestinationPSWinCom);
+			messageInfo.Message = m.message;
+			messageInfo.Receiver = m.destinationAddress;
+			messageInfo.RequestReceipt = Settings.RequestReceipt;
+			messageInfo.Sender = m.originatingAddress;
+			messageInfo.SendTime = DateTime.Now;
+			messageInfo.Reference = response.messageId;
+			return messageInfo;
 		}
 
 		/// <summary>

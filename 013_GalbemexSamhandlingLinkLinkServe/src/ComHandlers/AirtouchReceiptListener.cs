@@ -59,8 +59,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
         }
 
         /// <summary>
-        /// Only logs the receipt inside the transaction; exceptions are caught and logged so one
-        /// bad receipt does not stop later ones.
+        /// Stores the delivery state on the message whose reference is the notification's message
+        /// id, as PSWinCom receipts are; exceptions are caught and logged so one bad receipt does
+        /// not stop later ones.
         /// </summary>
         private static void ReceiptListener_ReceiptReceivedImpl(IBusinessLayer backend, DeliveryNotification dn)
         {
@@ -71,6 +72,15 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                 {
 
                     CommonTools_v1.Log.Info(string.Format("Will update receipt. Receiver number ({0}), state ({1}), delivered time ({2}), reference ({3}).",dn.DestinationAddress, dn.StatusText, dn.OperatorTimeStamp, dn.MessageId ));
+
+                    if (backend.updateSMSPsMessageStatus(dn.MessageId, PSWinComReceiptListener.GetEnumFromStatus(dn.StatusText), dn.StatusText, dn.OperatorTimeStamp))
+                    {
+                        CommonTools_v1.Log.Info("Successfully registered receipt.");
+                    }
+                    else
+                    {
+                        CommonTools_v1.Log.Warn(string.Format("No message with a reference number corresponding to reference ({0}) was found. Discarding receipt.", dn.MessageId));
+                    }
 
                     txScope.Complete();
                 }

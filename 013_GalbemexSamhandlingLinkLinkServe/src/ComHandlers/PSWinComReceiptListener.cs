@@ -149,7 +149,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
         /// Maps the gateway state text, compared in lower case, to the stored status; any state not
         /// listed becomes Unknown. A null state throws.
         /// </summary>
-        private static Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSStatus GetEnumFromStatus(string state)
+        internal static Galbemex.Unique.Common.Modules.SMS_v1.SMSBLClasses.enumSMSStatus GetEnumFromStatus(string state)
         {
             switch (state.ToLower())
             {

@@ -148,6 +148,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                         nextStage = enumProcessStage.GenerateResponseAndFeedback;
                         break;
                     }
+                    case "FENREREL SMS":
                     case "FENREREL_SMS":
                     {
                         nextStage = enumProcessStage.GenerateSmsResponseAndFeedback;

@@ -23,12 +23,13 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                 throw new Exception("SourceIntegration was null. Unable to send SMS message.");
             
             // The gateway handler is chosen by the source integration's id, so the SMS goes out
-            // through the integration that submitted it.
+            // through the integration that submitted it, to its PSWinCom or its Airtouch provider.
             PSWinComHandler psWinComHandler = PSWinComHandler.GetHandler(SourceIntegration.Integration.IntegrationId);
+            AirtouchHandler airtouchHandler = AirtouchHandler.GetHandler(SourceIntegration.Integration.IntegrationId);
 
-            if (psWinComHandler == null)
+            if (psWinComHandler == null && airtouchHandler == null)
             {
-                throw new Exception(string.Format("Unable to get PSWinCom handler for integration ({0}), integration id ({1}).", SourceIntegration.Integration.Name, SourceIntegration.Integration.IntegrationId));
+                throw new Exception(string.Format("Unable to get PSWinCom or Airtouch handler for integration ({0}), integration id ({1}).", SourceIntegration.Integration.Name, SourceIntegration.Integration.IntegrationId));
             }
 
             var messagePart = GetLatestMessageParts();
@@ -58,13 +59,17 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
             
             List<ULMessageInfoSatellite> satellites = new List<ULMessageInfoSatellite>();
 
-            ULMessageInfoPSWinCom receipt = psWinComHandler.SendMessage(sender, receiver, text, log.Log);
+            // Airtouch's message id is kept as the reference, so its receipt finds the message as
+            // PSWinCom's does.
+            ULMessageInfoPSWinCom receipt = psWinComHandler != null
+                ? psWinComHandler.SendMessage(sender, receiver, text, log.Log)
+                : airtouchHandler.SendMessage(receiver, text, log.Log);
             satellites.Add(receipt);
 
             // A receipt requirement of type AppRec0501 is recorded only when a receipt was
             // requested and the gateway returned a non-empty reference. Without a reference, only
             // a warning is logged.
-            if (psWinComHandler.RequestReceipt == true)
+            if ((psWinComHandler != null ? psWinComHandler.RequestReceipt : airtouchHandler.RequestReceipt) == true)
             {
                 if (!string.IsNullOrEmpty(receipt.Reference))
                 {
@@ -75,7 +80,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                 }
                 else
                 {
-                    log.Log.Warn("Requested receipt from PSWinCom, but the returned receipt reference number from PSWinCom was empty.");
+                    log.Log.Warn("Requested receipt from the SMS gateway, but the returned receipt reference number was empty.");
                 }
             }
             CompletedProcessing(satellites);
