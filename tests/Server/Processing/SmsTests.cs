@@ -54,7 +54,7 @@ namespace Tests.Server.Processing
         [Fact]
         public void AFenreRelSmsFromAPSWinComIntegrationIsSentThroughItsGatewayAndCompletedByItsDeliveryReport()
         {
-            var settings = new ULSMSProviderSettingsPsWinCom { PrimaryGateway = "http://localhost:" + GatewayPort + "/", SecondaryGateway = null, Username = "link", Password = "link", RequestReceipt = true, ReceiptPort = ReceiptPort };
+            var settings = new ULSMSProviderSettingsPsWinCom { EnableSMS = true, PrimaryGateway = "http://localhost:" + GatewayPort + "/", SecondaryGateway = null, Username = "link", Password = "link", RequestReceipt = true, ReceiptPort = ReceiptPort };
             var integration = StoreSmsIntegration("pswsms", settings, "91234567", "Time hos legen");
             PSWinComHandler.AddHandler(settings, integration.IntegrationId);
             PSWinComReceiptListener.AddListener(ProcessingDatabase.ConnectionString, ReceiptPort);
@@ -79,7 +79,7 @@ namespace Tests.Server.Processing
         [Fact]
         public void AFenreRelSmsFromAnAirtouchIntegrationIsSentThroughItsGatewayAndCompletedByItsDeliveryNotification()
         {
-            var settings = new ULSMSProviderSettingsAirtouch { PrimaryGateway = "http://localhost:" + GatewayPort + "/", Username = "link", Password = "link", RequestReceipt = true, ReceiptPort = ReceiptPort };
+            var settings = new ULSMSProviderSettingsAirtouch { EnableSMS = true, PrimaryGateway = "http://localhost:" + GatewayPort + "/", Username = "link", Password = "link", RequestReceipt = true, ReceiptPort = ReceiptPort };
             var integration = StoreSmsIntegration("atsms", settings, "91234567", "Time hos legen");
             using (var gateway = new AirtouchGateway.Gateway(settings.PrimaryGateway, "link", "link", "http://localhost:" + ReceiptPort + "/"))
             {

@@ -151,7 +151,10 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                     case "FENREREL SMS":
                     case "FENREREL_SMS":
                     {
-                        nextStage = enumProcessStage.GenerateSmsResponseAndFeedback;
+                        // An integration without an SMS provider of its own hands a FenreRel SMS
+                        // on to its partner (the messaging agent) by the rules.
+                        if (integration.UseSMSProvider)
+                            nextStage = enumProcessStage.GenerateSmsResponseAndFeedback;
                         break;
                     }
                 default:
