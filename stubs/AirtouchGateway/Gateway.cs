@@ -56,6 +56,7 @@ namespace AirtouchGateway
                 _sent.Add(message);
                 id = (_nextId++).ToString();
             }
+            Console.WriteLine("Airtouch gateway: took message " + id + " for " + message.destinationAddress + ".");
             if (_receiptAddress != null)
                 ThreadPool.QueueUserWorkItem(_ => Notify(new DeliveryNotification { MessageId = id, DestinationAddress = message.destinationAddress, StatusText = "DELIVRD", OperatorTimeStamp = DateTime.Now }));
             return new sendSmsResponse { responseCode = 0, responseMessage = "Message accepted.", messageId = id };
@@ -68,6 +69,7 @@ namespace AirtouchGateway
             try
             {
                 factory.CreateChannel().deliveryNotification(notification);
+                Console.WriteLine("Airtouch gateway: sent delivery notification " + notification.StatusText + " for message " + notification.MessageId + " to " + notification.DestinationAddress + ".");
             }
             catch (Exception e)
             {
