@@ -1145,7 +1145,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         pt_HDD = Hdd,
         [EnumMember]
         FTP = 3,
-        Ftp = FTP,
+        Ftp = EDIStor,
         NoarkExchange = Noark,
         pt_NoArk = Noark,
         POP3 = Pop3,

@@ -25,29 +25,25 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         /// <summary>How an integration hands messages to the server.</summary>
         public static ProtocolSettingsControl FromIntegration(ULadapter adapter)
         {
-            return new ProtocolSettingsControl(adapter, enumProtocolType.NoProtocol, enumProtocolType.Webservices,
-                enumProtocolType.Hdd, enumProtocolType.Hspro, enumProtocolType.EDIStor);
+            return new ProtocolSettingsControl(adapter, ProtocolChoices.FromIntegration);
         }
 
         /// <summary>How the server hands messages to an integration.</summary>
         public static ProtocolSettingsControl ToIntegration(ULadapter adapter)
         {
-            return new ProtocolSettingsControl(adapter, enumProtocolType.NoProtocol, enumProtocolType.Webservices,
-                enumProtocolType.Hdd, enumProtocolType.Smtp, enumProtocolType.Noark, enumProtocolType.Hspro,
-                enumProtocolType.Profil, enumProtocolType.Bupdata, enumProtocolType.Opus, enumProtocolType.OpusWs,
-                enumProtocolType.EDIStor);
+            return new ProtocolSettingsControl(adapter, ProtocolChoices.ToIntegration);
         }
 
         /// <summary>How an outserver sends messages to partners.</summary>
         public static ProtocolSettingsControl Outserver(ULadapter adapter)
         {
-            return new ProtocolSettingsControl(adapter, enumProtocolType.Smtp, enumProtocolType.Hdd);
+            return new ProtocolSettingsControl(adapter, ProtocolChoices.Outserver);
         }
 
         /// <summary>Where a postbox receives messages from partners.</summary>
         public static ProtocolSettingsControl Postbox(ULadapter adapter)
         {
-            return new ProtocolSettingsControl(adapter, enumProtocolType.Pop3, enumProtocolType.Hdd, enumProtocolType.NoarkServer);
+            return new ProtocolSettingsControl(adapter, ProtocolChoices.Postbox);
         }
 
         private void comboboxProtocolType_SelectionChanged(object sender, SelectionChangedEventArgs e)
