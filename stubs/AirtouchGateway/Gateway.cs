@@ -4,7 +4,8 @@
 // loopback and does the exchange for real: a text message on the configured account is taken and
 // gets a message id (response code 0); another account gets code 17 (content provider and user do
 // not match) and a message without destination code 15 (invalid address). For each message taken,
-// a delivery notification (DELIVRD) goes to the receipt listener, when one is configured.
+// a delivery notification (DELIVRD) goes to the receipt listener, when one is configured, two
+// seconds after the send is answered (the sender stores the message id once it has the answer).
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
@@ -55,6 +56,7 @@ namespace AirtouchGateway
                 _sent.Add(message);
                 id = (_nextId++).ToString();
             }
+            Console.WriteLine("Airtouch gateway: took message " + id + " for " + message.destinationAddress + ".");
             if (_receiptAddress != null)
                 ThreadPool.QueueUserWorkItem(_ => Notify(new DeliveryNotification { MessageId = id, DestinationAddress = message.destinationAddress, StatusText = "DELIVRD", OperatorTimeStamp = DateTime.Now }));
             return new sendSmsResponse { responseCode = 0, responseMessage = "Message accepted.", messageId = id };
@@ -62,10 +64,12 @@ namespace AirtouchGateway
 
         private void Notify(DeliveryNotification notification)
         {
+            Thread.Sleep(TimeSpan.FromSeconds(2));
             var factory = new ChannelFactory<IDeliveryNotificationService>(new BasicHttpBinding(), _receiptAddress);
             try
             {
                 factory.CreateChannel().deliveryNotification(notification);
+                Console.WriteLine("Airtouch gateway: sent delivery notification " + notification.StatusText + " for message " + notification.MessageId + " to " + notification.DestinationAddress + ".");
             }
             catch (Exception e)
             {
