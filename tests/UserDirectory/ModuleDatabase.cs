@@ -16,7 +16,7 @@ namespace Tests.UserDirectory
     /// <summary>
     /// One database on the SQL Server stand-in for the user directory and SMS tests, made once from
     /// the modules' own scripts, and named in the registry key the services read (DBConfigHelper).
-    /// Database and (Mono's) registry belong to this checkout, so that test runs of other checkouts
+    /// Database and (Mono's) registry, which TestFramework names, belong to this checkout, so that test runs of other checkouts
     /// on the machine do not meet them.
     /// </summary>
     public static class ModuleDatabase
@@ -31,7 +31,6 @@ namespace Tests.UserDirectory
             {
                 if (!_created)
                 {
-                    Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registry"));
                     var dm = new DatabaseManager(ConnectionString, DatabaseType.MSSQL);
                     dm.DropDatabase();
                     dm.Add(typeof(UserDirectoryDataLayer));
