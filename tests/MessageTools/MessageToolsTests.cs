@@ -107,6 +107,27 @@ namespace Tests.MessageTools
             MessageValidator.Validate(parsed, false);
         }
 
+        // A referral, discharge letter, lab result or requisition that arrives in a signed MsgHead is
+        // read by the MsgHead handler, whose signature verifies and whose payload is the message.
+        [Theory]
+        [InlineData(typeof(M.Henvisning.HenvisningHandler))]
+        [InlineData(typeof(M.Epikrise12.Epikrise12Handler))]
+        [InlineData(typeof(M.Labsvar_v14.Labsvar_v14Handler))]
+        [InlineData(typeof(M.Rekvisisjon.RekvisisjonHandler))]
+        public void MsgHeadCarryingAMessageIsReadAsMsgHead(Type handlerType)
+        {
+            var payload = (IMessage)Activator.CreateInstance(handlerType);
+            X509Certificate2 cert = MakeCertificate();
+            MsgHeadHandler msgHead = BuildMsgHead(Fnr, payload);
+            msgHead.Sign(cert);
+
+            var parsed = (MsgHeadHandler)MessageSerializer.DeserializeMessageAutoDetect(msgHead.SerializeMessage(true), true);
+            Assert.True(parsed.VerifySignature(cert));
+            MemoryStream carried;
+            parsed.GetPayloadAtIndex(0, out carried);
+            Assert.Equal(payload.MessageType, MessageSerializer.DeserializeMessageAutoDetect(carried, true).MessageType);
+        }
+
         [Fact]
         public void EpjMsgHeadAndSmsLinkAreReadBack()
         {
@@ -221,7 +242,7 @@ namespace Tests.MessageTools
             Assert.False(Validator.IsFodselsnummer("41017010083"));
         }
 
-        private static MsgHeadHandler BuildMsgHead(string fnr = Fnr)
+        private static MsgHeadHandler BuildMsgHead(string fnr = Fnr, IMessage payload = null)
         {
             var dialog = new DialogmeldingHandler();
             dialog.AddNotatTarget(null, null, "Blodprøve", "Svar på blodprøve er normalt", null, null, DateTime.Today);
@@ -239,7 +260,7 @@ namespace Tests.MessageTools
             msgHead.AddPersonIdent(fnr, "FNR");
             msgHead.AddDocumentTarget(null, null, null, null, null, null, null, null, null);
             msgHead.AddRefDocTarget(DateTime.Now, "XML", null, "text/xml", null, null, null);
-            msgHead.AddPayload(dialog.SerializeMessage(true));
+            msgHead.AddPayload((payload ?? dialog).SerializeMessage(true));
             return msgHead;
         }
 

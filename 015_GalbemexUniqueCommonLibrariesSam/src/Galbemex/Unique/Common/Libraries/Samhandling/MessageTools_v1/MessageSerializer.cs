@@ -489,6 +489,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1 {
             try {
                 // Skip the MsgHead lookup in the DeserializeMessage method if it's included with the messagetype
                 switch (mt) {
+                    case MessageType.HENVISNING:
+                    case MessageType.EPIKRISE:
+                    case MessageType.LABSVAR:
+                    case MessageType.REKVISISJON:
                     case MessageType.DIALOGMELDING:
                     case MessageType.INNLEGGELSESRAPPORT:
                     case MessageType.KONSULTASJON:
