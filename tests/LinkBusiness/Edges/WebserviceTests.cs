@@ -216,6 +216,11 @@ namespace Tests.LinkBusiness.Edges
                 backend.storeIntegration(integration);
             }
             var url = new Uri("http://localhost:" + port + "/");
+            // Taken before the calls: Mono's HttpListener closes a kept-alive connection that waits 15 s
+            // for its next request, and a put sent as it closes fails, so no slow call stands between them.
+            List<int> before;
+            using (var backend = Backend())
+                before = backend.getProcessingMessages();
             var host = EdgesDatabase.Open(FactoryBusinessWebservice.CreateNoarkServer(url, EdgesDatabase.Direct().ULDBConnection));
             try
             {
@@ -232,7 +237,6 @@ namespace Tests.LinkBusiness.Edges
                 };
                 using (var backend = Backend())
                 {
-                    var before = backend.getProcessingMessages();
                     new NoarkBase(url.ToString()).PutMessage(request(WebserviceHost.ReceiverOrgnr), Log.Instance);
                     Assert.Single(NewMessages(backend, before, "arkiv " + WebserviceHost.ReceiverOrgnr));
 
