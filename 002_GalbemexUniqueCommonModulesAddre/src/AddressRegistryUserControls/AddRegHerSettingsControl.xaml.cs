@@ -116,7 +116,9 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserC
         /// </summary>
         private void SetPasswordBoxPassword()
         {
-            if (null != CurrentAddRegConfig)
+            if (null != CurrentAddRegConfig
+                && null != CurrentAddRegConfig.AddRegConfig
+                && null != CurrentAddRegConfig.AddRegConfig.HerWSConfig)
             {
                 herWSPasswordTextBox.Password = CurrentAddRegConfig.AddRegConfig.HerWSConfig.Password.Content;
             }
