@@ -94,7 +94,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDat
 
                     // Any failure falls back to a negative receipt. It reuses the id of the partly
                     // built handler when one was created, and "Unknown" otherwise.
-                    appRecHandler = CreateNegativeAppRecHandler(messageType, message, appRecHandler == null ? "Unknown" : appRecHandler.MessageId, log);
+                    // The placeholder parties are used here, as the message's own parties could not be set.
+                    string fallbackMsgId = appRecHandler == null ? "Unknown" : appRecHandler.MessageId;
+                    appRecHandler = AppRecCommon.CreateHandler(message.MessageType, message.MessageVersion);
+                    appRecHandler.AddAppRec(ApplicationData.ApplicationName, ApplicationData.ApplicationVersion, System.DateTime.Now, AppRecCommon.AppRecStatus.Error);
+                    appRecHandler.AddReceiver("999");
+                    appRecHandler.AddHCProf("XX", "Unknown", null, null);
+                    appRecHandler.AddSender("999");
+                    appRecHandler.AddHCProf("XX", "Unknown", null, null);
+                    appRecHandler.AddOriginalMsgId(message.ExternalMessageTypeId ?? message.MessageType.ToString(), System.DateTime.Now, fallbackMsgId);
+                    appRecHandler.AddError("X99", null);
                 }
             }
             return appRecHandler;        
