@@ -13,7 +13,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDat
         private readonly string _patientName;
         private readonly Id? _patientOffId;
         private readonly string _patientSex;
-        private readonly Id _recipientDepartmentId;
+        private readonly Id? _recipientDepartmentId;
         private readonly List<Id> _copyDestRecipientId = new List<Id>();
 
         /// <summary>
