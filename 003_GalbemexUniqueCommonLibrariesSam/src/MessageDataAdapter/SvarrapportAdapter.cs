@@ -21,7 +21,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDat
         private readonly Id? _patientOffId;
         private readonly string _patientRelation;
         private readonly string _patientSex;
-        private readonly Id _recipientDepartmentId;
+        private readonly Id? _recipientDepartmentId;
         private readonly List<Id> _copyDestRecipientId = new List<Id>();
 
         #endregion
@@ -60,8 +60,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDat
                 {
                     if (labsvar.TargetNextDept()) // 3.3.4.5.3.15 Navn og ID på den rekvirerte avdelingen
                     {
-                        // If the requester has no department, this stays default(Id), which the
-                        // nullable property returns as a value, not as null.
+                        // If the requester has no department, this stays null, which the
+                        // nullable property returns as null.
                         _recipientDepartmentId = GetRecipientDepartmentId(labsvar);
                         labsvar.StepOut();
                     }
