@@ -203,7 +203,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
                                 var obj2 = Activator.CreateInstance(withType);
 
                                 // try a polite way.
-                                FindPropertiesInObjectAndPopulateThem(obj2);
+                                FindPropertiesInObjectAndPopulateThem(obj2, depthlevel + 1);
 
                                 list.Add(obj2);
                             }
