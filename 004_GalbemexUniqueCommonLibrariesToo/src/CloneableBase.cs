@@ -11,6 +11,15 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
     /// </summary>
     public abstract class CloneableBase : ICloneable
     {
+        // Copies made so far in the current clone operation, keyed by the original object.
+        [ThreadStatic] private static Dictionary<object, object> _cloned;
+
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public new bool Equals(object x, object y) { return ReferenceEquals(x, y); }
+            public int GetHashCode(object obj) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj); }
+        }
+
         public object Clone()
         {
             return Clone(this);
@@ -21,14 +30,30 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             if (cloneMe == null)
                 return null;
 
-            // Needs a parameterless constructor on the runtime type; the copy has that type even
-            // when T is a base type.
-            T toObject = (T) Activator.CreateInstance(cloneMe.GetType());
-            var fields = new List<FieldInfo>();
-            GetFields(cloneMe.GetType(), fields, true);
-            CloneAllFields(fields, toObject, cloneMe);
+            bool outermost = _cloned == null;
+            if (outermost)
+                _cloned = new Dictionary<object, object>(new ReferenceComparer());
+            try
+            {
+                object done;
+                if (_cloned.TryGetValue(cloneMe, out done))
+                    return (T) done;
 
-            return toObject;
+                // Needs a parameterless constructor on the runtime type; the copy has that type even
+                // when T is a base type.
+                T toObject = (T) Activator.CreateInstance(cloneMe.GetType());
+                _cloned[cloneMe] = toObject;
+                var fields = new List<FieldInfo>();
+                GetFields(cloneMe.GetType(), fields, true);
+                CloneAllFields(fields, toObject, cloneMe);
+
+                return toObject;
+            }
+            finally
+            {
+                if (outermost)
+                    _cloned = null;
+            }
         }
 
         protected static void GetFields(Type type, List<FieldInfo> fields, bool onlyCloneable)
