@@ -37,12 +37,12 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         string m_connectionString;
         T m_DC;
         /// <summary>
-        /// Disposing the dataclass. If there is a transaction, the datacontext will not be disposed
-        /// since the transaction will handle the dispose.
+        /// Disposing the dataclass. If there is a transaction, the datacontexts are disposed
+        /// when the transaction completes.
         /// </summary>
         public void Dispose()
         {
-            // Inside an ambient transaction nothing is disposed and the contexts stay in the list.
+            // Inside an ambient transaction the contexts are disposed once the transaction completes.
             if(Transaction.Current==null)
             {
                 foreach (T dc in listDC)
@@ -64,6 +64,27 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
                 }
                 listDC.Clear();
                 m_DC = default(T);
+            }
+            else
+            {
+                var pending = new List<T>(listDC);
+                listDC.Clear();
+                m_DC = default(T);
+                Transaction.Current.TransactionCompleted += delegate
+                {
+                    foreach (T dc in pending)
+                    {
+                        if (dc == null) continue;
+                        try
+                        {
+                            dc.Connection.Close();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        dc.Dispose();
+                    }
+                };
             }
         }
         #endregion
