@@ -189,7 +189,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 					columnType = "TIMESTAMP";
 					break;
 				case ColumnType.ROWVERSION:
-					columnType = "ROWVERSION";
+					columnType = "TIMESTAMP";
 					break;
 				case ColumnType.TEXT:
 				case ColumnType.TEXT_ISO:
