@@ -212,18 +212,18 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
                     result += column.Length > 0 ? "(" + column.Length + ")" : "(MAX)";
                     break;
                 case ColumnType.BINARY_TINYBLOB:
-                    // These fixed sizes are written as they stand and are not clamped to any SQL
-                    // Server limit.
+                    // TINYBLOB keeps its fixed size. The larger blobs exceed the SQL Server length
+                    // limit and are written as (MAX).
                     result = "VARBINARY(256)";
                     break;
                 case ColumnType.BINARY_BLOB:
-                    result = "VARBINARY(65536)";
+                    result = "VARBINARY(MAX)";
                     break;
                 case ColumnType.BINARY_MEDIUMBLOB:
-                    result = "VARBINARY(16777216)";
+                    result = "VARBINARY(MAX)";
                     break;
                 case ColumnType.BINARY_LONGBLOB:
-                    result = "VARBINARY(4294967296)";
+                    result = "VARBINARY(MAX)";
                     break;
                 case ColumnType.GUID:
                     result = "UNIQUEIDENTIFIER";
@@ -350,8 +350,8 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
             string fColumnsText = string.Join(", ", fColumns);
             string rColumnsText = string.Join(", ", rColumns);
 
-            // The parentheses are left out only when the joined text is completely empty.
-            string rColumnsNameText = string.IsNullOrEmpty(rColumnsText) ? "" : string.Format("({0})", rColumnsText);
+            // The parentheses are left out only when every reference column is blank.
+            string rColumnsNameText = rColumns.All(string.IsNullOrEmpty) ? "" : string.Format("({0})", rColumnsText);
             string deleteOptionText = GetForeignKeyOptionText(foreignKey.OnDelete);
             string updateOptionText = GetForeignKeyOptionText(foreignKey.OnUpdate);
 
@@ -374,7 +374,7 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
                     return "CASCADE";
 
                 case ForeignKeyOptions.RESTRICT:
-                    return "RESTRICT";
+                    return "NO ACTION";
             }
             // Reached only for enum values that the switch does not list.
             throw new ArgumentOutOfRangeException();
@@ -389,9 +389,9 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
         {
             foreach (TableDiff tableDiff in tableDiffs)
             {
-                // Only keys marked Delete are dropped here. Changed keys come back through
+                // Keys marked Delete or Update are dropped here. Changed keys come back through
                 // CreateForeignKeys from their Target.
-                var foreignKeysForDelete = tableDiff.ChangedForeignKey.Where(a => a.Action == DiffAction.Delete);
+                var foreignKeysForDelete = tableDiff.ChangedForeignKey.Where(a => a.Action == DiffAction.Delete || a.Action == DiffAction.Update);
                 foreach (ForeignKeyDiff foreignKeyDiff in foreignKeysForDelete)
                 {
                     DeleteForeignKey(foreignKeyDiff.Source);
@@ -616,7 +616,7 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
                 if (columnDiff.Source != null && columnDiff.Source.Name == primaryKeyColumnNameInSourceTable)
                 {
                     // The first column diff whose source is the key column decides the result.
-                    return columnDiff.Target.Name == tableDiff.Target.PrimaryKeys[0];
+                    return columnDiff.Target != null && columnDiff.Target.Name == tableDiff.Target.PrimaryKeys[0];
                 }
             }
             return false;
@@ -748,10 +748,6 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
             {
                 if (columnDiff.Target.DefaultValue != null)
                 {
-                    if (columnDiff.Source.DefaultValue != null)
-                    {
-                        DeleteDefaultValue(columnDiff.Target);
-                    }
                     if (columnDiff.Target.DefaultValue != null)
                     {
                         CreateDefaultValue(columnDiff.Target);
