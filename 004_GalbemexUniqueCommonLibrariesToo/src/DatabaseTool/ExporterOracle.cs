@@ -49,6 +49,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 
         public string ExportCreateDatabase(string databaseName)
         {
+            Reset(true);
+
             return Return();
         }
 
@@ -153,14 +155,16 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             string type = GetColumnType(column);
             string nullable = column.IsNullable ? "NULL" : "NOT NULL";
 
-            _sb.AppendFormat("{0} {1} {2}", Escape(column.Name), type, nullable);
+            _sb.AppendFormat("{0} {1}", Escape(column.Name), type);
 
             if(column.DefaultValue != null)
             {
                 string uniqueNameDefault = GetUniqueNameWithMax30CharactersDefault(table, column);
 
-                _sb.AppendFormat(" CONSTRAINT {0} DEFAULT ({1})", Escape(uniqueNameDefault), column.DefaultValue);
+                _sb.AppendFormat(" DEFAULT ({1})", Escape(uniqueNameDefault), column.DefaultValue);
             }
+
+            _sb.AppendFormat(" {0}", nullable);
         }
 
         private void CreateTableAutoSequence(Table table)
@@ -371,8 +375,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             string refendColumnList = string.IsNullOrEmpty(refColumnList) ? "" : string.Format("({0})", refColumnList);
 
             string onDeleteStatement = " ON DELETE " + GetForeignKeyOptionText(foreignKey.OnDelete);
-            // NO ACTION is Oracle's default, so no ON DELETE clause is written for it.
-            if(foreignKey.OnDelete == ForeignKeyOptions.NO_ACTION)
+            // NO ACTION is Oracle's default, so no ON DELETE clause is written for it. RESTRICT
+            // behaves the same way in Oracle and has no clause of its own.
+            if(foreignKey.OnDelete == ForeignKeyOptions.NO_ACTION || foreignKey.OnDelete == ForeignKeyOptions.RESTRICT)
             {
                 onDeleteStatement = ""; // Default action
             }
@@ -524,7 +529,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
         {
             string name = GetUniqueNameWithMax30CharactersDefault(table, column);
 
-            _sb.AppendFormat("ALTER TABLE {0} DROP CONSTRAINT {1}", Escape(table.Name), Escape(name));
+            _sb.AppendFormat("ALTER TABLE {0} MODIFY {2} DEFAULT NULL", Escape(table.Name), Escape(name), Escape(column.Name));
             CreateNewPos();
         }
 
@@ -532,7 +537,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
         {
             string uniqueNameWithMax30Characters = GetUniqueNameWithMax30CharactersDefault(table, column);
 
-            _sb.AppendFormat("ALTER TABLE {0} ADD CONSTRAINT {3} DEFAULT ({2}) FOR {1}", Escape(table.Name), Escape(column.Name), column.DefaultValue, Escape(uniqueNameWithMax30Characters));
+            _sb.AppendFormat("ALTER TABLE {0} MODIFY {1} DEFAULT ({2})", Escape(table.Name), Escape(column.Name), column.DefaultValue, Escape(uniqueNameWithMax30Characters));
             CreateNewPos();
         }
 
@@ -558,16 +563,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                         RenamePrimaryKey(tableDiff.Source, tableDiff.Target);
                     }
 
-                    foreach (Column column in tableDiff.Source.Columns)
-                    {
-                        if(column.DefaultValue != null)
-                        {
-                            // Default constraint names contain the table name, so they are renamed
-                            // to match the new table name. The column passed is the source column
-                            // for both names.
-                            RenameDefaultValueConstraint(tableDiff.Source, column, tableDiff.Target, column);
-                        }
-                    }
+                    // Defaults are not named constraints in Oracle, so they need no rename.
                 }
             }
         }
@@ -680,7 +676,12 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                         // exist under their target names.
                         if (tableDiff.ChangedPrimaryKey() && !CheckIfPrivateKeyColumnOnlyRenamed(tableDiff))
                         {
-                            CreateTablePrimaryKey(tableDiff.Target);
+                            if (tableDiff.Target.PrimaryKeys.Count > 0)
+                            {
+                                _sb.AppendFormat("ALTER TABLE {0} ADD", Escape(tableDiff.Target.Name));
+                                CreateTablePrimaryKey(tableDiff.Target);
+                                CreateNewPos();
+                            }
                         }
                         break;
                     case DiffAction.Create:
@@ -793,11 +794,6 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             if (columnDiff.HasChangedName())
             {
                 RenameColumn(table, columnDiff.Source, columnDiff.Target);
-
-                if(columnDiff.Source.DefaultValue != null)
-                {
-                    RenameDefaultValueConstraint(table, columnDiff.Source, table, columnDiff.Target);
-                }
             }
 
             if (columnDiff.ChangedColumnType() || columnDiff.ChangedLength() || columnDiff.ChangedNullable())
@@ -810,21 +806,20 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                 }
                 
                 AlterColumn(table, columnDiff.Target);
+            }
 
-                // Default changes are handled only when the type, length or nullability also
-                // changed. A change to the default alone still dropped the old constraint earlier,
-                // in DeleteDefaultValues.
-                if (columnDiff.ChangedDefaultValue())
+            // Default changes are handled whether or not the type, length or nullability also
+            // changed. The old default was already cleared earlier, in DeleteDefaultValues.
+            if (columnDiff.ChangedDefaultValue())
+            {
+                if(columnDiff.Source.DefaultValue != null)
                 {
-                    if(columnDiff.Source.DefaultValue != null)
-                    {
-                        DeleteDefaultValue(table, columnDiff.Target);
-                    }
+                    DeleteDefaultValue(table, columnDiff.Target);
+                }
 
-                    if (columnDiff.Target.DefaultValue != null)
-                    {
-                        CreateDefaultValue(table, columnDiff.Target);
-                    }
+                if (columnDiff.Target.DefaultValue != null)
+                {
+                    CreateDefaultValue(table, columnDiff.Target);
                 }
             }
         }
@@ -847,7 +842,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             string type = GetColumnType(column);
             string nullable = column.IsNullable ? "NULL" : "NOT NULL";
 
-            _sb.AppendFormat("ALTER TABLE {0} ALTER COLUMN {1} {2} {3}", Escape(table.Name), Escape(column.Name), type, nullable);
+            _sb.AppendFormat("ALTER TABLE {0} MODIFY {1} {2} {3}", Escape(table.Name), Escape(column.Name), type, nullable);
             CreateNewPos();
         }
 
