@@ -135,7 +135,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 			if (table.PrimaryKeys.Count == 0)
 			{
 				// Remove comma line from column declarations (added in last column)
-				_sb.Length = _sb.Length - 3;
+				_sb.Length = _sb.Length - 1 - Environment.NewLine.Length;
 				_sb.AppendLine();
 			}
 
@@ -305,8 +305,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 			{
 				lCols[idx] = string.Format("{0}", Escape(foreignKey.KeyColumns[idx].LocalColumn));
 				// An empty reference column leaves a blank entry in the list. When every entry is
-				// empty, the separators still make the joined list non-empty, for example ", " for
-				// two columns.
+				// empty, no reference column list is written.
 				if (string.IsNullOrEmpty(foreignKey.KeyColumns[idx].ReferenceColumn))
 				{
 					rCols[idx] = "";
@@ -318,7 +317,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 			}
 
 			string lColumns = string.Join(", ", lCols);
-			string rColumns = string.Join(", ", rCols);
+			string rColumns = rCols.All(string.IsNullOrEmpty) ? "" : string.Join(", ", rCols);
 			// With no reference columns at all, the REFERENCES clause names only the table, so
 			// PostgreSQL uses that table's primary key.
 			string referenceColumns = string.IsNullOrEmpty(rColumns) ? "" : string.Format("({0})", rColumns);
@@ -466,7 +465,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 					// The table rename leaves the old "PK_" name on the constraint, so the key is
 					// dropped and re-added under the new name. If the primary key itself changed,
 					// it is recreated later by CreateAndUpdatePrimaryKeys instead.
-					if (!tableDiff.ChangedPrimaryKey())
+					if (!tableDiff.ChangedPrimaryKey() && tableDiff.Target.PrimaryKeys.Count > 0)
 					{
 						RenamePrimaryKey(tableDiff.Source, tableDiff.Target);
 					}
@@ -560,7 +559,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 				switch (tableDiff.Action)
 				{
 					case DiffAction.Update:
-						if (tableDiff.ChangedPrimaryKey() && !CheckIfPrivateKeyColumnOnlyRenamed(tableDiff))
+						if (tableDiff.ChangedPrimaryKey() && !CheckIfPrivateKeyColumnOnlyRenamed(tableDiff) && tableDiff.Target.PrimaryKeys.Count > 0)
 						{
 							CreateTablePrimaryKey(tableDiff.Target);
 						}
@@ -679,20 +678,14 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 					throw new Exception("Changing a column to autoincrement is not supported.");
 				}
 				AlterColumn(table, columnDiff);
+			}
 
-				// Defaults are handled only when the type, length or nullability also changed.
-				if (columnDiff.ChangedDefaultValue())
+			// The old default was already dropped in DeleteDefaultValues.
+			if (columnDiff.ChangedDefaultValue())
+			{
+				if (columnDiff.Target.DefaultValue != null)
 				{
-					if (columnDiff.Source.DefaultValue != null)
-					{
-						// The name is taken from the Target column. It matches the Source only
-						// when the column name is unchanged, or after the rename above.
-						DeleteDefaultValue(table, columnDiff.Target);
-					}
-					if (columnDiff.Target.DefaultValue != null)
-					{
-						CreateDefaultValue(table, columnDiff.Target);
-					}
+					CreateDefaultValue(table, columnDiff.Target);
 				}
 			}
 		}
@@ -871,11 +864,11 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 			string pkSource = tableDiff.Source.PrimaryKeys[0];
 			foreach (ColumnDiff columnDiff in tableDiff.ChangedColumns)
 			{
-				if (columnDiff.Source.Name == pkSource)
+				if (columnDiff.Source != null && columnDiff.Source.Name == pkSource)
 				{
 					// The first changed column that matches the old key name decides the result.
 					// The check is true only if that column's new name is the new key column.
-					return columnDiff.Target.Name == tableDiff.Target.PrimaryKeys[0];
+					return columnDiff.Target != null && columnDiff.Target.Name == tableDiff.Target.PrimaryKeys[0];
 				}
 			}
 			return false;
