@@ -156,9 +156,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             if (table.PrimaryKeys.Count == 0)
             {
                 // With no primary key, nothing follows the last column, so its trailing comma and
-                // line break are cut. This relies on each column line ending in "," plus a
-                // two-character line break, which is three characters in all.
-                _sb.Length -= 3;
+                // line break are cut. This removes the "," that ends each column line plus the
+                // platform line break.
+                _sb.Length -= 1 + Environment.NewLine.Length;
                 _sb.AppendLine();
             }
 
@@ -320,7 +320,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                     "\"{0}\"",
                     string.Join("\", \"", table.PrimaryKeys.ToArray())
                     );
-            _sb.AppendFormat("  PRIMARY KEY ({0})", columnName);
+            _sb.AppendFormat("  CONSTRAINT {0} PRIMARY KEY ({1})", Escape(GetUniqueNameWithMax63CharactersPrimary(table)), columnName);
         }
 
         /// <summary>
@@ -549,9 +549,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
         {
             foreach (TableDiff tableDiff in tableDiffs)
             {
-                // Picks columns whose default changed in any way, including being added, so a drop
-                // can be emitted even where the source column had no default.
-                IEnumerable<ColumnDiff> columnDiffsForDelete = tableDiff.ChangedColumns.Where(a => a.ChangedDefaultValue());
+                // Picks columns whose existing default changed. Columns whose type, length or
+                // nullability also changed have their default dropped in UpdateColumnProperties.
+                IEnumerable<ColumnDiff> columnDiffsForDelete = tableDiff.ChangedColumns.Where(a => a.ChangedDefaultValue() && a.Source != null && a.Source.DefaultValue != null
+                    && (a.Action != DiffAction.Update || !(a.ChangedColumnType() || a.ChangedLength() || a.ChangedNullable())));
 
                 foreach (ColumnDiff columnDiff in columnDiffsForDelete)
                 {
@@ -609,7 +610,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                     // name), so after a rename the unchanged key is dropped under its old name and
                     // added again under the new one. A key that did change is handled in the
                     // primary key steps instead.
-                    if (!tableDiff.ChangedPrimaryKey())
+                    if (!tableDiff.ChangedPrimaryKey() && tableDiff.Source.PrimaryKeys.Count > 0)
                     {
                         RenamePrimaryKey(tableDiff.Source, tableDiff.Target);
                     }
@@ -721,9 +722,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                 switch (tableDiff.Action)
                 {
                     case DiffAction.Update:
-                        // There is no check on the key count here, so a target table with no key
-                        // adds the ALTER prefix but no constraint text.
-                        if (tableDiff.ChangedPrimaryKey() && !CheckIfPrivateKeyColumnOnlyRenamed(tableDiff))
+                        // A target table with no key gets no statement.
+                        if (tableDiff.ChangedPrimaryKey() && !CheckIfPrivateKeyColumnOnlyRenamed(tableDiff) && tableDiff.Target.PrimaryKeys.Count > 0)
                         {
                             CreateTablePrimaryKey(tableDiff.Target);
                         }
@@ -898,6 +898,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                         CreateDefaultValue(table, columnDiff.Target);
                     }
                 }
+            }
+            else if (columnDiff.ChangedDefaultValue() && columnDiff.Target.DefaultValue != null)
+            {
+                CreateDefaultValue(table, columnDiff.Target);
             }
         }
 
