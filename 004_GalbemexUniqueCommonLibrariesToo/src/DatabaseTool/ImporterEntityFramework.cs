@@ -465,11 +465,11 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool {
             switch (text.ToUpper()) {
                 case "CASCADE": return ForeignKeyOptions.CASCADE;
                 case "NO ACTION": return ForeignKeyOptions.NO_ACTION;
-                // Both RESTRICT and SET NULL are mapped to CASCADE.
+                // RESTRICT blocks the delete as NO_ACTION does.
                 case "RESTRICT":
-                    return ForeignKeyOptions.CASCADE;
+                    return ForeignKeyOptions.NO_ACTION;
                 case "SET NULL":
-                    return ForeignKeyOptions.CASCADE;
+                    return ForeignKeyOptions.SET_NULL;
             }
             throw new Exception("Should not happen exception, unknown update action: " + text);
         }
