@@ -45,11 +45,12 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool.Mod
         }
 
         /// <summary>
-        /// HasChangedName is evaluated first, so a ColumnDiff with a null side throws here before
-        /// the null-guarded checks run.
+        /// A ColumnDiff with a null side (added or removed column) is reported as a diff before
+        /// HasChangedName is evaluated.
         /// </summary>
         public bool HasDiffs() {
             return
+                (this.Source == null) || (this.Target == null) ||
                 HasChangedName() ||
                 ChangedColumnType() ||
                 ChangedLength() ||
