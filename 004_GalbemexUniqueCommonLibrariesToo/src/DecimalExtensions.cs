@@ -35,7 +35,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
     {
       int[] decimalPlaces = decimal.GetBits(value);
 
-      if (decimalPlaces[1] != 0 || decimalPlaces[2] != 0)
+      if (decimalPlaces[1] != 0 || decimalPlaces[2] != 0
+        || (decimalPlaces[0] < 0 && (decimalPlaces[0] != int.MinValue || (decimalPlaces[3] & 0x80000000L) == 0)))
       {
         throw new OverflowException("Value was either too large or too small for an Int32.");
       }
