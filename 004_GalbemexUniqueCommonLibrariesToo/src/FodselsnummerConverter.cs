@@ -53,6 +53,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             {
                 return null;
             }
+            catch (DateConvertionException)
+            {
+                return null;
+            }
         }
 
         /// <summary>
