@@ -212,8 +212,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         /// </returns>
         public static bool IsUrl(string url)
         {
-            // The Uri constructor throws on null or on relative text instead of returning false.
-            Uri myUri = new Uri(url);
+            // Null, relative or malformed text cannot be parsed as an absolute URI and returns false.
+            Uri myUri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out myUri)) { return false; }
             return (myUri.IsWellFormedOriginalString());
         }
     }
