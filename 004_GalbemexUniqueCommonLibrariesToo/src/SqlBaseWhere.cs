@@ -87,7 +87,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1 {
                 parameterizedText += "?";
             }
 
-            if (operand == "!=") {
+            if (text == "") {
+                clause.Text = operand == "!=" ? "1=1" : "1=0";
+                clause.ParameterizedText = clause.Text;
+            } else if (operand == "!=") {
                 clause.Text = string.Format("{0} NOT IN ({1})", field, text);
                 clause.ParameterizedText = string.Format("{0} NOT IN ({1})", field, parameterizedText);
             } else {
@@ -127,7 +130,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1 {
                 parameterizedText += "?";
             }
 
-            if (operand == "!=") {
+            if (text == "") {
+                clause.Text = operand == "!=" ? "1=1" : "1=0";
+                clause.ParameterizedText = clause.Text;
+            } else if (operand == "!=") {
                 clause.Text = string.Format("{0} NOT IN ({1})", field, text);
                 clause.ParameterizedText = string.Format("{0} NOT IN ({1})", field, parameterizedText);
             } else {
