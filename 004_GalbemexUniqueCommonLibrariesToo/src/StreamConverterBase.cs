@@ -71,6 +71,13 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
                 _b_len = 0;
                 _b_pos = 0;
             }
+            else if (!_lastOperationRead && !_streamEncoded && _b_len > 0)
+            {
+                Decode(true);
+                _stream.Write(_a_buf, _a_pos, _a_len);
+                _a_len = 0;
+                _a_pos = 0;
+            }
 
             _stream.Flush();
         }
