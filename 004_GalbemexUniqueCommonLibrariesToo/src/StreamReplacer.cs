@@ -45,7 +45,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1 {
             int replace_len = _replace.Length;
             int t_size = t_buf.Length;
 
-            while ((f_len >= search_len) && (t_size - t_pos - t_len >= replace_len)) {
+            while ((f_len >= search_len) && (t_size - t_pos - t_len >= Math.Max(replace_len, 1))) {
                 bool match = true;
 
                 for (int i = 0; i < search_len; i++) {
@@ -70,7 +70,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1 {
                 }
             }
 
-            if (finalize) {
+            if (finalize && f_len < search_len) {
                 // Dump rest of data
                 // Determine maximum that can be added
                 int c = Math.Min(f_len, t_buf.Length - t_pos - t_len);
