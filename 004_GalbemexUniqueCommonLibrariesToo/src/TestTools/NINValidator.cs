@@ -130,6 +130,10 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
             {
                 return false;
             }
+            catch (OverflowException)
+            {
+                return false;
+            }
 
             if (elevenDigitString.Length != numberOfDigits)
             {
