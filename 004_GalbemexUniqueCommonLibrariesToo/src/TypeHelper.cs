@@ -13,6 +13,11 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         /// <returns>True if 'child' inherits or implements 'parent'.</returns>
         public static bool InheritsOrImplements(this Type child, Type parent)
         {
+            // A closed generic parent is checked as it stands, since the loop below compares open
+            // definitions only.
+            if (parent.IsGenericType && !parent.IsGenericTypeDefinition)
+                return parent.IsAssignableFrom(child);
+
             parent = ResolveGenericTypeDefinition(parent);
             
             // The child, its bases and its interfaces are reduced to open generic definitions. So
