@@ -232,9 +232,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValueObjects
 
         public string ToStringIso8601()
         {
-            // The current culture's calendar still applies to this format; only the pattern is
-            // fixed.
-            return _date.ToString("yyyy-MM-dd");
+            // The invariant culture's Gregorian calendar applies to this format, so the output does
+            // not depend on the current culture.
+            return _date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         public DateTime ToDateTime()
