@@ -9,8 +9,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // A null value throws here, before the empty check.
-            string s = value.ToString();
+            // A null value gives a null string for the empty check.
+            string s = value == null ? null : value.ToString();
             if (string.IsNullOrEmpty(s))
             {
                 return null;
