@@ -416,7 +416,7 @@ namespace Galbemex.Unique.HsPro.BusinessLogic.Helpers
                 // otherwise the message falls back to the location's officer.
                 if (meldingsrolle == Meldingsrolle.BEH && barn != null)
                 {
-                    var ansatt = _session.Get<Ansatt>(barn.Ansvarlig);
+                    var ansatt = barn.Ansvarlig != null ? _session.Get<Ansatt>(barn.Ansvarlig) : null;
                     if (ansatt != null)
                     {
                         ansattId = barn.Ansvarlig;
