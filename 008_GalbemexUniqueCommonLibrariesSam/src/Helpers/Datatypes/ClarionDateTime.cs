@@ -118,7 +118,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
 
         public new bool Equals(object x, object y)
         {
-            bool ret = false;
+            bool ret = x == null && y == null;
             if (x != null && y != null)
             {
                 ret = x.Equals(y);
