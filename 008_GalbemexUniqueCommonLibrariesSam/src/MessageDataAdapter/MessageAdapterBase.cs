@@ -27,10 +27,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         {
             _messageType = message.MessageType;
             // The patient id is always typed "FNR", whatever kind of number the message carries.
-            _patientId = new Id(message.Fodselsnummer, "FNR");
+            _patientId = message.Fodselsnummer == null ? (Id?)null : new Id(message.Fodselsnummer, "FNR");
             message.ReceiverPerson(out _recipientPersonName, out var recPersIdValue,
                 out var recPersIdType);
-            _recipientPersonId = new Id(recPersIdValue, recPersIdType);
+            _recipientPersonId = recPersIdValue == null ? (Id?)null : new Id(recPersIdValue, recPersIdType);
             message.ReceiverTopOrg(out _recipientInstName, out var recInstIdValue, out var recInstIdType);
             _recipientInstId = new Id(recInstIdValue, recInstIdType);
             // The sender person's id values are read but not kept, so no sender person id is
