@@ -24,8 +24,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         public SysvakSokResponseAdapter(IMsgHeadHandler msgHeadHandler, ISession session, string connectionString, string provider, ILog log, bool acceptInvalidSSN)
             : base(msgHeadHandler)
         {
-            // Every exception in the constructor is caught and only logged, so a failed reply
-            // leaves whatever the session already holds and is never rethrown to the caller.
+            // Every exception in the constructor is caught and logged; all but the end-of-data
+            // signal are rethrown to the caller.
             try
             {
                 MessageType = MessageType.SysvakSokResponse;
@@ -398,6 +398,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                     {
                         log.Info(ex.ToString());
                     }
+                    throw;
                 }
             }
         }
