@@ -146,11 +146,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         #region IUserType Members
 
         /// <summary>
-        /// Returns false when either value is null, including when both are null.
+        /// Returns false when exactly one value is null, and true when both are null.
         /// </summary>
         public new bool Equals(object x, object y)
         {
-            bool result = false;
+            bool result = x == null && y == null;
             if (x != null && y != null)
             {
                 result = x.Equals(y);
