@@ -386,14 +386,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                             }
                             catch ( Exception e )
                             {
-                                // When there is no log, the exception is swallowed and the
-                                // transaction still commits. When there is a log, the error is
-                                // logged and thrown again.
+                                // When there is a log, the error is logged. The exception is
+                                // then thrown again in every case.
                                 if ( log != null )
                                 {
                                     log.Error( e.ToString() );
-                                    throw e;
                                 }
+                                throw;
                             }
                             break;
                         case "AppRecHandler":
