@@ -639,7 +639,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	[Serializable]
 	[DataContract(Namespace = "http://www.galbemex.net/samhandling/link/")]
 	[XmlRoot(ElementName="AdapterOpusWs")]
-	public class ULadapterOpusWs : NotifyPropertyChangedBase
+	public class ULadapterOpusWs : NotifyPropertyChangedBase, System.ComponentModel.IDataErrorInfo
 	{
 		private string __server;
 		[DataMember]
