@@ -47,9 +47,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 				// Read before assigning, since the action depends on whether a child routing
 				// already existed.
 				var action = GetChangedAction();
+				var oldRouting = _node.ChildRouting;
 				_node.ChildRouting = routing;
 				if (CollectionChanged != null)
-					CollectionChanged(this, new NotifyCollectionChangedEventArgs(action, _node.ChildRouting));
+					CollectionChanged(this, CreateRoutingChangedArgs(action, oldRouting));
 				// Index of the routing is one past the last endpoint.
 				return _node.Endpoints.Count;
 			}
@@ -95,9 +96,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 			{
 				var routing = (ULrouting) value;
 				var action = GetChangedAction();
+				var oldRouting = _node.ChildRouting;
 				_node.ChildRouting = routing;
 				if (CollectionChanged != null)
-					CollectionChanged(this, new NotifyCollectionChangedEventArgs(action, _node.ChildRouting));
+					CollectionChanged(this, CreateRoutingChangedArgs(action, oldRouting));
 				return;
 			}
 			_node.Endpoints.Insert(index, (ULroutingEndpoint) value);
@@ -147,9 +149,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 				{
 					var routing = (ULrouting) value;
 					var action = GetChangedAction();
+					var oldRouting = _node.ChildRouting;
 					_node.ChildRouting = routing;
 					if (CollectionChanged != null)
-						CollectionChanged(this, new NotifyCollectionChangedEventArgs(action, _node.ChildRouting));
+						CollectionChanged(this, CreateRoutingChangedArgs(action, oldRouting));
 					return;
 				}
 				_node.Endpoints[index] = (ULroutingEndpoint) value;
@@ -273,6 +276,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 		private NotifyCollectionChangedAction GetChangedAction()
 		{
 			return _node.ChildRouting == null ? NotifyCollectionChangedAction.Add : NotifyCollectionChangedAction.Replace;
+		}
+
+		private NotifyCollectionChangedEventArgs CreateRoutingChangedArgs(NotifyCollectionChangedAction action, object oldRouting)
+		{
+			if (action == NotifyCollectionChangedAction.Replace)
+				return new NotifyCollectionChangedEventArgs(action, _node.ChildRouting, oldRouting, _node.Endpoints.Count);
+			return new NotifyCollectionChangedEventArgs(action, _node.ChildRouting);
 		}
 	}
 }
