@@ -11,7 +11,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
     {
         /// <summary>
         /// A missing file is created with default settings. An empty or unreadable file silently
-        /// falls back to defaults, and those defaults then overwrite the file.
+        /// falls back to defaults. The file is then written again, except an unreadable one, which
+        /// is left as it is.
         /// </summary>
         public static ULServerConfig LoadULServerConfig(string path)
         {
@@ -34,6 +35,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
             }
 
             ULServerConfig config;
+            var parseFailed = false;
             using (var stream = fileinfo.OpenRead())
             {
                 if (stream.Length == 0)
@@ -49,6 +51,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                     catch (Exception)
                     {
                         config = new ULServerConfig();
+                        parseFailed = true;
                     }
                 }
 
@@ -58,7 +61,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                 // The read stream must be closed before WriteToFile reopens the same path,
                 // otherwise the write would hit a sharing conflict.
                 stream.Close();
-                WriteToFile(path, config);
+                if (!parseFailed)
+                    WriteToFile(path, config);
             }
 
             return config;
