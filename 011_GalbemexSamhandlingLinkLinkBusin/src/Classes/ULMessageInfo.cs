@@ -453,9 +453,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         }
 
         /// <summary>
-        /// SMSMessage has no DataMember attribute, so DataContractSerializer never writes it. A
-        /// deserialized instance has SMSMessage null, despite what the constructors do.
+        /// SMSMessage is a DataMember, so DataContractSerializer writes it with the satellite. A
+        /// deserialized instance has SMSMessage null only if the member was absent from the data.
         /// </summary>
+        [DataMember]
         public MessageInfoSMSLink SMSMessage { get; set; }
     }
     #endregion
