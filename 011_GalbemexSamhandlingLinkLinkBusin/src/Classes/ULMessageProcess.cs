@@ -23,7 +23,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 
         /// <summary>
         /// Builds an HTML page from log texts: line breaks become br tags and each entry ends with
-        /// one. Example: "a\r\nb" gives "a&lt;br&gt;\r\nb&lt;br&gt;". Text is not HTML-encoded.
+        /// one. Example: "a\r\nb" gives "a&lt;br&gt;\r\nb&lt;br&gt;". Text is HTML-encoded.
         /// </summary>
         public string LogEntriesHtml
         {
@@ -37,7 +37,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                     {
                         if(entry.LogText != null)
                         {
-                            tmp = entry.LogText.Replace("\r", "");
+                            tmp = System.Net.WebUtility.HtmlEncode(entry.LogText.Replace("\r", ""));
                             s += tmp.Replace("\n", "<br>\r\n");
                         }
                         s += "<br>";
