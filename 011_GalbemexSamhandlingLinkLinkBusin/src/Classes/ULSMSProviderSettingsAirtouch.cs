@@ -284,7 +284,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                         validationResult = ValidationHelper.NumericRange(this.__connectTimeoutSeconds, 0, 65535);
                         break;
                     case "ProxyHost":
-                        validationResult = ValidationHelper.StringNullOrEmpty(this.__proxyHost) ?? ValidationHelper.StringMaxLength(this.__proxyHost, DataCommon.DefaultColumnLengthNvarchar255Unicode);
+                        validationResult = (this.__useProxy ? ValidationHelper.StringNullOrEmpty(this.__proxyHost) : null) ?? ValidationHelper.StringMaxLength(this.__proxyHost, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ProxyPort":
                         validationResult = ValidationHelper.NumericRange(this.__proxyPort, 1, 65535);
