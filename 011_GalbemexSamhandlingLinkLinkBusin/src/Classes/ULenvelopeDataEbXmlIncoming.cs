@@ -32,11 +32,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         public string OurReceiverRole { get; set; }
 
         /// <summary>
-        /// Neither party id list carries DataMember, so both are left out when this type is
+        /// Both party id lists carry DataMember, so both are included when this type is
         /// serialized.
         /// </summary>
+        [DataMember]
         public ObservableCollection<ULident> TheirSenderPartyIds { get; set; }
 
+        [DataMember]
         public ObservableCollection<ULident> OurReceiverPartyIds { get; set; }
 
         /// <summary>
