@@ -63,7 +63,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 			// 34" == "1234".
 			return (String.Compare(lh.__typeId, rh.__typeId, true) == 0)
 				&&
-					(String.Compare(lh.Ident.Trim().Replace(" ", ""), rh.Ident.Trim().Replace(" ", ""), true) == 0);
+					(String.Compare(lh.Ident == null ? null : lh.Ident.Trim().Replace(" ", ""), rh.Ident == null ? null : rh.Ident.Trim().Replace(" ", ""), true) == 0);
 		}
 
 		public static bool operator !=(ULident lh, ULident rh)
