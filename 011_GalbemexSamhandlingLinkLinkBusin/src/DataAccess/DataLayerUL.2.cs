@@ -278,10 +278,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                 }
                 catch (System.Data.Linq.ChangeConflictException)
                 {
-                    // Conflicts are resolved keeping the caller's values, but no second
-                    // SubmitChanges follows in this method, so those values stay pending in the
-                    // data context.
+                    // Conflicts are resolved keeping the caller's values, and a second
+                    // SubmitChanges writes them.
                     foreach (var i in DC.ChangeConflicts) { i.Resolve(System.Data.Linq.RefreshMode.KeepCurrentValues); }
+                    DC.SubmitChanges();
                 }
 
                 tx.Complete();
@@ -402,8 +402,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
             var d = new Dictionary<int, ULAccessLogInfo>();
             foreach (var i in l)
             {
-                // When several entries share a master id, only the first is enriched; later
-                // entries with that id keep their original values.
+                // When several entries share a master id, only the first is recorded here; all
+                // entries with that id are enriched below.
                 if (!d.ContainsKey(i.MessageMasterId))
                 {
                     d.Add(i.MessageMasterId, i);
@@ -413,10 +413,12 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
             {
                 if (d.ContainsKey(i.message_master_id))
                 {
-                    var row = d[i.message_master_id];
-                    row.MessageType = i.cache_message_type;
-                    row.MessageSender = i.cache_from;
-                    row.MessageReceiver = i.cache_to;
+                    foreach (var row in l.Where(a => a.MessageMasterId == i.message_master_id))
+                    {
+                        row.MessageType = i.cache_message_type;
+                        row.MessageSender = i.cache_from;
+                        row.MessageReceiver = i.cache_to;
+                    }
                 }
             }
             return l;
