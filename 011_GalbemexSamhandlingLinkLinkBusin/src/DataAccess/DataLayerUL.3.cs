@@ -21,7 +21,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 			{
 				q = q.Where(a => a.date_accessed >= sinceDate);
 			}
-			return q.Take(1000).ConvertListObservable<access_log, ULAccessLogInfo>();
+			return q.OrderByDescending(a => a.date_accessed).Take(1000).ConvertListObservable<access_log, ULAccessLogInfo>();
 		}
 
 		public void AddAccessLog(ULAccessLogInfo accessLogInfo)
