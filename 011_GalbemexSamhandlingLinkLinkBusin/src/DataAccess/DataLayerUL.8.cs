@@ -144,10 +144,9 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 					&& (iter.receipt_type == EnumSerializer<enumMessageReceiptType>.convertEnum(receipt.ReceiptType)))
 
 				{
-					// Unlike receiveReceipt, which looks for a null receipt_message_id, this test
-					// only matches a stored value of 0. A satellite with no linked receipt message
-					// is therefore not reused here, and a new one is created instead.
-					if(iter.receipt_message_id == 0)
+					// As in receiveReceipt, this test looks for a null receipt_message_id, so a
+					// satellite with no linked receipt message is reused here.
+					if(iter.receipt_message_id == null)
 					{
 						orignalReceiptSatellite = iter;
 						break;
