@@ -330,6 +330,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                     // receipt gets null here.
                     message_info_receipt receipt = message.MessageInfoReceipt().Where(a => a.receipt_type == EnumSerializer<enumMessageReceiptType>.convertEnum(enumMessageReceiptType.Smslink)).FirstOrDefault();
 
+                    if (receipt != null)
                     switch (status)
                     {
                         // Transmission counts as a positive receipt, NotStarted leaves the receipt
@@ -401,6 +402,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                     // Only the PsWinCom receipt of the message is updated here.
                     message_info_receipt receipt = message.MessageInfoReceipt().Where(a => a.receipt_type == EnumSerializer<enumMessageReceiptType>.convertEnum(enumMessageReceiptType.PsWinCom)).FirstOrDefault();
 
+                    if (receipt != null)
                     switch (status)
                     {
                         case enumSMSStatus.Transmission: // Sendt til NHN = Sendt
