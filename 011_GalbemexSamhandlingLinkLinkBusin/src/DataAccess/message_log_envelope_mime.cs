@@ -286,6 +286,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
         message_log_envelope_mime_attachments.Add(mmattachment);
       }
                   
+      message_log_envelope_mime_recipients.Clear();
       message_log_envelope_mime_recipient mmrecipient;
       // Each string becomes its own recipient row; duplicate strings give separate rows.
       foreach (String receipient in ms.Recipients )
