@@ -166,10 +166,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
 				if (fileName != null)
 				{
 					FileInfo file = new FileInfo( fileName );
-					// The file is already gone. Remove it from the list.
-					if (!file.Exists)
+					// The file is already gone or was replaced by a newer one. Remove it from the list.
+					if (!file.Exists || HDDBase.GetUniqueFileIdentifier( file ) != pair.Key)
 					{
 						removeFromList.Add( pair.Key );
+						continue;
 					}
 					try
 					{
