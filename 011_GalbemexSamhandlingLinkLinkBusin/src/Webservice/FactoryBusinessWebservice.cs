@@ -82,7 +82,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 			ServiceHost host = new ServiceHost(typeof(BusinessWebservice), url);
 			FactoryBusinessWebservice.AddThrottlingDefaults(host);
 
-			host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+			host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = false;
 
 			//  Create a BasicHttpBinding.
 			BasicHttpBinding binding = new BasicHttpBinding();
