@@ -205,6 +205,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 				overrideGrid.IsEnabled=true;
 			}else
 			{
+				if (cbCPAMal.SelectedItem == null)
+				{
+					return;
+				}
 				activEnum = ActiveTemplateState.Active;
 				ULebxmlCPATemplate template = (ULebxmlCPATemplate)cbCPAMal.SelectedItem;
 				btAktiverMal.Content = ">> Deactivate template <<";
@@ -240,7 +244,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 				ULebxmlCPATemplate template = (ULebxmlCPATemplate)cbCPAMal.SelectedItem;
 				btAktiverMal.Content = ">> Deactivate template <<";
 				btAktiverMal.FontWeight = FontWeights.Bold;
-				tbAktivMal.Text = "<---- " + template.Name + " ---->";
+				tbAktivMal.Text = "<---- " + (template != null ? template.Name : string.Empty) + " ---->";
 				CPASettingsGrid.IsEnabled=false;
 				overrideGrid.IsEnabled=false;
 			}
