@@ -21,6 +21,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
         private string _buttonClicked;
 
+        private string _autoFilledUrl;
+
         public string ENHvalue { get; set; }
 
         /// <summary>
@@ -104,8 +106,9 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
         public void UpdateLdapUrl(string url)
         {
-            // A URL the user already typed or picked is never overwritten here.
-            if (string.IsNullOrEmpty(_xLDAP_URLTextBox.Text))
+            // A URL the user already typed is never overwritten here; the one filled in from the
+            // default choice is.
+            if (string.IsNullOrEmpty(_xLDAP_URLTextBox.Text) || _xLDAP_URLTextBox.Text == _autoFilledUrl)
             {
                 _xLDAP_URLTextBox.Text = url;
             }
@@ -114,9 +117,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         public void UpdateLdapUrlValue(string ENHvalue)
         {
             this.ENHvalue = ENHvalue;
-            // Only an empty text box is filled, so a typed address is kept. The combo box handler
+            // Only an empty text box, or one still holding the address filled in here, is filled,
+            // so a typed address is kept. The combo box handler
             // clears the box first so a new choice always takes effect.
-            if (string.IsNullOrEmpty(_xLDAP_URLTextBox.Text))
+            if (string.IsNullOrEmpty(_xLDAP_URLTextBox.Text) || _xLDAP_URLTextBox.Text == _autoFilledUrl)
             {
                 foreach (var urlPair in LdapUrlRepository.Urls)
                 {
@@ -125,6 +129,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
                         // The address is the repository value, then ENHvalue, then a closing ")".
                         // For example, a value "V" with ENHvalue "123" gives "V123)".
                         _xLDAP_URLTextBox.Text = urlPair.Value + ENHvalue + ")";
+                        _autoFilledUrl = _xLDAP_URLTextBox.Text;
                         return;
                     }
                 }
