@@ -99,8 +99,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
         private void FillOrgCombo()
         {
-            // Without a web service the collection stays null, which Window_Loaded then
-            // dereferences.
+            // Without a web service the collection stays null, which Window_Loaded treats as
+            // having no organizations.
             if (ULDataSources.WebService != null)
                 _organizationCollection = ULDataSources.WebService.getOrgs();
 
@@ -158,7 +158,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         {
             // With no organizations the dialog closes itself, since an integration must have an
             // owner.
-            if (_organizationCollection.Count == 0)
+            if (_organizationCollection == null || _organizationCollection.Count == 0)
             {
                 DialogHandler.Error(Properties.Resources.IntegrationDialog_ErrorNoOrgs);
                 DialogResult = false;
