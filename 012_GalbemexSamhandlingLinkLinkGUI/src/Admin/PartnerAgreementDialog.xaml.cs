@@ -81,9 +81,9 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
             if(pa.IsDefaultOutgoing)
             {
-                // Excludes the agreement being saved by PartnerAgreementId, so it stays the only
+                // Excludes the agreement being saved by reference, so it stays the only
                 // default outgoing agreement for its OrgId.
-                var agreements = _currentPartner.PartnerAgreements.Where(a => a.OrgId == pa.OrgId && a.IsDefaultOutgoing && !(a.PartnerAgreementId == pa.PartnerAgreementId));
+                var agreements = _currentPartner.PartnerAgreements.Where(a => a.OrgId == pa.OrgId && a.IsDefaultOutgoing && a != pa).ToList();
                 foreach (var partnerAgreement in agreements)
                 {
                     partnerAgreement.IsDefaultOutgoing = false;
@@ -106,7 +106,9 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             // No agreements should have same name (CpaId)
             if (currentAgreement == null) return true;
 
-            var allEbxmlAgreements = GetEbxmlAgreements(ULDataSources.WebService.getPartnerAgreements());
+            var allEbxmlAgreements = GetEbxmlAgreements(ULDataSources.WebService == null
+                ? Enumerable.Empty<ULPartnerAgreement>()
+                : ULDataSources.WebService.getPartnerAgreements());
 
             RemoveAgreementById(allEbxmlAgreements, currentAgreement.PartnerAgreementId);
             if (CpaidExists(allEbxmlAgreements, currentAgreement)) return false;
