@@ -60,6 +60,11 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
                 return;
             }
 
+            if (cbCppTemplate.ItemsSource == null)
+            {
+                return;
+            }
+
             foreach (ULPartnerAgreementEbxmlTemplate item in cbCppTemplate.ItemsSource)
             {
                 if (item.CppTemplateId == ebxmlAgreement.Cppa.CppTemplate.CppTemplateId)
