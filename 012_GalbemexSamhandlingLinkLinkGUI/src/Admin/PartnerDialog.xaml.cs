@@ -121,7 +121,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
                     // from closing the window, leaves the partner unchanged.
                     if (flag.GetValueOrDefault() && flag.HasValue)
                     {
-                        _clonedPartner.Certificate = CertificateHelper.CreatePEM(certificateWrapper.X509Certificate2);
+                        if (certificateWrapper.X509Certificate2 != null)
+                        {
+                            _clonedPartner.Certificate = CertificateHelper.CreatePEM(certificateWrapper.X509Certificate2);
+                        }
                         // The signing certificate is replaced only when one was chosen, so an
                         // encryption-only install keeps the existing signing certificate.
                         if (certificateWrapper2.X509Certificate2 != null)
@@ -210,14 +213,15 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
             // The URL text box is the final source for LdapUrl and overwrites any default set in
             // UpdateLdapUrls.
             _clonedPartner.LdapUrl = _xCertificateListControl._xLDAP_URLTextBox.Text;
-            // Scheduled changes are stored before the partner. The cloned PartnerId is still the
-            // pre-save id at this point, so a new partner is stored with its id unchanged here.
+            // The partner is stored first, so scheduled changes are stored with the id returned
+            // by storePartner.
+            _clonedPartner.PartnerId = ULDataSources.WebService.storePartner(_clonedPartner);
             saveScheduledCertificates(_originalPartner, _clonedPartner);
 
             // The edits are copied into the original instance so the caller's object reflects
             // them. The id returned by storePartner is then written back onto it.
             Cloner.CopyProperties(_originalPartner, _clonedPartner);
-            _originalPartner.PartnerId = ULDataSources.WebService.storePartner(_originalPartner);
+            _originalPartner.PartnerId = _clonedPartner.PartnerId;
             DialogResult = true;
         }
 
