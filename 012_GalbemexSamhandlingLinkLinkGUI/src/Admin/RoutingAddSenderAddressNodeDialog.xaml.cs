@@ -19,6 +19,12 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         {
         }
 
+        public RoutingAddSenderAddressNodeDialog(object dataContext, Window owner)
+            : this(dataContext)
+        {
+            Owner = owner;
+        }
+
         /// <summary>
         /// Only a ULroutingSenderAddress context fills the list; anything else leaves the field
         /// null and OK then fails.
