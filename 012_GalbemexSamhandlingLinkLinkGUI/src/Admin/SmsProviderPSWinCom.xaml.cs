@@ -41,15 +41,16 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         private void UpdateTextboxPassword()
         {
             //Oppdater PasswordBox
-            textboxPassword.Password = null;
             // A hard cast: a DataContext of any other non-null type throws InvalidCastException
             // here and in the other handlers.
             ULSMSProviderSettingsPsWinCom smsSettings = (ULSMSProviderSettingsPsWinCom)this.DataContext;
+            string password = smsSettings != null ? smsSettings.Password : null;
+            textboxPassword.Password = null;
             if (smsSettings != null)
             {
                 // Assigning Password raises PasswordChanged, which writes the same value back to
                 // the settings object.
-                textboxPassword.Password = smsSettings.Password;
+                textboxPassword.Password = password;
             }
         }
 
