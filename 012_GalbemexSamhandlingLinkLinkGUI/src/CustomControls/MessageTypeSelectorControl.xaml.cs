@@ -26,10 +26,9 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls {
 
 		#region member variables
 		/// <summary>
-		/// Stays null when no web service is available at construction, so every member that reads
-		/// it throws in that case.
+		/// Stays empty when no web service is available at construction.
 		/// </summary>
-		ObservableCollection<CheckableULmessageType> _messageTypes;
+		ObservableCollection<CheckableULmessageType> _messageTypes = new ObservableCollection<CheckableULmessageType>();
 		#endregion
 		#region public
 		public bool AllMessagesSelected {
