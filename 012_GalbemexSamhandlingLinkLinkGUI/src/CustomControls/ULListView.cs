@@ -226,6 +226,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
             // A zero-size drag from the first header's gripper makes Thumb_DragDelta rerun its
             // fill step for the new column set. _thumbsUp is filled only during the one-time
             // initialization, so grippers of columns added later are not in it.
+            if (gv == null || gv.Columns.Count == 0)
+            {
+                return;
+            }
             GridViewColumnHeader gvh = this.FindGridViewHeaderByGridViewColumn<GridViewColumnHeader>(
                     this, gv.Columns[0]);
             DragDeltaEventArgs devent = new DragDeltaEventArgs(0, 0); // this wille enforce a column update on Drag_delta-event. The Handler checks, whether the column has to be updated or not (the first col is fixed i.e.)
