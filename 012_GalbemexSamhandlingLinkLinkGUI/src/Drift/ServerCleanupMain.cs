@@ -115,9 +115,9 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Drift {
             cs.DaysAll = GetCleanupSettingValue(chkDaysAll, txtDaysAll);
             cs.DaysDeleted = GetCleanupSettingValue(chkDaysDeleted, txtDaysDeleted);
             cs.BytesDiskStoreTreshhold = GetCleanupSettingValue(chkDiskStore, txtDiskStoreBytes);
-            // Converts MB back to bytes (5 becomes 5000000); int arithmetic, so about 2147 MB or
-            // more overflows.
-            if (cs.BytesDiskStoreTreshhold != null) { cs.BytesDiskStoreTreshhold = cs.BytesDiskStoreTreshhold * 1000000; }
+            // Converts MB back to bytes (5 becomes 5000000); computed in long and capped at the
+            // largest int, so about 2148 MB or more is stored as int.MaxValue bytes.
+            if (cs.BytesDiskStoreTreshhold != null) { cs.BytesDiskStoreTreshhold = (int)Math.Min((long)cs.BytesDiskStoreTreshhold.Value * 1000000, int.MaxValue); }
             // Sent even when disk storage is off.
             cs.DiskStoreDirectory = folderEdit.Text;
             ULDataSources.WebService.SetCleanupSettings(cs);
