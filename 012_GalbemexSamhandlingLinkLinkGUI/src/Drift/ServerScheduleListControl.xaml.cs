@@ -9,11 +9,12 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Drift {
             this.IsVisibleChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.ServerScheduleListControl_IsVisibleChanged);
         }
         /// <summary>
-        /// With a non-empty list the cast assumes a selection exists: an empty selection makes the
-        /// converter return null and the unboxing cast throws.
+        /// The buttons are enabled only when the list is non-empty and an entry is selected;
+        /// otherwise they are disabled.
         /// </summary>
         private void UpdateButtons() {
-            if ((this.scheduleListView.Items.Count > 0)) {
+            if (((this.scheduleListView.Items.Count > 0) 
+                        && (this.scheduleListView.SelectedItem != null))) {
                 Galbemex.Samhandling.Link.LinkGUI.Drift.ActiveServerConverter converter = new Galbemex.Samhandling.Link.LinkGUI.Drift.ActiveServerConverter();
                 // Run is only offered for active entries, and the on/off caption shows the action
                 // that clicking would take.
