@@ -87,7 +87,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                             sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", Properties.Resources.AccessLogListDialog_Time, Properties.Resources.AccessLogListDialog_MessageId, Properties.Resources.AccessLogListDialog_WinUsername, Properties.Resources.AccessLogListDialog_LinkUsername, Properties.Resources.AccessLogListDialog_Reason, Properties.Resources.AccessLogListDialog_MessageType, Properties.Resources.AccessLogListDialog_MessageSender, Properties.Resources.AccessLogListDialog_MessageReceiver));
                             foreach (ULAccessLogInfo log in _searchResult)
                             {
-                                sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", log.DateAccessed, log.MessageMasterId, log.WindowsUsername, log.LinkUsername, log.GivenReason, log.MessageType, log.MessageSender, log.MessageReceiver));
+                                sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", CsvField(log.DateAccessed), CsvField(log.MessageMasterId), CsvField(log.WindowsUsername), CsvField(log.LinkUsername), CsvField(log.GivenReason), CsvField(log.MessageType), CsvField(log.MessageSender), CsvField(log.MessageReceiver)));
                             }
                         }
                     }
@@ -101,6 +101,14 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                 }
                
             }
+        }
+
+        private static string CsvField(object value)
+        {
+            string text = value == null ? string.Empty : value.ToString();
+            if (text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                return "\"" + text.Replace("\"", "\"\"") + "\"";
+            return text;
         }
 
         /// <summary>
@@ -138,7 +146,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
             
             _searchResult = new ObservableCollection<ULAccessLogInfo>();
             // An item matches when the lowercased ToString of any non-null public instance
-            // property contains searchString. The break keeps each item from being added more than
+            // property contains the lowercased searchString. The break keeps each item from being added more than
             // once.
             foreach (var item in result)
             {
@@ -147,7 +155,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                 foreach(PropertyInfo property in properties)
                 {
                     object value = property.GetValue(item, null);
-                    if (value != null && value.ToString().ToLower().Contains(searchString))
+                    if (value != null && value.ToString().ToLower().Contains(searchString.ToLower()))
                     {
                         _searchResult.Add(item);
                         break;
