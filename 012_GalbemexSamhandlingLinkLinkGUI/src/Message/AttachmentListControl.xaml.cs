@@ -63,6 +63,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                 RefreshList();
                 _currentIsLoaded = true;
             }
+            else
+            {
+                ClearList();
+            }
         }
 
         private void ClearList()
