@@ -375,8 +375,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Reporting
                             if (agrSymCrypt != null)
                             {
                                 Add(AdminResources.PartnerAgreementSymCryptControl_EncryptionType, agrSymCrypt.SymCryptSetting.Algorithm.ToString(), 12);
-                                // The symmetric key is printed as stored, without masking.
-                                Add(AdminResources.PartnerAgreementSymCryptControl_SymmetricKey, agrSymCrypt.SymCryptSetting.Key, 12);
+                                // The symmetric key is masked like a password.
+                                Add(AdminResources.PartnerAgreementSymCryptControl_SymmetricKey, Password(agrSymCrypt.SymCryptSetting.Key), 12);
                                 Add(AdminResources.PartnerAgreementSymCryptControl_DoKeyTransformation, agrSymCrypt.SymCryptSetting.DoKeyHash, 12);
                             }
                             break;
