@@ -121,6 +121,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                                     // message on the server to be fetched again; a failed Delete
                                     // after commit can instead store it twice.
                                     wrapper.Complete();
+
+                                    // Disposing the scope commits the transaction here, before Delete.
+                                    wrapper.Dispose();
                                 }
 
                                 messageCount++;
