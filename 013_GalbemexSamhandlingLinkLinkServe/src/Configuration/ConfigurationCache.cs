@@ -187,10 +187,13 @@ namespace Galbemex.Samhandling.Link.LinkServer.Configuration
         /// </summary>
         public ULpartner GetPartnerByHerId(int herId)
         {
-            return LoadedConfiguration.LoadedContainer.partners
-                .Where(p => p != null
-                            && p.PartnerIdents != null)
-                .FirstOrDefault(p => p.PartnerIdents.GetHerIds().Any(i => i == herId));
+            lock (AddOrUpdatePartnerLock)
+            {
+                return LoadedConfiguration.LoadedContainer.partners
+                    .Where(p => p != null
+                                && p.PartnerIdents != null)
+                    .FirstOrDefault(p => p.PartnerIdents.GetHerIds().Any(i => i == herId));
+            }
         }
 
         public ULintegration GetIntegration(int integrationId)
@@ -209,7 +212,10 @@ namespace Galbemex.Samhandling.Link.LinkServer.Configuration
         public bool ExistsAgreementForHerIds(int partnerHerId, int orgHerId)
         {
             // True only if an agreement exists for this partner and org HER id pair.
-            return LoadedConfiguration.GetPartnerAgreement(partnerHerId, orgHerId) != null;
+            lock (AddOrUpdatePartnerLock)
+            {
+                return LoadedConfiguration.GetPartnerAgreement(partnerHerId, orgHerId) != null;
+            }
         }
 
         #endregion
