@@ -113,9 +113,12 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                     // An application receipt takes its service and roles from the message it
                     // answers, so the receipt must be parsed first.
                     ParseAppRec(message, log, out refToMessageId, out refToMessageTypeUpper);
-                    // ParseAppRec can return null or empty; ToUpper on null throws
-                    // NullReferenceException, and an empty type gives service "S-" and roles
-                    // "receiver"/"sender".
+                    // ParseAppRec can return null or empty; without the original message type no
+                    // service or roles can be derived, so enveloping stops here.
+                    if (string.IsNullOrEmpty(refToMessageTypeUpper))
+                    {
+                        throw new Exception("Original message type of the application receipt was empty, unable to set ebxml parameters.");
+                    }
                     refToMessageTypeUpper = refToMessageTypeUpper.ToUpper();
 
                     // Set ebxml parameters
