@@ -157,7 +157,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
 
 		/// <summary>
 		/// Maps the action back to a message type, ignoring case. Any action other than abort,
-		/// birth or APPREC throws rather than returning null.
+		/// birth, NEO or APPREC throws rather than returning null.
 		/// </summary>
 		public string MessageType
 		{
@@ -170,6 +170,10 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
 				if (String.Compare(Action, FodselAction, true) == 0)
 				{
 					return FodselMessageType;
+				}
+				if (String.Compare(Action, NEOAction, true) == 0)
+				{
+					return NEOMessageType;
 				}
 				if (String.Compare(Action, AppRecAction, true) == 0)
 				{
