@@ -235,8 +235,8 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
 
                 // For each recipient address, at most one organisation is added: the first one
                 // with an agreement, because of the break below. Two recipient addresses can still
-                // add two organisations, or the same organisation twice. Either case counts as
-                // ambiguous.
+                // add two organisations, which counts as ambiguous. The same organisation is
+                // added only once.
                 List<ULorg> potentialOrgs = new List<ULorg>();
                 //loop through addresses
                 foreach (string email in recipients)
@@ -259,7 +259,10 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
                             }
 
                             log.Info(string.Format("The organization ({0}) has a valid partner agreement with the partner that sent the message. Adding that organization as a potential recipient of the message.", o.Name));
-                            potentialOrgs.Add(o);
+                            if (potentialOrgs.Exists(x => x.OrgId == o.OrgId) == false)
+                            {
+                                potentialOrgs.Add(o);
+                            }
                             break;
                         }
                     }
