@@ -91,9 +91,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
             // same address.
             foreach (ULpartner partner in LoadedConfiguration.Partners)
             {
-                // The e-mail comparison ignores case and uses the current culture. A null address
-                // on both sides also counts as a match.
-                if (string.Compare(partner.EmailAddress, senderAddress, true) == 0)
+                // The e-mail comparison ignores case and uses the current culture. A message
+                // without a sender address matches no partner.
+                if (senderAddress != null && string.Compare(partner.EmailAddress, senderAddress, true) == 0)
                 {
                     log.Info(string.Format("Found matching partner ({0}).", partner.Name));
                     ULPartnerAgreement agreement = GetSenderPartnerAgreement(partner, message, log);
