@@ -97,10 +97,11 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCommon
         public static Container LoadedContainer
         {
             get => _container;
-            // Replacing the container also clears the certificate cache. _cas is not reset here,
-            // so a CAs collection already built from the previous container keeps being returned.
+            // Replacing the container also clears the certificate cache. _cas is reset too, so
+            // the next CAs read rebuilds it from the new container.
             set
             {
+                _cas = null;
                 _container = value;
                 CertificateHelper.ClearCertificateCache();
             }
