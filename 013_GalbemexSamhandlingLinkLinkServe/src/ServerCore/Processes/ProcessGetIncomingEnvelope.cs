@@ -327,7 +327,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                 log.Log.Info("Message is not MIME. Unable to get any envelope info.");
                 // Only POP3 input must be MIME; for other protocols a non-MIME body just yields no
                 // envelope.
-                if (SourceAdapterInfo.Adapter.ProtocolType == enumProtocolType.Pop3)
+                if (SourceAdapterInfo != null && SourceAdapterInfo.Adapter != null && SourceAdapterInfo.Adapter.ProtocolType == enumProtocolType.Pop3)
                     throw new Exception("Message came from an POP3 adapter but is not valid MIME.");
                 return null;
             }
