@@ -29,7 +29,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 	{
 		private Signature _signature;
 		private X509Certificate2 _signingCert;
-		private List<string> _references;
+		private List<string> _references = new List<string>();
 		private EbXmlEnvelopeIncoming _ebXmlEnvelopeInfo;
 		private MimeRecipient _recipientAddress;
 		private MimeRecipient _senderAddress;
@@ -162,7 +162,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 				{
 					if (!String.IsNullOrEmpty(reference))
 					{
-						id = reference.Replace("cid:", "");
+						id = TrimContentId(reference.Replace("cid:", ""));
 						break;
 					}
 				}
@@ -465,6 +465,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 								  CertificateHelper.GetDisplayString(recipientCertForDecryption)));
 			}
 
+			attachmentId = TrimContentId(attachmentId);
 			if (!Attachments.ContainsKey(attachmentId))
 			{
 				throw new Exception(String.Format("No attachment with requested id exists ({0}).", attachmentId));
@@ -476,6 +477,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 			try
 			{
 				AsymmetricCipherKeyPair keyPair = BCHelper.GetKeyPair(recipientCertForDecryption.PrivateKey);
+				var bcCert = Org.BouncyCastle.Security.DotNetUtilities.FromX509Certificate(recipientCertForDecryption);
+				bool matched = false;
 				Stream enc = Attachments[attachmentId];
 				enc.Position = 0;
 				CmsEnvelopedDataParser envelopedDataParser = new CmsEnvelopedDataParser(enc);
@@ -490,11 +493,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 				StringBuilder sb = new StringBuilder();
 				sb.AppendLine(String.Format("The enveloped message contains the following ({0}) recipient identifiers:", recipientObjects.Count));
 				RecipientInformation recipient = null;
-				// Every recipient is listed for diagnostics, but decryption is always tried with
-				// the first one only.
+				// Every recipient is listed for diagnostics. Decryption uses the recipient matching
+				// our certificate, or the first one if none matches.
 				foreach (RecipientInformation recipObject in recipientObjects)
 				{
-					if (recipient == null)
+					if (!matched && recipObject.RecipientID != null && recipObject.RecipientID.Match(bcCert))
+					{
+						recipient = recipObject;
+						matched = true;
+					}
+					else if (recipient == null)
 					{
 						recipient = recipObject;
 					}
@@ -565,11 +573,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 
 		public ByteArrayStream GetAttachment(string cid)
 		{
+			cid = TrimContentId(cid);
 			if (!Attachments.ContainsKey(cid))
 			{
 				throw new Exception(String.Format("Unable to get attachment with cid ({0}). No such cid exists in the message.", cid));
 			}
-			// The key must match the normalized form: lowercase, with no angle brackets.
+			// The id is normalized like the stored keys: lowercase, with no angle brackets.
 			return ByteArrayStream.ReadFromStream(Attachments[cid]);
 		}
 
