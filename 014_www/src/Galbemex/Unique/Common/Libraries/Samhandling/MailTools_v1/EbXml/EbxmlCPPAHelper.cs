@@ -213,6 +213,20 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
                 }
               }
             }
+
+            foreach (CanReceive receiver in colRole.ServiceBinding.CanReceive)
+            {
+              if (receiver.ThisPartyActionBinding != null)
+              {
+                receiver.ThisPartyActionBinding.id = SetCompanyNameImpl(receiver.ThisPartyActionBinding.id, partyName);
+                receiver.ThisPartyActionBinding.packageId = SetCompanyNameImpl(receiver.ThisPartyActionBinding.packageId, partyName);
+
+                for (int i = 0; i < receiver.ThisPartyActionBinding.ChannelId.Count; i++)
+                {
+                  receiver.ThisPartyActionBinding.ChannelId[i] = SetCompanyNameImpl(receiver.ThisPartyActionBinding.ChannelId[i], partyName);
+                }
+              }
+            }
           }
         }
 
