@@ -96,14 +96,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
                 Info.IsRequestAcknowledgement = Directive.ackRequested == enumEbXmlperMessageCharacteristics.Always ? true : false;
             }
 
-            // The signed acknowledgement request follows ackRequested, not ackSignatureRequested,
-            // when enveloping. Always or Never force the value, and anything else uses the
+            // The signed acknowledgement request follows ackSignatureRequested when enveloping.
+            // Always or Never force the value, and anything else uses the
             // default.
-            if (Directive.ackRequested == enumEbXmlperMessageCharacteristics.Always)
+            if (Directive.ackSignatureRequested == enumEbXmlperMessageCharacteristics.Always)
             {
                 Info.IsRequestSignedAcknowledgement = true;
             }
-            else if (Directive.ackRequested == enumEbXmlperMessageCharacteristics.Never)
+            else if (Directive.ackSignatureRequested == enumEbXmlperMessageCharacteristics.Never)
             {
                 Info.IsRequestSignedAcknowledgement = false;
             }
