@@ -1164,8 +1164,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
                 string hex = "";
                 if (pos + 2 < s.Length)
                 {
-                    hex += Convert.ToChar(s[pos + 1]);
-                    hex += Convert.ToChar(s[pos + 2]);
+                    hex += Convert.ToChar(s.ReadByte());
+                    hex += Convert.ToChar(s.ReadByte());
                     pos += 2;
                     if (hex == "\r\n")
                     {
