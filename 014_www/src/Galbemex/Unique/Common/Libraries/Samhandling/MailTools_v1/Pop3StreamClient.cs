@@ -236,6 +236,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 					int maxBufferSize = Math.Min(numberOfBytesRead, 200); // Don't read more than 200 bytes into the response buffer. We don't care about the rest
 
 					string response = System.Text.Encoding.ASCII.GetString(buffer, leftOver, maxBufferSize);
+					strBuild.Length = 0;
 					strBuild.Append(response);
 
 					// Only break for the second run. We must output enough data to check for the "+ok" string below
