@@ -79,6 +79,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 			catch (System.Exception e)
 			{
 				// Make sure we insert null into the _client object
+				if (_client != null) _client.Close();
 				_client = null;
 
 				// Rethrow
@@ -109,6 +110,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 					}
 
 					// Close the connection
+					_client.Close();
 					_client = null;
 
 					// Some debug output
@@ -120,6 +122,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 				catch (System.Exception)
 				{
 					// Make sure we insert null into the _client object
+					if (_client != null) _client.Close();
 					_client = null;
 
 					// Rethrow
