@@ -11,6 +11,9 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private static System.Collections.Generic.Dictionary<System.Xml.Linq.XName, System.Type> localElementDictionary;
         
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private static Xml.Schema.Linq.ContentModelEntity contentModel;
+        
         public static explicit operator DSAKeyValueType(System.Xml.Linq.XElement xe) {
             if ((xe == null)) {
                 return null;
@@ -19,13 +22,13 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         }
         
         /// <summary>
-        /// Only the element dictionary is built here. This type keeps no content model field;
-        /// GetContentModel returns the default entity, unlike the Modulus/Exponent sequence in
-        /// RSAKeyValueType.
+        /// The element dictionary and the sequence content model are built here, like the
+        /// Modulus/Exponent sequence in RSAKeyValueType.
         /// </summary>
         static DSAKeyValueType() {
             localElementDictionary = new System.Collections.Generic.Dictionary<System.Xml.Linq.XName, System.Type>();
             BuildElementDictionary();
+            contentModel = new Xml.Schema.Linq.SequenceContentModelEntity(new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("P", "http://www.w3.org/2000/09/xmldsig#")), new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("Q", "http://www.w3.org/2000/09/xmldsig#")), new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("G", "http://www.w3.org/2000/09/xmldsig#")), new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("Y", "http://www.w3.org/2000/09/xmldsig#")), new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("J", "http://www.w3.org/2000/09/xmldsig#")), new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("Seed", "http://www.w3.org/2000/09/xmldsig#")), new Xml.Schema.Linq.NamedContentModelEntity(System.Xml.Linq.XName.Get("PgenCounter", "http://www.w3.org/2000/09/xmldsig#")));
         }
         
         public DSAKeyValueType() {
@@ -183,7 +186,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         }
         
         Xml.Schema.Linq.ContentModelEntity Xml.Schema.Linq.IXMetaData.GetContentModel() {
-            return Xml.Schema.Linq.ContentModelEntity.Default;
+            return contentModel;
         }
     }
 }
