@@ -484,8 +484,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		{
 			Inst node = GetTarget<Inst>();
 			Dept dept = new Dept();
-			// The type argument is ignored here, and the department type is always left empty.
-			dept.__Type = null;
+			// The department type is stored as given, and left empty when no type is supplied.
+			dept.__Type = type == null ? null : new CS { __V = type };
 			dept.__Name = name;
 			dept.__Id = id;
 			dept.__TypeId = GetCS(MessageCode.KithCode.code_9051_IdTyperForOrganisatoriskeEnheter, typeId);
