@@ -1281,9 +1281,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             else
             {
-                // Without an Inst the person comes from HCProf; if there is no HCProf the target
-                // stays on HCP and GetHCProf gets the wrong target type.
-                TargetHCProf();
+                // Without an Inst the person comes from HCProf; if there is no HCProf the person
+                // values stay null.
+                if (!TargetHCProf())
+                {
+                    return;
+                }
                 string type;
                 GetHCProf(out type, out name, out id, out typeId);
             }
