@@ -581,9 +581,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             henvisningsDato = (behandling.__HenvisningsDatoSpecified ? behandling.__HenvisningsDato : (DateTime?)null);
             henvisningsId = behandling.__HenvisningsId;
             operasjonsDato = (behandling.__OperasjonsDatoSpecified ? behandling.__OperasjonsDato : (DateTime?)null);
-            // When no treatment number was stored, this reports 0 rather than null, so callers
-            // cannot tell 0 from absent.
-            behandlingsNr = (behandling.__BehandlingsNrSpecified ? behandling.__BehandlingsNr : 0);
+            // When no treatment number was stored, this reports null, so callers can tell 0 from
+            // absent.
+            behandlingsNr = (behandling.__BehandlingsNrSpecified ? behandling.__BehandlingsNr : (int?)null);
             relatertBehandler = behandling.__RelatertBehandler;
 
             // This is null-guarded so a missing code yields null for both the value and the DN.
