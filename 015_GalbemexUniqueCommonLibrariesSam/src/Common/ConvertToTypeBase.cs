@@ -25,7 +25,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // Reference-typed values such as collections and nested objects are shared with
                 // the copy, not duplicated.
                 object obj = fieldInfo.GetValue(this);
-                fieldInfo.SetValue(convertTo, obj);
+                typeof(T).GetField(fieldInfo.Name).SetValue(convertTo, obj);
             }
 
             return convertTo;
