@@ -280,9 +280,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		{
 			if (mo != null)
 			{
-				// Returns the stored value even when __VSpecified is false, so an unset value
-				// reads as 0.
-				return (decimal?)mo.__V;
+				// An unset value (__VSpecified false) reads as null.
+				return mo.__VSpecified ? (decimal?)mo.__V : null;
 			}
 			else
 			{
