@@ -29,6 +29,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// </summary>
         IEnumerator _enumNotat;
         IEnumerator _enumForesporsel;
+        /// <summary>
+        /// The note whose request TargetNextForesporsel handed out last, so the next call on it
+        /// ends the walk.
+        /// </summary>
+        Notat _foresporselNotat;
         #endregion
 
         #region Overrides
@@ -285,14 +290,22 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         public bool TargetNextForesporsel()
         {
-            // Inside a Notat there is at most one request, so this returns true on every call
-            // while that note's request exists and never advances.
+            // Inside a Notat there is at most one request, so this returns true once for that
+            // note's request and false on the following call.
+            if (_foresporselNotat != null && GetTarget() == _foresporselNotat.__Foresporsel)
+                StepOut();
             Notat notat = GetNonMandatoryTarget<Notat>();
             if (notat != null)
             {
                 //Foresporsel tag som er direckte under notat
                 if (notat.__Foresporsel == null)
                     return false;
+                if (_foresporselNotat == notat)
+                {
+                    _foresporselNotat = null;
+                    return false;
+                }
+                _foresporselNotat = notat;
                 PushTarget(notat.__Foresporsel); 
                 return true;
             }
