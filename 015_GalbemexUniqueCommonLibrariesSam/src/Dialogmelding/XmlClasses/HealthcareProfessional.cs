@@ -92,12 +92,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				__IdentCollection = value;
+				_identEnumerator = null;
 			}
 		}
 
         /// <summary>
         /// Created on first read and then reused, so every caller shares one cursor position;
-        /// replacing the collection does not reset it.
+        /// replacing the collection starts a new one.
         /// </summary>
         private System.Collections.IEnumerator _identEnumerator;
 
@@ -130,6 +131,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				__TeleComCollection = value;
+				_telecomEnumerator = null;
 			}
 		}
 
@@ -194,11 +196,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		[System.Xml.Serialization.XmlIgnoreAttribute()]
 		public System.Nullable<System.DateTime> DateOfBirth
 		{
-			// Always returns a value, even when DateOfBirthSpecified is false; in that case it is
-			// the construction time set in the constructor.
+			// Returns null while DateOfBirthSpecified is false.
 			get
 			{
-				return new System.Nullable<System.DateTime>(__DateOfBirth);
+				return __DateOfBirthSpecified ? new System.Nullable<System.DateTime>(__DateOfBirth) : null;
 			}
 			set
 			{
