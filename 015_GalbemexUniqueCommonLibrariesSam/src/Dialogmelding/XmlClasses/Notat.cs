@@ -62,12 +62,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				__RollerRelatertNotatCollection = value;
+				_rollerRelatertNotatEnumerator = null;
 			}
 		}
 
         /// <summary>
         /// Created on first read and then reused, so callers share one cursor; replacing the
-        /// collection does not reset it.
+        /// collection starts a new one.
         /// </summary>
         private System.Collections.IEnumerator _rollerRelatertNotatEnumerator;
 
