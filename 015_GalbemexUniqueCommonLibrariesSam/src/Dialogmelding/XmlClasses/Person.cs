@@ -86,12 +86,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				__IdentCollection = value;
+				_identEnumerator = null;
 			}
 		}
 
 		/// <summary>
 		/// Created on first read and then shared, so reading it from two places moves one cursor;
-		/// it is not reset when PersonIdentCollection is replaced.
+		/// replacing PersonIdentCollection starts a new one.
 		/// </summary>
 		private System.Collections.IEnumerator _identEnumerator;
 
@@ -121,11 +122,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				__TeleComCollection = value;
+				_telecomEnumerator = null;
 			}
 		}
 		/// <summary>
-		/// Same lazy, shared cursor as the Ident enumerator; it becomes stale if TeleComCollection
-		/// is replaced after first use.
+		/// Same lazy, shared cursor as the Ident enumerator; replacing TeleComCollection starts a
+		/// new one.
 		/// </summary>
 		private System.Collections.IEnumerator _telecomEnumerator;
 
