@@ -432,7 +432,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				string ret_typeOffId;
 				GetPatient(out ret_sex, out ret_dateOfBirth, out ret_dateOfDeath, out ret_name, out ret_idByServProvider, out ret_idByRequester, out ret_offId, out ret_typeOffId);
 				RestoreTargetStack(RestorePoint);
-				string offId = ret_typeOffId.ToUpper();
+				string offId = ret_typeOffId != null ? ret_typeOffId.ToUpper() : null;
 				if (ret_offId != null && ((ret_offId.Length == 11 && (offId == "FNR" || offId == "DNR" || offId == "HNR")) || ((offId == "DUF") && (ret_offId.Length == 12))))
 					return ret_offId;
 				return null;
