@@ -513,12 +513,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                     }
                     while (GetNextAdditionalId(out deptId, out typeId))
                     {
-                        if (typeId == "HER")
+                        if (typeId == "HER" && idDept == null)
                         {
                             idDept = deptId;
-                            return;
                         }
                     }
+                    inst.ResetDeptEnumerator();
                 }
             }
         }
@@ -1657,6 +1657,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             aReq.__Id = id;
 
             CollectionHelper.InitCollection(ref _event.__AssRequestCollection);
+            _event.__AssRequestCollection.Add(aReq);
         }
 
         public override bool GetNextAssRequest(out DateTime? issueDate, out string msgType, out string id)
