@@ -157,7 +157,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			get { return __AdditionalIdCollection; }
 			// Replaces the serialized collection outright. Setting null means no AdditionalId
 			// elements are written.
-			set { __AdditionalIdCollection = value; }
+			set { __AdditionalIdCollection = value; _additionalIdEnumerator = null; }
 		}
 
 		/// <summary>
@@ -177,8 +177,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				{
 					return null;
 				}
-				// The enumerator is created on the first call and the same instance is returned on
-				// every later call. All callers therefore share one position, and code that has
+				// The enumerator is created on the first call after the collection is set and the same
+				// instance is returned on every later call. All callers therefore share one position, and code that has
 				// already run it to the end needs Reset before walking the additional ids again.
 				if (_additionalIdEnumerator == null)
 				{
