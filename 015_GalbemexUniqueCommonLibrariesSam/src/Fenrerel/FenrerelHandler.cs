@@ -1085,7 +1085,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             // A date plus a time takes precedence over the combined datetime field. If neither is
             // present, the result is null.
             if (_maMessage.__body.__dateSpecified && !string.IsNullOrEmpty(_maMessage.__body.__time))
-                dateTime = DateTime.Parse(_maMessage.__body.__date + " " + _maMessage.__body.__time);
+                dateTime = DateTime.Parse(_maMessage.__body.__date.ToString("yyyy-MM-dd") + " " + _maMessage.__body.__time);
             else if(_maMessage.__body.__datetimeSpecified)
                 dateTime = _maMessage.__body.__datetime;
             else
