@@ -171,10 +171,19 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1 {
                     return new VederlagstrekkHandler(xmlMessage, verifySchema);
                 case MessageType.REKVISISJON:
                     return new RekvisisjonHandler(xmlMessage, verifySchema);
-                case MessageType.ANY:
+                case MessageType.ANY: {
                     // ANY goes back through autodetection. AutoDetectMessageType never returns
                     // ANY, so the recursion stops after one level.
-                    return DeserializeMessageAutoDetect(xmlMessage, verifySchema);
+                    var detectedType = AutoDetectMessageType(xmlMessage, verifySchema);
+                    if (detectedType == MessageType.UNKNOWN) {
+                        throw new UnknownMessageTypeException("Unable to autodetect message type");
+                    }
+                    var detectedMessage = DeserializeMessage(detectedType, xmlMessage, verifySchema, out discardMessage);
+                    if (detectedMessage == null) {
+                        throw new UnknownMessageTypeException("Deserialized message to null. Autodetected message type: " + detectedType);
+                    }
+                    return detectedMessage;
+                }
                 default:
                     // A null return means no handler exists for this type. Examples are
                     // LEGEMIDDELHANDTERING, SOMO_MAMMA, NPRUTVEKSLING, SYKMELD and UNKNOWN. The
