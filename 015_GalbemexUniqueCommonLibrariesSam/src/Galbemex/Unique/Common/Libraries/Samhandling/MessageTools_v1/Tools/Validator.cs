@@ -176,9 +176,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
 
         public static bool IsUrl(string url)
         {
-            // The Uri constructor throws on relative or malformed input instead of returning
-            // false.
-            var uri = new Uri(url);
+            // Relative or malformed input returns false.
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+            {
+                return false;
+            }
             return uri.IsWellFormedOriginalString();
         }
 
