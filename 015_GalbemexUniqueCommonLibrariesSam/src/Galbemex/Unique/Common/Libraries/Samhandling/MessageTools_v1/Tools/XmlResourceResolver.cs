@@ -95,10 +95,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
             {
                 foreach (string existingResource in _resourceNames)
                 {
-                    // The first resource whose name ends with the file name, ignoring case, wins.
+                    // The first resource whose name ends with the whole file name, ignoring case, wins.
                     // Two resources with the same file name in different folders cannot both be
                     // reached.
-                    if (existingResource.EndsWith(resourceName, true, null))
+                    if (string.Equals(existingResource, resourceName, StringComparison.OrdinalIgnoreCase) ||
+                        existingResource.EndsWith("." + resourceName, true, null))
                     {
                         return existingResource;
                     }
