@@ -104,7 +104,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
         public override void WriteString(string text)
         {
             StringBuilder sb = new StringBuilder();
-            foreach (char t in text)
+            foreach (char t in text ?? string.Empty)
             {
                 switch (t)
                 {
