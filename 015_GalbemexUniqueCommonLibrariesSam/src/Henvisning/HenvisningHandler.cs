@@ -1415,12 +1415,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             admCat = MessageHandlerTargetingBase.GetCSValue(service.__AdmCat);
         }
         /// <summary>
-        /// servId is not stored on the new Service.
+        /// servId is stored as a bare CV value with no code system.
         /// </summary>
         public void AddService(System.String servId, System.String medSpeciality, System.String admCat)
         {
             ReqServ element = GetTarget<ReqServ>();
             Service service = new Service();
+            if (servId != null)
+            {
+                service.__ServId = new CV { __V = servId };
+            }
             service.__MedSpeciality = GetCV(MessageCode.KithCode.code_8626_Fagomraade, medSpeciality);
             service.__AdmCat = GetCS(MessageCode.KithCode.code_8240_Kontakttype, admCat);
             element.__Service = service;
