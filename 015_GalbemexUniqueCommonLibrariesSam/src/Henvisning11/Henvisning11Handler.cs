@@ -1522,6 +1522,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             var servReq = GetTarget<ReqServ>();
 
             var service = new Service();
+            if (servId != null)
+                service.__ServId = new CV() { __V = servId };
             service.__MedSpeciality = GetCV(MessageCode.KithCode.code_8626_Fagomraade, medSpeciality);
             service.__AdmCat = GetCS(MessageCode.KithCode.code_8240_Kontakttype, admCat);
             servReq.__Service = service;
@@ -2041,7 +2043,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             // String content is encoded as UTF-8 and must be well-formed XML, because it is loaded
             // into an XmlDocument.
-            AddRefDocStreamTarget(issueDate, msgType, id, mimeType, description, compression, fileReference, new MemoryStream(Encoding.GetEncoding("UTF-8").GetBytes(content)));
+            AddRefDocStreamTarget(issueDate, msgType, id, mimeType, description, compression, fileReference, content != null ? new MemoryStream(Encoding.GetEncoding("UTF-8").GetBytes(content)) : null);
         }
 
         public void AddRefDocStreamTarget(DateTime? issueDate, string msgType, string id, string mimeType, string description, string compression, string fileReference, MemoryStream content)
