@@ -649,11 +649,17 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             string lname;
             string id, tid;
 
-            GetPatient(out lname, out fname, out mname, out birthDate, out id, out tid);
+            GetPatient(out lname, out mname, out fname, out birthDate, out id, out tid);
 
             name = "";
+            if (!string.IsNullOrEmpty(fname))
+                name += fname;
             if (!string.IsNullOrEmpty(mname))
+            {
+                if (!string.IsNullOrEmpty(name))
+                    name += " ";
                 name += mname;
+            }
             if (!string.IsNullOrEmpty(lname))
             {
                 if (!string.IsNullOrEmpty(name))
