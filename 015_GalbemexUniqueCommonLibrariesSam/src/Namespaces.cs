@@ -215,7 +215,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
 
             public MessageVersion MessageVersion
             {
-                get { return MessageVersion.v17; }
+                get { return MessageVersion.v12; }
             }
 
             public Type RootTagType
