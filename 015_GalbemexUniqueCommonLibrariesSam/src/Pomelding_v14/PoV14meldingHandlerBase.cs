@@ -2133,6 +2133,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             IAnsvarligCollectionParent parent = this.GetTarget<IAnsvarligCollectionParent>();
             IEnumerator enumerator = parent.AnsvarligEnum;
             Ansvarlig ansvarlig = GetNext<Ansvarlig>(parent.AnsvarligCollection, ref enumerator);
+            if (ansvarlig == null)
+            {
+                typeHendelse = null;
+                merknad = null;
+                return;
+            }
             if (ansvarlig.__TidspunktForHendelseSpecified)
             {
                 tidspunktForHendelse = ansvarlig.__TidspunktForHendelse;
@@ -2699,6 +2705,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             StatusHjelpemiddel statusHjelpemiddel = GetTarget<StatusHjelpemiddel>();
             Hjelpemiddelbeskrivelse beskrivelse = new Hjelpemiddelbeskrivelse();
             beskrivelse.__Sekvensnummer = sekvensnummer;
+            if (hjelpemiddelkodeRTV != null)
+            {
+                beskrivelse.__HjelpemiddelkodeRTV = new CV();
+                beskrivelse.__HjelpemiddelkodeRTV.__V = hjelpemiddelkodeRTV;
+            }
             beskrivelse.__BetegnelseHjelpemiddel = betegnelseHjelpemiddel;
             statusHjelpemiddel.__Hjelpemiddelbeskrivelse = beskrivelse;
         }
