@@ -40,6 +40,7 @@ public TidsfestetHendelseCollection  __TidsfestetHendelseCollection;
 	{
 		get
 		{
+			if (__TidsfestetHendelseCollection == null) __TidsfestetHendelseCollection = new TidsfestetHendelseCollection();
 			return __TidsfestetHendelseCollection;
 		}
 		set
@@ -54,8 +55,8 @@ public TidsfestetHendelseCollection  __TidsfestetHendelseCollection;
 	[DispId(-4)]
 	public IEnumerator GetEnumerator()
 	{
-		// These list members use the collection as they find it; if it was never set they throw
-		// NullReferenceException.
+		// These list members use the collection through the property, which creates it when it was
+		// never set.
 		return TidsfestetHendelseCollection.GetEnumerator();
 	}
 	public PO.TidsfestetHendelse Add(PO.TidsfestetHendelse obj)
