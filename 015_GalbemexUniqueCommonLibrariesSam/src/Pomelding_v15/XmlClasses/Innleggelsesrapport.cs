@@ -260,7 +260,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				// Make sure to be initialized
 				CollectionHelper.InitCollection(ref __LegemiddelinfoCollection);
 				
-				__LegemiddelinfoCollection[0] = value;
+				if (__LegemiddelinfoCollection.Count <= 0)
+					__LegemiddelinfoCollection.Add(value);
+				else
+					__LegemiddelinfoCollection[0] = value;
 			}
 		}
 
