@@ -408,8 +408,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		}
 
 		/// <summary>
-		/// Unlike its neighbours, this property has no XmlIgnore attribute.
+		/// Like its neighbours, this property carries the XmlIgnore attribute.
 		/// </summary>
+		[ System.Xml.Serialization.XmlIgnore ]
 		public OpplysningerOmHjelpemidler OpplysningerOmHjelpemidler
 		{
 			get
