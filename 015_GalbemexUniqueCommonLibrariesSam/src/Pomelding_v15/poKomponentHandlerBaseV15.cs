@@ -1171,13 +1171,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         #endregion
 
         /// <summary>
-        /// This steps out of any current MedisinskfagligeOpplysninger and then pushes the parent's
-        /// single child. Because there is only one child, a repeated call pushes the same node
-        /// again, not a sibling.
+        /// This pushes the parent's single child. Because there is only one child, a repeated
+        /// call made while on that child steps out of it and returns false.
         /// </summary>
         public bool TargetNextMedisinskfagligeOpplysninger()
         {
-            StepOutIfCurrentTargetTypeOf<MedisinskfagligeOpplysninger>();
+            if (GetNonMandatoryTarget<MedisinskfagligeOpplysninger>() != null)
+            {
+                StepOutIfCurrentTargetTypeOf<MedisinskfagligeOpplysninger>();
+                return false;
+            }
 
             OverforingMedisinskeOpplysninger target = GetTarget<OverforingMedisinskeOpplysninger>();
             MedisinskfagligeOpplysninger node = target.__MedisinskfagligeOpplysninger;
@@ -1618,16 +1621,16 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             Tiltaksbeskrivelse target = GetTarget<Tiltaksbeskrivelse>();
             IEnumerator iter = target.IntervensjonTiltakKodeEnum;
 
-            KithClasses.CS node = MessageHandlerTargetingBase.GetNext<KithClasses.CS>(target.__IntervensjonTiltakKodeCollection, ref iter);
+            KithClasses.CV node = MessageHandlerTargetingBase.GetNext<KithClasses.CV>(target.__IntervensjonTiltakKodeCollection, ref iter);
 
-            intervensjonTiltakKode = GetCSValue(node);
+            intervensjonTiltakKode = GetCVValue(node);
 
             return node == null ? false : true;
         }
 
         /// <summary>
-        /// The code is stored as a CV against code list 9132 in a CVCollection. The reader above,
-        /// however, fetches CS items from the same collection.
+        /// The code is stored as a CV against code list 9132 in a CVCollection. The reader above
+        /// fetches CV items from the same collection.
         /// </summary>
         public void AddIntervensjonTiltakKode(string intervensjonTiltakKode)
         {
@@ -1964,11 +1967,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         #region IverksatteTiltak
         /// <summary>
-        /// This does not step out of a current IverksatteTiltak before fetching the next one, so
-        /// the current target must already be Sykepleierdokumentasjon.
+        /// This steps out of any current IverksatteTiltak before fetching the next one from
+        /// Sykepleierdokumentasjon.
         /// </summary>
         public bool TargetNextIverksatteTiltak()
         {
+            StepOutIfCurrentTargetTypeOf<IverksatteTiltak>();
+
             Sykepleierdokumentasjon target = GetTarget<Sykepleierdokumentasjon>();
             IEnumerator iter = target.IverksatteTiltakEnum;
 
@@ -2487,6 +2492,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         public bool TargetNextAssistertKommunikasjon()
         {
+            StepOutIfCurrentTargetTypeOf<AssistertKommunikasjon>();
+
             IAssistertKommunikasjonCollectionParent target = GetTarget<IAssistertKommunikasjonCollectionParent>();
             IEnumerator iter = target.AssistertKommunikasjonCollectionEnum;
 
@@ -2789,6 +2796,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         #region StatusHjelpemiddel
         public bool TargetNextStatusHjelpemiddel()
         {
+            StepOutIfCurrentTargetTypeOf<StatusHjelpemiddel>();
+
             OpplysningerOmHjelpemidler target = GetTarget<OpplysningerOmHjelpemidler>();
             IEnumerator iter = target.StatusHjelpemiddelEnum;
 
@@ -2834,8 +2843,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// Only the sequence number and the name are written, and any previous description is
-        /// replaced.
+        /// The sequence number, the name and any device code are written, and any previous
+        /// description is replaced.
         /// </summary>
         public void AddHjelpemiddelbeskrivelse(string sekvensnummer, string hjelpemiddelkodeRTV, string betegnelseHjelpemiddel)
         {
@@ -2845,6 +2854,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
             newNode.__Sekvensnummer = sekvensnummer;
             newNode.__BetegnelseHjelpemiddel = betegnelseHjelpemiddel;
+            if (hjelpemiddelkodeRTV != null)
+            {
+                newNode.__HjelpemiddelkodeRTV = new Kith.XmlClasses.CV
+                {
+                    __V = hjelpemiddelkodeRTV,
+                };
+            }
             
             target.__Hjelpemiddelbeskrivelse = newNode;
         }
