@@ -129,7 +129,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		}                 
 		public override MessageVersion MessageVersion
 		{
-			get { return MessageVersion.v15; }
+			get { return _compability_v15 != null ? MessageVersion.v15 : MessageVersion.v16; }
 		}
 		#endregion
 
