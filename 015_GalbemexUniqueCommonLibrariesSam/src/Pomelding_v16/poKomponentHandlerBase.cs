@@ -2311,6 +2311,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 GetTarget<IAnsvarligCollectionParent>();
             IEnumerator en = parent.AnsvarligEnum;
             Ansvarlig target = GetNext<Ansvarlig>(parent.AnsvarligCollection, ref en);
+            if (target == null)
+            {
+                typeHendelse = merknad = null;
+                return;
+            }
 
             if (target.__TidspunktForHendelseSpecified)
                 tidspunktForHendelse = target.__TidspunktForHendelse;
