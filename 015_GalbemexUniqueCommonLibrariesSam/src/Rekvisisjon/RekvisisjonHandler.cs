@@ -1052,6 +1052,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
       {
          IDeptCollectionParent parent = GetTarget<IDeptCollectionParent>();
          Dept dept = new Dept();
+         if (type != null)
+         {
+            dept.__Type = new Kith.XmlClasses.CS();
+            dept.__Type.__V = type;
+         }
          dept.__Name = name;
          dept.__Id = id;
          dept.__TypeId = GetCS(MessageCode.KithCode.code_8268_TypeIdentifikasjon, typeId);
