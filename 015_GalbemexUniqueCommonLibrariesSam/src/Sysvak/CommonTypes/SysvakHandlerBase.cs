@@ -403,7 +403,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
 			// A single parent keeps only the latest vaccination and overwrites any earlier one. A
 			// collection parent appends, creating the collection on first use.
-			if( target is IVaksinasjonSingleParent )
+			if( target == null )
+			{
+				throw( new Exception( "Target is NULL" ) );
+			}
+			else if( target is IVaksinasjonSingleParent )
 			{
 				IVaksinasjonSingleParent targetVaksinasjonSingle = (IVaksinasjonSingleParent)target;
 
@@ -419,6 +423,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				}
 
 				targetVaksinasjonCollection.VaksinasjonCollection.Add( vaksinasjon );
+			}
+			else
+			{
+				throw( new InvalidTargetException( target.GetType(), typeof( IVaksinasjonSingleParent ), typeof( IVaksinasjonCollectionParent ) ) );
 			}
 		}
 
