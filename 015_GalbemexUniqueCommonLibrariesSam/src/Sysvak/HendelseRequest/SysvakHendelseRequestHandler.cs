@@ -333,13 +333,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		///</summary>
 		public void GetOmsorgspersonIdent(out string id,out string idType,out string idKodeverk)
 		{
-            // Unlike the Vaksinand ident getter there is no null check here, so a missing carer
-            // ident throws.
+            // Like the Vaksinand ident getter, a missing carer ident gives three nulls.
             VaksinandUtenIdent target = GetTarget<VaksinandUtenIdent>();
 			Ident test = target.__OmsorgspersonIdent;
-			id = test.Id;
-			idType = MessageHandlerTargetingBase .GetCVValue (test.TypeId) ;
-			idKodeverk = MessageHandlerTargetingBase.GetCVKodeverk(test.TypeId);
+			id = test != null ? test.Id : null;
+			idType = test != null ? MessageHandlerTargetingBase .GetCVValue (test.TypeId) : null;
+			idKodeverk = test != null ? MessageHandlerTargetingBase.GetCVKodeverk(test.TypeId) : null;
 		}
 		
 		/// <summary>
@@ -384,12 +383,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		/// <param name="idKodeverk">kodeverket og idType kommer fra</param>   
 		public void GetDokumentasjonIdent(out string id,out string idType,out string idKodeverk)
 		{
-            // Throws if no Dokumentasjon element is present; there is no null fallback.
+            // A missing Dokumentasjon element gives three nulls.
             VaksinandUtenIdent target = GetTarget<VaksinandUtenIdent>();
 			Ident test = target.__Dokumentasjon;
-			id = test.Id;
-			idType = MessageHandlerTargetingBase .GetCVValue (test.TypeId) ;
-			idKodeverk = MessageHandlerTargetingBase.GetCVKodeverk(test.TypeId);
+			id = test != null ? test.Id : null;
+			idType = test != null ? MessageHandlerTargetingBase .GetCVValue (test.TypeId) : null;
+			idKodeverk = test != null ? MessageHandlerTargetingBase.GetCVKodeverk(test.TypeId) : null;
 		}
 
         /// <summary>
