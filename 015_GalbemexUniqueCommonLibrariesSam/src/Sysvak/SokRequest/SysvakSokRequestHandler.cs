@@ -430,11 +430,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             XmlClasses.SokRequest r = PushSokRequest();
 
-            // Throws NullReferenceException if no Etternavn was set; there is no null guard like
-            // the one in GetIdent.
+            // Both outputs are null if no Etternavn was set, as in GetIdent.
             UtvidetNavnSok n = r.__Etternavn;
-            sokOperatorUtvidet = n.__SokOperator.ToString();
-            sokVerdi = n.__SokVerdi;
+            sokOperatorUtvidet = n != null ? n.__SokOperator.ToString() : null;
+            sokVerdi = n != null ? n.__SokVerdi : null;
         }
 
         /// <summary>
@@ -458,10 +457,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             XmlClasses.SokRequest r = PushSokRequest();
 
-            // Throws NullReferenceException if no Fornavn was set.
+            // Both outputs are null if no Fornavn was set.
             UtvidetNavnSok n = r.__Fornavn;
-            sokOperatorUtvidet = n.__SokOperator.ToString();
-            sokVerdi = n.__SokVerdi;
+            sokOperatorUtvidet = n != null ? n.__SokOperator.ToString() : null;
+            sokVerdi = n != null ? n.__SokVerdi : null;
         }
         
         /// <summary>
@@ -485,10 +484,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             XmlClasses.SokRequest r = PushSokRequest();
 
-            // Throws NullReferenceException if no Mellomnavn was set.
+            // Both outputs are null if no Mellomnavn was set.
             NavnSok n = r.__Mellomnavn;
-            sokOperator = n.__SokOperator.ToString();
-            sokVerdi = n.__SokVerdi;
+            sokOperator = n != null ? n.__SokOperator.ToString() : null;
+            sokVerdi = n != null ? n.__SokVerdi : null;
         }
 
         /// <summary>
@@ -512,10 +511,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             XmlClasses.SokRequest r = PushSokRequest();
 
-            // Throws NullReferenceException if no Poststednavn was set.
+            // Both outputs are null if no Poststednavn was set.
             NavnSok n = r.__Poststednavn;
-            sokOperator = n.__SokOperator.ToString();
-            sokVerdi = n.__SokVerdi;
+            sokOperator = n != null ? n.__SokOperator.ToString() : null;
+            sokVerdi = n != null ? n.__SokVerdi : null;
         }
 
         /// <summary>
