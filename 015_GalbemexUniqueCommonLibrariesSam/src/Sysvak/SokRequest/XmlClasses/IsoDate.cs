@@ -32,13 +32,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         public DateTime? ConvertToDateTime()
         {
-            // The condition only passes when year and month are both empty, and int.TryParse then
-            // fails on them, so this branch returns default(DateTime); a full date returns null.
-            if (string.IsNullOrEmpty(__YYYY) && string.IsNullOrEmpty(__MM) && !string.IsNullOrEmpty(__DD))
+            // The condition only passes when year, month and day are all filled in; month and day
+            // come as gMonth "--MM" and gDay "---DD". If int.TryParse then fails on one of them,
+            // this branch returns default(DateTime); a partial date returns null.
+            if (!string.IsNullOrEmpty(__YYYY) && !string.IsNullOrEmpty(__MM) && !string.IsNullOrEmpty(__DD))
             {
                 int year, month, day;
                 DateTime d = default(DateTime);
-                if (int.TryParse(__YYYY, out year) && int.TryParse(__MM, out month) && int.TryParse(__DD, out day))
+                if (int.TryParse(__YYYY, out year) && int.TryParse(__MM.TrimStart('-'), out month) && int.TryParse(__DD.TrimStart('-'), out day))
                 {
                     d = new DateTime(year, month, day);
                 }
