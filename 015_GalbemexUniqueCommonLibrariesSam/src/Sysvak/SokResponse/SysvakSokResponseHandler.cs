@@ -148,8 +148,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             // The status text and code are stored as given, without a code-list lookup, unlike
             // sex, which goes through GetCS with a fixed code list.
             CS registerstausCS = new CS();
-            registerstausCS.__DN = registerstatusKode;
-            registerstausCS.__V = registerstatus;
+            registerstausCS.__DN = registerstatus;
+            registerstausCS.__V = registerstatusKode;
 
             valcinand.__RegisterstatusIFolkeregisteret = registerstausCS;
 
@@ -181,16 +181,22 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             fornavn = vaksinand.__Fornavn;
             mellomnavn = vaksinand.__Mellomnavn;
             etternavn = vaksinand.__Etternavn;
-            // Unlike Ident, the register status is not null-checked, so a person read without this
-            // element throws here.
-            registerstatusKode = vaksinand.__RegisterstatusIFolkeregisteret.__DN;
-            registerstatus = vaksinand.__RegisterstatusIFolkeregisteret.__V;
+            // Like Ident, the register status fields come back null when the element is absent.
+            if (null != vaksinand.__RegisterstatusIFolkeregisteret)
+            {
+                registerstatusKode = vaksinand.__RegisterstatusIFolkeregisteret.__V;
+                registerstatus = vaksinand.__RegisterstatusIFolkeregisteret.__DN;
+            }
+            else
+            {
+                registerstatusKode = null;
+                registerstatus = null;
+            }
         }
 
         /// <summary>
-        /// Moves to the next person using the enumerator kept on the root. Returns false only when
-        /// the collection is absent; once GetNext yields null, this throws instead of returning
-        /// false.
+        /// Moves to the next person using the enumerator kept on the root. Returns false when
+        /// the collection is absent or once GetNext yields null.
         /// </summary>
         public bool TargetNextVaksinand()
         {
@@ -200,7 +206,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             Vaksinand vaksinand = GetNext<Vaksinand>(sokresponse.__VaksinandCollection, ref enumerator);
             if (null == vaksinand)
             {
-                throw new NullReferenceException("GetNext returns Null");
+                return false;
             }
             PushTarget(vaksinand);
             return true;
