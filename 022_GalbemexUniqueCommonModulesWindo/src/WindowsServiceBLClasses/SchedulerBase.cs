@@ -325,7 +325,8 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
         private readonly List<ISchedulableAdvanced> _schedulableAlwaysQueue = new List<ISchedulableAdvanced>(); 
         private readonly List<Thread> _threads = new List<Thread>();
 
-        private bool _isDisposed;
+        private volatile bool _isDisposed;
+        private Thread _schedulerThread;
         private List<ScheduleEntry> _scheduleEntries;
         private List<ScheduleEntry> _scheduleEntriesAlways;
         private DateTime _scheduleEntriesLastUpdate;
@@ -353,6 +354,7 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
             // timer.
             var schedulerThread = new Thread(Run);
             schedulerThread.Name = "Scheduler thread";
+            _schedulerThread = schedulerThread;
             schedulerThread.Start();
             Log.Info("Started Scheduler");
         }
@@ -501,6 +503,10 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
 
                     for (var inbrThread = 0; inbrThread < nbrOfThreads; inbrThread++)
                     {
+                        paramaterStart = new MultiThreadedSchedulerParamaterStart();
+                        paramaterStart.Schedulable = schedulable;
+                        paramaterStart.TaskDescription = scheduleEntry.TaskDesc;
+
                         if (schedulable is ISchedulableAdvanced)
                         {
                             paramaterStart.SchedulableStartObject = ((ISchedulableAdvanced)schedulable).GetSchedulableStartParameter();
@@ -752,6 +758,13 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
         {
             _isDisposed = true;
 
+            // The scheduler loop joins its own workers on exit, so it is waited for first.
+            var schedulerThread = _schedulerThread;
+            if (schedulerThread != null && schedulerThread != Thread.CurrentThread)
+            {
+                schedulerThread.Join();
+            }
+
             while (_threads.Count > 0)
             {
                 JoinThreads(100);
@@ -955,7 +968,10 @@ namespace Galbemex.Unique.Common.Modules.WindowsService_v1.WindowsServiceBLClass
 
         public override void Dispose()
         {
-            base.Dispose();
+            lock (_lockAllThreadsObject)
+            {
+                base.Dispose();
+            }
 
             if (_gateKeeper != null)
             {
