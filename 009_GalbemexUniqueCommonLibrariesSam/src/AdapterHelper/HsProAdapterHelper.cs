@@ -343,7 +343,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                 if (rolle == Meldingsrolle.BEH && barn != null)
                 {
                     //Sjekker om ansvarlig finnes i HsPro
-                    Ansatt ansattIHsPro = _session.Get<Ansatt>(barn.Ansvarlig);
+                    Ansatt ansattIHsPro = barn.Ansvarlig != null ? _session.Get<Ansatt>(barn.Ansvarlig) : null;
                     if (ansattIHsPro != null)
                     {
                         ansattId = barn.Ansvarlig;
