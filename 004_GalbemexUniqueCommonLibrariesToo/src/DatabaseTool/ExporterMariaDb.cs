@@ -374,7 +374,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 			string columnsText = String.Join(", ", columns);
 			string referenceColumnsText = String.Join(", ", referenceColumns);
             string referenceColumnsWithParenthesesText = 
-                string.IsNullOrEmpty(referenceColumnsText)
+                referenceColumns.All(string.IsNullOrEmpty)
                 ? ""
                 : string.Format("({0})", referenceColumnsText);
 			// Create the string

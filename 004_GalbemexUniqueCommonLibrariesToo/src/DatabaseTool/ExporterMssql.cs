@@ -499,15 +499,15 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
                     RenameTable(tableDiff.Source, tableDiff.Target);
                     // When the primary key changes, it was dropped earlier and is recreated under
                     // the new name, so there is nothing to rename.
-                    if (!tableDiff.ChangedPrimaryKey()) //Not needed if we delete the primary key in a previous step
+                    if (!tableDiff.ChangedPrimaryKey() && tableDiff.Source.PrimaryKeys.Count > 0) //Not needed if we delete the primary key in a previous step
                     {
                         RenamePrimaryKey(tableDiff.Source, tableDiff.Target);
                     }
 
-                    //Also rename default value constraints
+                    //Also rename default value constraints, except those dropped in DeleteDefaultValues
                     foreach (Column column in tableDiff.Source.Columns)
                     {
-                        if (column.DefaultValue != null)
+                        if (column.DefaultValue != null && !tableDiff.ChangedColumns.Any(a => a.Source != null && a.Source.Name == column.Name && a.ChangedDefaultValue()))
                         {
                             RenameDefaultValueConstraint(tableDiff.Source, column, tableDiff.Target, column);
                         }
@@ -715,7 +715,7 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
             if (columnDiff.HasChangedName())
             {
                 RenameColumn(table, columnDiff.Source, columnDiff.Target);
-                if (columnDiff.Source.DefaultValue != null)
+                if (columnDiff.Source.DefaultValue != null && !columnDiff.ChangedDefaultValue())
                 {
                     RenameDefaultValueConstraint(table, columnDiff.Source, table, columnDiff.Target);
                 }

@@ -117,10 +117,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 
             if (table.PrimaryKeys.Count == 0)
             {
-                // With no primary key the last column still ends in a comma and a line break.
-                // Cutting three characters removes ",\r\n", which assumes AppendLine writes the
-                // two-character Windows newline.
-                _sb.Length = _sb.Length - 3;
+                // With no primary key the last column still ends in a comma and a line break,
+                // which are cut.
+                _sb.Length = _sb.Length - 1 - Environment.NewLine.Length;
                 _sb.AppendLine();
             }
                 
@@ -369,10 +368,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 
             string localColumnList = string.Join(", ", localColumns);
             string refColumnList = string.Join(", ", refColumns);
-            // When every reference column is empty, the joined list is only commas and spaces, so
-            // it is not empty and "()" is still added. The REFERENCES clause omits the column list
-            // only when the key has no columns at all.
-            string refendColumnList = string.IsNullOrEmpty(refColumnList) ? "" : string.Format("({0})", refColumnList);
+            // When every reference column is empty, the REFERENCES clause omits the column list.
+            string refendColumnList = refColumns.All(string.IsNullOrEmpty) ? "" : string.Format("({0})", refColumnList);
 
             string onDeleteStatement = " ON DELETE " + GetForeignKeyOptionText(foreignKey.OnDelete);
             // NO ACTION is Oracle's default, so no ON DELETE clause is written for it. RESTRICT
@@ -558,7 +555,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
                     RenameTable(tableDiff.Source, tableDiff.Target);
 
                     // Rename private key automatically if it is not changed. This does not rename private key index.
-                    if(!tableDiff.ChangedPrimaryKey())
+                    if(!tableDiff.ChangedPrimaryKey() && tableDiff.Source.PrimaryKeys.Count > 0)
                     {
                         RenamePrimaryKey(tableDiff.Source, tableDiff.Target);
                     }

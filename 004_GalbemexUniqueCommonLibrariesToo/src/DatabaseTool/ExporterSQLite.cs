@@ -410,9 +410,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             string localColumnName = string.Join(", ", localColumns);
             string referenceColumnName = string.Join(", ", referenceColumns);
 
-            // With a single key column that has no reference column, the column list after the
-            // referenced table is left out.
-            string referenceColumn = String.IsNullOrEmpty(referenceColumnName) ? "" : string.Format("({0})", referenceColumnName);
+            // When no key column has a reference column, the column list after the referenced
+            // table is left out.
+            string referenceColumn = referenceColumns.All(String.IsNullOrEmpty) ? "" : string.Format("({0})", referenceColumnName);
             string deleteAction = " ON DELETE " + GetForeignKeyOptionText(foreignKey.OnDelete);
             // NO_ACTION writes no ON DELETE clause at all.
             if (foreignKey.OnDelete == ForeignKeyOptions.NO_ACTION)
