@@ -75,7 +75,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin {
 
 			cbOutserver.ItemsSource = GetOutservers();
 			cbType.ItemsSource = Enum.GetValues(typeof (enumAgreementType));
-			var messageTypes = ULDataSources.WebService.getMessageTypes();
+			var messageTypes = ULDataSources.WebService == null ? null : ULDataSources.WebService.getMessageTypes();
 			comboboxOverrideMessageType.ItemsSource = messageTypes;
 			comboboxDoubleSigningMessageType.ItemsSource = messageTypes;
 			cbOutserverOverride.ItemsSource = GetOutserversOverride();
