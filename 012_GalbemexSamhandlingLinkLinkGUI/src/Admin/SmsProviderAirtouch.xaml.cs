@@ -27,11 +27,12 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         {
             // Cleared first so a null DataContext leaves no password from the previous settings.
             // The cast throws if DataContext holds another type.
+            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
+            var password = ds != null ? ds.Password : null;
             textboxPassword.Password = null;
 
-            var ds = (ULSMSProviderSettingsAirtouch)DataContext;
             if (ds != null)
-                textboxPassword.Password = ds.Password;
+                textboxPassword.Password = password;
         }
 
         void SetupTextboxPasswordValidation()

@@ -28,11 +28,12 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
 
         void UpdateTextboxPassword()
         {
-            textboxPassword.Password = null;
             SMSLinkSettings settings = DataContext as SMSLinkSettings;
+            string password = settings != null ? settings.Password : null;
+            textboxPassword.Password = null;
             if (settings != null)
             {
-                textboxPassword.Password = settings.Password;
+                textboxPassword.Password = password;
             }
         }
 
