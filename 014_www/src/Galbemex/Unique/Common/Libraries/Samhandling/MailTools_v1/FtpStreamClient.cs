@@ -94,6 +94,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 			} catch (Exception) {
 				// Clearing the client makes the other methods ask for Connect again rather than
 				// use a half-open socket.
+				if (_client != null) _client.Close();
 				_client = null;
 				throw;
 			}
@@ -367,6 +368,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 				} catch (Exception) {
 					// The client is cleared even when QUIT fails, so a later Connect does not try
 					// to quit again.
+					if (_client != null) _client.Close();
 					_client = null;
 					throw;
 				}

@@ -109,6 +109,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 			catch (System.Exception)
 			{
 				// Make sure we insert null into the _client object
+				if (_client != null) _client.Close();
 				_client = null;
 
 				// Rethrow
@@ -405,6 +406,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 			catch (System.Exception)
 			{
 				// Make sure we insert null into the _client object
+				if (_client != null) _client.Close();
 				_client = null;
 
 				// Rethrow
