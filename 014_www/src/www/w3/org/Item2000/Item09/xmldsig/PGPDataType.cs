@@ -118,7 +118,7 @@ namespace www.w3.org.Item2000.Item09.xmldsig {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         Xml.Schema.Linq.SchemaOrigin Xml.Schema.Linq.IXMetaData.TypeOrigin {
             get {
-                return Xml.Schema.Linq.SchemaOrigin.CompilationUnit;
+                return Xml.Schema.Linq.SchemaOrigin.Fragment;
             }
         }
         
