@@ -116,7 +116,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             get
             {
-                return Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageVersion.v15;
+                return _compability_v15 != null ? Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageVersion.v15 : Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.MessageVersion.v16;
             }
         }
 
