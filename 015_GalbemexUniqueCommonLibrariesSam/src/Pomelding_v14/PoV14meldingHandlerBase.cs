@@ -1607,8 +1607,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             Tiltaksbeskrivelse beskrivelse = GetTarget<Tiltaksbeskrivelse>();
             IEnumerator enumerator = beskrivelse.IntervensjonTiltakKodeEnum;
-            CS kode = GetNext<CS>(beskrivelse.__IntervensjonTiltakKodeCollection, ref enumerator);
-            intervensjonTiltakKode = GetCSValue(kode);
+            CV kode = GetNext<CV>(beskrivelse.__IntervensjonTiltakKodeCollection, ref enumerator);
+            intervensjonTiltakKode = GetCVValue(kode);
             return kode != null;
         }
 
@@ -1911,10 +1911,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         #region <iverksatteTiltak>
         /// <summary>
         /// Pushes whatever the enumerator gives, so a false return means the list is exhausted. It
-        /// does not step out of a previous measure first, so the caller must pop it.
+        /// steps out of a previous measure first.
         /// </summary>
         public bool TargetNextIverksatteTiltak()
         {
+            StepOutIfCurrentTargetTypeOf<IverksatteTiltak>();
             Sykepleierdokumentasjon dok = GetTarget<Sykepleierdokumentasjon>();
             IEnumerator enumerator = dok.IverksatteTiltakEnum;
             IverksatteTiltak tiltak = GetNext<IverksatteTiltak>(dok.__IverksatteTiltakCollection, ref enumerator);
@@ -2411,6 +2412,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         public bool TargetNextAssistertKommunikasjon()
         {
+            StepOutIfCurrentTargetTypeOf<AssistertKommunikasjon>();
             IAssistertKommunikasjonCollectionParent parent = this.GetTarget<IAssistertKommunikasjonCollectionParent>();
             IEnumerator enumerator = parent.AssistertKommunikasjonCollectionEnum;
             return TargetNext(parent.AssistertKommunikasjonCollection, ref enumerator);
@@ -2660,11 +2662,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// Pushes the next aid status, so a false return means the end. It does not step out of the
+        /// Pushes the next aid status, so a false return means the end. It steps out of the
         /// previous status first.
         /// </summary>
         public bool TargetNextStatusHjelpemiddel()
         {
+            StepOutIfCurrentTargetTypeOf<StatusHjelpemiddel>();
             OpplysningerOmHjelpemidler hjelpemidler = GetTarget<OpplysningerOmHjelpemidler>();
             IEnumerator enumerator = hjelpemidler.StatusHjelpemiddelEnum;
             StatusHjelpemiddel status = GetNext<StatusHjelpemiddel>(hjelpemidler.__StatusHjelpemiddelCollection, ref enumerator);

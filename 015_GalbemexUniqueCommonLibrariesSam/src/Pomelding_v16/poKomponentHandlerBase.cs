@@ -1648,9 +1648,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             Tiltaksbeskrivelse parent = GetTarget<Tiltaksbeskrivelse>();
             IEnumerator en = parent.IntervensjonTiltakKodeEnum;
-            Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CS cstarget =
-                GetNext<Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CS>(parent.__IntervensjonTiltakKodeCollection, ref en);
-            intervensjonTiltakKode = GetCSValue(cstarget);
+            Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CV cstarget =
+                GetNext<Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Kith.XmlClasses.CV>(parent.__IntervensjonTiltakKodeCollection, ref en);
+            intervensjonTiltakKode = GetCVValue(cstarget);
             return cstarget != null;
         }
 
@@ -1979,12 +1979,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         #region InfoIverksatteTiltak
         /// <summary>
-        /// This reads the next IverksatteTiltak from the current Sykepleierdokumentasjon and pushes
-        /// it. Unlike other TargetNext methods, it does not step out of a current entry first, so
-        /// the caller must pop back to Sykepleierdokumentasjon before calling it again.
+        /// This steps out of a current entry, then reads the next IverksatteTiltak from the current
+        /// Sykepleierdokumentasjon and pushes it.
         /// </summary>
         public bool TargetNextIverksatteTiltak()
         {
+            StepOutIfCurrentTargetTypeOf<Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IverksatteTiltak>();
             Sykepleierdokumentasjon parent = GetTarget<Sykepleierdokumentasjon>();
             IEnumerator en = parent.IverksatteTiltakEnum;
             Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Pomelding_v16.XmlClasses.IverksatteTiltak target =
@@ -2522,11 +2522,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// Unlike the other TargetNext methods, this one does not step out of a current
+        /// Like the other TargetNext methods, this one steps out of a current
         /// AssistertKommunikasjon first.
         /// </summary>
         public bool TargetNextAssistertKommunikasjon()
         {
+            StepOutIfCurrentTargetTypeOf<AssistertKommunikasjon>();
             IAssistertKommunikasjonCollectionParent parent =
                 GetTarget<IAssistertKommunikasjonCollectionParent>();
             IEnumerator en = parent.AssistertKommunikasjonCollectionEnum;
@@ -2851,11 +2852,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// This pushes the next status entry. Nothing is popped first, so the caller must return to
-        /// OpplysningerOmHjelpemidler between calls.
+        /// This steps out of a current status entry and pushes the next one.
         /// </summary>
         public bool TargetNextStatusHjelpemiddel()
         {
+            StepOutIfCurrentTargetTypeOf<StatusHjelpemiddel>();
             OpplysningerOmHjelpemidler target = GetTarget<OpplysningerOmHjelpemidler>();
             IEnumerator en = target.StatusHjelpemiddelEnum;
             StatusHjelpemiddel s = GetNext<StatusHjelpemiddel>(target.__StatusHjelpemiddelCollection, ref en);
@@ -2897,8 +2898,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// This replaces the description on the current StatusHjelpemiddel. The hjelpemiddelkodeRTV
-        /// argument is not stored by this method.
+        /// This replaces the description on the current StatusHjelpemiddel.
         /// </summary>
         public void AddHjelpemiddelbeskrivelse(string sekvensnummer,
             string hjelpemiddelkodeRTV,
@@ -2909,6 +2909,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
             Hjelpemiddelbeskrivelse target = new Hjelpemiddelbeskrivelse();
             target.__Sekvensnummer = sekvensnummer;
+            if (hjelpemiddelkodeRTV != null)
+                target.__HjelpemiddelkodeRTV = new CV { __V = hjelpemiddelkodeRTV };
             target.__BetegnelseHjelpemiddel = betegnelseHjelpemiddel;
 
             parent.__Hjelpemiddelbeskrivelse = target;
