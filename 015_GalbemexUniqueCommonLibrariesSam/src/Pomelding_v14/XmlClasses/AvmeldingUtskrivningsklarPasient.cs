@@ -45,6 +45,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             get
             {
+                CollectionHelper.InitCollection(ref this.__TidsfestetHendelseCollection);
                 return this.__TidsfestetHendelseCollection;
             }
             set

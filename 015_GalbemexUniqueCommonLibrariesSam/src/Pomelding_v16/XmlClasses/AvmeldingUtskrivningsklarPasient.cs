@@ -37,7 +37,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         [System.Xml.Serialization.XmlIgnore()]
         public TidsfestetHendelseCollection TidsfestetHendelseCollection
         {
-            get { return this.__TidsfestetHendelseCollection; }
+            get { CollectionHelper.InitCollection(ref this.__TidsfestetHendelseCollection); return this.__TidsfestetHendelseCollection; }
             set { CollectionHelper.Copy(value, ref this.__TidsfestetHendelseCollection); }
         }
 
@@ -48,8 +48,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         [DispId(-4)]
         public System.Collections.IEnumerator GetEnumerator()
         {
-            // The members below all throw NullReferenceException while the collection has not been
-            // assigned.
+            // The members below use the collection through the property, which creates it when it
+            // was never assigned.
             return this.TidsfestetHendelseCollection.GetEnumerator();
         } /* GetEnumerator */ 
 
