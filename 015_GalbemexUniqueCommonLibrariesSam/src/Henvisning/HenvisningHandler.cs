@@ -1041,6 +1041,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             IDeptCollectionParent deptParent = GetTarget<IDeptCollectionParent>();
             Dept dept = new Dept();
+            dept.__Type = type == null ? null : new CS { __V = type };
             dept.__Name = name;
             dept.__Id = id;
             dept.__TypeId = GetCS(MessageCode.KithCode.code_8268_TypeIdentifikasjon, typeId);

@@ -1199,8 +1199,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         {
             var hcp = GetTarget<IDeptCollectionParent>();
 
-            // The type argument is not stored on the department.
             var dept = new Dept();
+            dept.__Type = type == null ? null : new CS { __V = type };
             dept.__Name = name;
             dept.__Id = id;
             dept.__TypeId = GetCS(MessageCode.KithCode.code_8268_TypeIdentifikasjon, typeId);
