@@ -211,6 +211,9 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
                             if (trans != null)
                             {
                                 trans.Complete();
+
+                                // Disposing the scope commits the transaction here, before the delete.
+                                trans.Dispose();
                             }
 
                             returnValue++;
