@@ -972,7 +972,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			bool inst, hcprof;
 			GetHCP(out temp, out inst, out hcprof);
 			// Under an Inst, the first HCPerson with a non-empty name is returned. With no Inst,
-			// the HCProf directly under the HCP is used.
+			// the HCProf directly under the HCP is used; with neither, the values stay null.
 			if (inst)
 			{
 				TargetInst();
@@ -990,7 +990,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			}
 			else
 			{
-				TargetHCProf();
+				if (!TargetHCProf()) { return; }
 				string type;
 				GetHCProf(out type, out name, out id, out typeId);
 				return;
