@@ -155,6 +155,15 @@ namespace Tests.Common
             var source = new MemoryStream(Encoding.ASCII.GetBytes(text.ToString()));
             var result = new StreamReader(new StreamReplacer(source, Encoding.ASCII.GetBytes("<x>"), Encoding.ASCII.GetBytes("-"))).ReadToEnd();
             Assert.Equal(text.ToString().Replace("<x>", "-"), result);
+
+            // Plain deletion and a longer replacement, read in small pieces.
+            foreach (string replacement in new[] { null, "-----" })
+            {
+                var copy = new MemoryStream();
+                source.Position = 0;
+                new StreamReplacer(source, Encoding.ASCII.GetBytes("<x>"), replacement == null ? null : Encoding.ASCII.GetBytes(replacement)).CopyTo(copy, 100);
+                Assert.Equal(text.ToString().Replace("<x>", replacement ?? ""), Encoding.ASCII.GetString(copy.ToArray()));
+            }
         }
 
         [Fact]

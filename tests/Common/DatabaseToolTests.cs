@@ -67,6 +67,24 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void KeylessTableKeepsItsLastColumnAndSetNullIsRead()
+        {
+            Database database = new ImporterEntityFramework().ReadEntityFrameworkSql(
+                "create table u (\n  [id] [int] NOT NULL,\n  primary key ([id])\n);\n" +
+                "create table t (\n  [a] [int] NOT NULL,\n  [b] [int] NULL\n);\n" +
+                "alter table [dbo].[t] add constraint [FK_t_u] foreign key ([b]) references [dbo].[u]([id]) on delete set null;\n");
+            Assert.Equal(ForeignKeyOptions.SET_NULL, database.Tables.Single(t => t.Name == "t").ForeignKeys.Single().OnDelete);
+
+            foreach (IExporter exporter in new IExporter[] { new ExporterOracle(), new ExporterSQLite(), new ExporterPostgresql() })
+            {
+                exporter.VersionTable = "t_version";
+                exporter.VersionColumn = "version";
+                exporter.VersionValue = "1.0";
+                Assert.Matches(@"NULL\s*\)", exporter.ExportCreateSql(database));
+            }
+        }
+
+        [Fact]
         public void RenameCallbackTurnsDropAndCreateIntoARenameAndLongNamesWarn()
         {
             var importer = new ImporterEntityFramework();

@@ -42,6 +42,12 @@ namespace Tests.DbEngine
                 // Stored before any config was loaded, it goes into a new one.
                 new DBToolConfig().StoreDBConnection(new DBConfig { Server = "db2.example", Database = "GalbemexLink", UseWindowsAuthentication = true });
                 Assert.Equal("db2.example", new DBToolConfig().LoadDBConnection().Server);
+
+                // A config that cannot be read is left as it is, not written over with defaults.
+                string broken = File.ReadAllText(path).Replace("</ULServerConfig>", "");
+                File.WriteAllText(path, broken);
+                new DBToolConfig().LoadDBConnection();
+                Assert.Equal(broken, File.ReadAllText(path));
             }
             finally
             {

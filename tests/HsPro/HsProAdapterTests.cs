@@ -102,6 +102,20 @@ namespace Tests.HsPro
             Assert.Equal(new object[] { "6f1c2d3e-0000-4000-8000-0000000000e1", 1, 1, "emp1", 4 }, AdapterData.Rows(_db, "SELECT MessageId, Folder, RelatedPerson, AnsattId, RelatedInstans FROM Message").Single());
         }
 
+        [Fact]
+        public void IncomingEpikriseForAJournalWithNoResponsibleEmployeeGoesToTheLocationsOfficer()
+        {
+            AdapterData.Execute(_db, "INSERT INTO Person (Fodt, Personnummer) VALUES (36163, '12356')");
+            AdapterData.Execute(_db, "INSERT INTO Instans (Id, Sted) VALUES (4, 9)");
+            AdapterData.Execute(_db, "INSERT INTO Barn (RelatedPerson, Sted, Avsluttet) VALUES (1, 9, 0)");
+            MemoryStream stream;
+            var message = Epikrise(out stream);
+
+            new HsProApplicationAdapter(_db, AdapterData.Provider).SaveMessage("conversation-1", message, stream, new Log(), false);
+
+            Assert.Equal(new object[] { 1, DBNull.Value, 4 }, AdapterData.Rows(_db, "SELECT RelatedPerson, AnsattId, RelatedInstans FROM Message").Single());
+        }
+
         /// <summary>An Epikrise about the patient 01010012356, as it came in, and its stream rewound.</summary>
         internal static IMessage Epikrise(out MemoryStream stream)
         {

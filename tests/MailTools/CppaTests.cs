@@ -62,5 +62,15 @@ namespace Tests.MailTools
             var unknown = Assert.Throws<EbxmlCPPAException>(() => cpa.GetDirective("Legekontoret", "Dialog", "Ukjent", "Sender", true));
             Assert.Equal(enumEbxmlCPPAExceptionErrorType.ROLE_SERVICE, unknown.ErrorType);
         }
+
+        [Fact]
+        public void PlaceholderIdsOfTheSecondCppAreRenamedOnBothSides()
+        {
+            string placeholders = Sample("cpp-sykehuset.xml").Replace("sykehus", "CompanyA").Replace("Sykehuset", "CompanyA");
+            IEbxmlCPAHelper cpa = EbxmlCPPAHelper.CreateInstance<IEbxmlCPAHelper>(EbxmlCPPAHelper.CreateCPA("Legekontoret",
+                Cpp(Sample("cpp-legekontoret.xml")), "Sykehuset", Cpp(placeholders), "cpa-80001-80002"));
+
+            Assert.Equal(5, cpa.GetDirective("Sykehuset", "Dialog", "Foresporsel", "Receiver", false).Retries);
+        }
     }
 }

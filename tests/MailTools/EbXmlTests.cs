@@ -9,6 +9,8 @@ using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml.Exceptions;
 using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
+using Org.BouncyCastle.Cms;
+using Org.BouncyCastle.Security;
 using Xunit;
 
 namespace Tests.MailTools
@@ -80,6 +82,22 @@ namespace Tests.MailTools
         }
 
         [Fact]
+        public void PayloadForSeveralRecipientsIsDecryptedWithOurs()
+        {
+            var generator = new CmsEnvelopedDataGenerator();
+            generator.AddKeyTransRecipient(DotNetUtilities.FromX509Certificate(Sender));
+            generator.AddKeyTransRecipient(DotNetUtilities.FromX509Certificate(Recipient));
+            byte[] encrypted = generator.Generate(new CmsProcessableByteArray(Encoding.UTF8.GetBytes(Payload)), CmsEnvelopedGenerator.DesEde3Cbc).GetEncoded();
+            EbXmlParser parser = Parse(EbXmlCreator.CreateMessageWithAttachments("Dialog", Envelope(),
+                new Dictionary<string, Stream> { { "payload-1", new MemoryStream(encrypted) } },
+                new MimeRecipient("Legekontoret", "lege@galbemex.test"), new MimeRecipient("Sykehuset", "sykehus@galbemex.test"),
+                false, false, null, null, new MAEnvelopeOverrides(), Log));
+
+            Assert.Equal(Payload, Read(parser.DecryptAttachment("payload-1", Recipient)));
+            Assert.Equal(Payload, Read(parser.DecryptAttachment("payload-1", Sender)));
+        }
+
+        [Fact]
         public void TamperedMessageFailsItsSignature()
         {
             EbXmlParser parser = SendAndParse(true, false, wire => wire.Replace("conv-1", "conv-2"));
@@ -121,6 +139,21 @@ namespace Tests.MailTools
                 new Dictionary<string, Stream> { { "payload-1", new MemoryStream(Encoding.UTF8.GetBytes(Payload)) } },
                 new MimeRecipient("Legekontoret", "lege@galbemex.test"), new MimeRecipient("Sykehuset", "sykehus@galbemex.test"),
                 false, false, null, null, new MAEnvelopeOverrides(), Log);
+        }
+
+        [Fact]
+        public void UnsignedPayloadIsFoundByItsContentIdInMimeAndWex()
+        {
+            MimeMessage mime = EbXmlCreator.CreateMessageWithAttachments("Dialog", Envelope(),
+                new Dictionary<string, Stream> { { "Payload-1", new MemoryStream(Encoding.UTF8.GetBytes(Payload)) } },
+                new MimeRecipient("Legekontoret", "lege@galbemex.test"), new MimeRecipient("Sykehuset", "sykehus@galbemex.test"),
+                false, false, null, null, new MAEnvelopeOverrides(), Log);
+            EbXmlParser parser = Parse(mime);
+            Assert.Equal(Payload, Read(parser.GetAttachment("Payload-1")));
+
+            Stream wex = WexMessage.CreateWexEnvelope("melding-1", mime.GetAttachment(mime.Start).GetAttachment(), new MemoryStream(Encoding.UTF8.GetBytes(Payload)));
+            using (var message = new WexMessage("42;lege@galbemex.test;Dialog", "link@galbemex.test", wex))
+                Assert.Equal("Dialog", EbXmlParser.Parse(message, Log).EbXmlEnvelopeInfo.Service);
         }
 
         [Fact]

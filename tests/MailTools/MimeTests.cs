@@ -45,6 +45,18 @@ namespace Tests.MailTools
         }
 
         [Fact]
+        public void QuotedPrintablePartIsDecoded()
+        {
+            string text = "MIME-Version: 1.0\r\nFrom: lege@galbemex.test\r\nTo: sykehus@galbemex.test\r\nSubject: Svar\r\n" +
+                "Content-Type: multipart/mixed; boundary=\"grense\"\r\n\r\n--grense\r\nContent-Type: text/plain; charset=iso-8859-1\r\n" +
+                "Content-Transfer-Encoding: quoted-printable\r\nContent-ID: <svar@galbemex.test>\r\n\r\nHei p=E5 deg, dette er en lang =\r\nlinje.\r\n--grense--\r\n";
+
+            var parsed = new MimeMessage(new MemoryStream(Encoding.ASCII.GetBytes(text)), Log);
+
+            Assert.Equal("Hei på deg, dette er en lang linje.", Encoding.GetEncoding("iso-8859-1").GetString(StreamHelper.ReadAll(parsed.GetAttachment("svar@galbemex.test").GetAttachment())));
+        }
+
+        [Fact]
         public void TextThatIsNotMimeIsRefused()
         {
             var text = new MemoryStream(Encoding.ASCII.GetBytes("Hello, this is not a MIME message.\r\n"));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1;
@@ -159,6 +160,75 @@ namespace Tests.MessageTools
         }
 
         [Fact]
+        public void FenrerelAppointmentReplyIsReadBackWithItsTime()
+        {
+            var fenrerel = new M.Fenrerel.FenrerelHandler();
+            fenrerel.SetHeader(DateTime.Now);
+            fenrerel.SetBodyType("2", "appointment-reply");
+            var time = new DateTime(2026, 3, 4, 14, 30, 0);
+            fenrerel.SetAppointmentReplyBody(time, "Timen passer");
+
+            bool discard;
+            DateTime? read;
+            string message;
+            M.Fenrerel.FenrerelHandler.Create(fenrerel.SerializeMessage(true), true, out discard).GetAppointmentReplyBody(out read, out message);
+            Assert.Equal(time, read);
+        }
+
+        [Fact]
+        public void EpikrisePatientIdWithoutTypeIsNoFodselsnummer()
+        {
+            var epikrise = new M.Epikrise.EpikriseHandler();
+            epikrise.AddServRprtTarget(null, null, null, null, null, null, null, null);
+            epikrise.AddPatientTarget(null, null, null, "Ola Nordmann", null, null, Fnr, null);
+            Assert.Null(epikrise.Fodselsnummer);
+        }
+
+        [Fact]
+        public void Epikrise12EventKeepsItsAssociatedRequest()
+        {
+            var epikrise12 = new M.Epikrise12.Epikrise12Handler();
+            epikrise12.AddServRprtTarget(null, null, null, null, null, null, null, null);
+            epikrise12.AddEventTarget(null, null, null, null, null, null, "e1");
+            epikrise12.AddAssRequest(DateTime.Today, null, "m1");
+            DateTime? issued;
+            string msgType, id;
+            Assert.True(epikrise12.GetNextAssRequest(out issued, out msgType, out id));
+            Assert.Equal("m1", id);
+        }
+
+        // A deduction amount left out reads back as absent, a given one as its value.
+        [Fact]
+        public void VederlagstrekkAmountsAreReadBackAsGiven()
+        {
+            var trekk = new M.Vederlagstrekk.VederlagstrekkHandler();
+            trekk.AddTrekk(null, null, 250m, "NOK", null, null, null);
+
+            var parsed = new M.Vederlagstrekk.VederlagstrekkHandler(trekk.SerializeMessage(true), true);
+            string type, alternative, satsUnit, saldoUnit;
+            decimal? sats, saldo;
+            DateTime? validTo;
+            Assert.True(parsed.GetTrekk(out type, out alternative, out sats, out satsUnit, out saldo, out saldoUnit, out validTo));
+            Assert.Equal(250m, sats);
+            Assert.Null(saldo);
+        }
+
+        // A request inside a note is visited once, also when the caller steps back to the note
+        // after each one.
+        [Fact]
+        public void DialogmeldingNoteRequestIsVisitedOnce()
+        {
+            var dialog = new DialogmeldingHandler();
+            dialog.AddNotatTarget(null, null, "Journal", "Send journal", null, null, DateTime.Today);
+            dialog.AddForesporselTarget(null, null, "Kan vi få journalen?", null, null, null, null, null, null, null);
+            dialog.StepOut();
+
+            Assert.True(dialog.TargetNextForesporsel());
+            dialog.StepOut();
+            Assert.False(dialog.TargetNextForesporsel());
+        }
+
+        [Fact]
         public void MessageValidatorRejectsAnInvalidFodselsnummerUnlessAccepted()
         {
             MsgHeadHandler msgHead = BuildMsgHead("01017012345");
@@ -206,6 +276,26 @@ namespace Tests.MessageTools
             Assert.Equal("m1", id);
         }
 
+        // A receipt whose sender is a bare HCP, with neither institution nor professional, names
+        // no sender person.
+        [Fact]
+        public void AppRecSenderWithoutInstitutionOrProfessionalNamesNoPerson()
+        {
+            IAppRecHandler built = AppRecCommon.CreateHandler(MessageType.HODEMELDING, MessageVersion.v12);
+            built.AddAppRec("Link", "1.0", DateTime.Now, AppRecCommon.AppRecStatus.ok);
+            built.AddSender(null);
+            const string v11 = "<AppRec xmlns=\"http://www.kith.no/xmlstds/apprec/2012-02-15\"><MsgType V=\"APPREC\" DN=\"Apprec\" />"
+                + "<MIGversion>v1.1 2012-02-15</MIGversion><GenDate>2026-01-02T03:04:05</GenDate><Id>r1</Id><Sender><HCP /></Sender>"
+                + "<Status V=\"1\" DN=\"OK\" /></AppRec>";
+
+            foreach (Stream xml in new Stream[] { built.SerializeMessage(true), new MemoryStream(Encoding.UTF8.GetBytes(v11)) })
+            {
+                string name, id, typeId;
+                AppRecCommon.CreateHandler(xml, true).SenderPerson(out name, out id, out typeId);
+                Assert.Null(name);
+            }
+        }
+
         [Fact]
         public void SchemaErrorIsReportedAsInvalid()
         {
@@ -240,6 +330,70 @@ namespace Tests.MessageTools
             Assert.False(Validator.IsFodselsnummer("01017010171"));
             Assert.True(Validator.IsDnummer("41017010083"));
             Assert.False(Validator.IsFodselsnummer("41017010083"));
+        }
+
+        // A care epicrisis carries its aids once, with their device code, and its measures with their
+        // codes; both are read back and walked to their end from inside an entry.
+        [Fact]
+        public void PoEpikriseV15CarriesAidsAndMeasuresWithTheirCodes()
+        {
+            var epikrise = new M.Pomelding_v15.TverrfagligEpikriseHandlerV15();
+            epikrise.AddOpplysningerOmHjelpemidlerTarget();
+            epikrise.AddStatusHjelpemiddelTarget("1");
+            epikrise.AddHjelpemiddelbeskrivelse("1", "123456", "Rullator");
+            epikrise.StepOut();
+            epikrise.StepOut();
+            epikrise.AddSykepleierdokumentasjonTarget();
+            epikrise.AddIverksatteTiltakTarget();
+            epikrise.AddTiltaksbeskrivelseTarget("Utdeling av medisiner", null, null, null);
+            epikrise.AddIntervensjonTiltakKode("1");
+            byte[] xml = epikrise.SerializeMessage(true).ToArray();
+            Assert.Single(System.Xml.Linq.XDocument.Load(new MemoryStream(xml)).Descendants().Where(e => e.Name.LocalName == "OpplysningerOmHjelpemidler"));
+
+            var read = new M.Pomelding_v15.TverrfagligEpikriseHandlerV15(new MemoryStream(xml), true);
+            string sekvensnummer, kodeRTV, betegnelse, kode;
+            Assert.True(read.TargetOpplysningerOmHjelpemidler());
+            Assert.True(read.TargetNextStatusHjelpemiddel());
+            read.GetHjelpemiddelbeskrivelse(out sekvensnummer, out kodeRTV, out betegnelse);
+            Assert.Equal("123456", kodeRTV);
+            Assert.False(read.TargetNextStatusHjelpemiddel());
+            read.StepOut();
+            Assert.True(read.TargetSykepleierdokumentasjon());
+            Assert.True(read.TargetNextIverksatteTiltak());
+            Assert.True(read.TargetTiltaksbeskrivelse());
+            Assert.True(read.GetNextIntervensjonTiltakKode(out kode));
+            Assert.Equal("1", kode);
+            Assert.False(read.GetNextIntervensjonTiltakKode(out kode));
+            read.StepOut();
+            Assert.False(read.TargetNextIverksatteTiltak());
+        }
+
+        // A vaccination search reply carries each person's register status with the code as value
+        // and the text as display name, and its persons are read to their end.
+        [Fact]
+        public void SysvakSokResponseCarriesRegisterStatusAndEndsItsPersons()
+        {
+            var response = new M.Sysvak.SokResponse.SysvakSokResponseHandler();
+            response.TargetSokResponse();
+            response.AddBehandlingsresultatTarget(false, false, false);
+            response.AddVaksinandTarget("01010012356", "FNR", "8116", new DateTime(2000, 1, 1), "1", "OLA", null, "NORDMANN", "Bosatt", "1");
+            byte[] xml = response.SerializeMessage(true).ToArray();
+            var status = System.Xml.Linq.XDocument.Load(new MemoryStream(xml)).Descendants().Single(e => e.Name.LocalName == "RegisterstatusIFolkeregisteret");
+            Assert.Equal("1", (string)status.Attribute("V"));
+            Assert.Equal("Bosatt", (string)status.Attribute("DN"));
+
+            var read = new M.Sysvak.SokResponse.SysvakSokResponseHandler(new MemoryStream(xml), true);
+            int persons = 0;
+            string id, idType, idKodeverk, kjonn, fornavn, mellomnavn, etternavn, registerstatus = null, registerstatusKode = null;
+            DateTime fodselsdato;
+            while (read.TargetNextVaksinand())
+            {
+                read.GetVaksinand(out id, out idType, out idKodeverk, out fodselsdato, out kjonn, out fornavn, out mellomnavn, out etternavn, out registerstatus, out registerstatusKode);
+                persons++;
+            }
+            Assert.Equal(1, persons);
+            Assert.Equal("1", registerstatusKode);
+            Assert.Equal("Bosatt", registerstatus);
         }
 
         private static MsgHeadHandler BuildMsgHead(string fnr = Fnr, IMessage payload = null)

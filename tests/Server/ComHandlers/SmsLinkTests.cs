@@ -74,5 +74,33 @@ namespace Tests.Server.ComHandlers
                 }
             }
         }
+
+        [Fact]
+        public void AStatusForAnSmsThatWaitsForNoReceiptIsStoredStill()
+        {
+            var endpoint = new InputEndpoint { InputEndpointId = 0, InputEndpointName = "SMS", InputEndpointType = enumInputEndpointType.Integration, Adapter = new ULadapter() };
+            Func<ULMessageInfoSatellite, int> insert = satellite =>
+            {
+                int messageId;
+                using (var inserter = new MessageInserter(Cs))
+                using (var tx = inserter.Begin(endpoint))
+                {
+                    inserter.GetNewMessageStream(out messageId).Dispose();
+                    inserter.InsertSatellite(messageId, satellite);
+                    tx.Complete();
+                }
+                return messageId;
+            };
+            int smsLink = insert(new ULMessageInfoSMSLink(enumMessageInfoSatelliteType.SMSLink) { SMSMessage = new MessageInfoSMSLink { Receiver = "4791234568", Message = "Hei", MessageHeaderRemoteId = "5", MessageDataRemoteId = "7", SMSOutgoingId = 77001 } });
+            int psWinCom = insert(new ULMessageInfoPSWinCom(enumMessageInfoSatelliteType.DestinationPSWinCom) { Sender = "2077", Receiver = "4791234568", Message = "Hei", SendTime = DateTime.Now, Reference = "ref-77001" });
+
+            using (var backend = new BusinessLayer(Cs))
+            {
+                Assert.True(backend.updateSMSLinkMessageStatus(77001, enumSMSStatus.Ok, DateTime.Now));
+                Assert.Equal(enumSMSStatus.Ok, backend.getMessageLeafById(smsLink).SatDestinationSMSLink.SMSMessage.Status);
+                Assert.True(backend.updateSMSPsMessageStatus("ref-77001", enumSMSStatus.Ok, "DELIVRD", DateTime.Now));
+                Assert.Equal(enumSMSStatus.Ok, backend.getMessageLeafById(psWinCom).SatDestinationPSWinCom.Status);
+            }
+        }
     }
 }

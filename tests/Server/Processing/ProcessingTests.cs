@@ -365,6 +365,30 @@ namespace Tests.Server.Processing
         }
 
         [Fact]
+        public void APlainMessageNamingItsOrganisationTwiceAmongTheRecipientsReachesThatOrganisation()
+        {
+            string inbox = Folder("postbox"), epjOut = Folder("epj-out");
+            ULpostbox postbox;
+            using (var bl = Backend())
+            {
+                var org = StoreOrg(bl, "twiceorg");
+                var other = StoreOrg(bl, "twiceother");
+                StoreIntegration(bl, org, Folder("epj-in"), epjOut);
+                StoreIntegration(bl, other, Folder("other-in"), Folder("other-out"));
+                var partner = new ULpartner { Name = "twicepartner", EmailAddress = "twicepartner@partner.test" };
+                partner.PartnerAgreements.Add(new ULPartnerAgreementPlain { OrgId = org.OrgId });
+                partner.PartnerAgreements.Add(new ULPartnerAgreementPlain { OrgId = other.OrgId });
+                bl.storePartner(partner);
+                postbox = StorePostbox(bl, "twicebox", inbox);
+            }
+            File.WriteAllText(Path.Combine(inbox, "m1.eml"), Mime("twicepartner@partner.test", "twiceorg@org.test, TWICEORG@org.test", "Test", "<Melding>to ganger</Melding>"));
+
+            Run(postbox, false);
+
+            Assert.Contains("<Melding>to ganger</Melding>", File.ReadAllText(Assert.Single(Directory.GetFiles(epjOut, "*.xml"))));
+        }
+
+        [Fact]
         public void AMessageFromAnIntegrationIsRoutedByItsMessageTypeToThePartnerOfThatType()
         {
             string epjIn = Folder("epj-in"), partnerOut = Folder("partner-out");
