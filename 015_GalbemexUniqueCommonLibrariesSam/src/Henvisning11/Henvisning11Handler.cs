@@ -465,7 +465,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // or HNR (case-insensitive). Any other length or type gives null.
                 if (offIdVal2 == null || offIdVal2.Length != 11 ||
                     new[] { "FNR", "DNR", "HNR" }.
-                        Contains(offIdType.ToUpper()) == false)
+                        Contains(offIdType != null ? offIdType.ToUpper() : null) == false)
                     return null;
 
                 return offIdVal2;

@@ -249,7 +249,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 string fnr = null;
                 while (GetNextIdentWithKodeverk(out id, out typeId, out kode))
                 {
-                    string typeUpper = typeId.ToUpper();
+                    string typeUpper = typeId != null ? typeId.ToUpper() : null;
                     if (typeUpper == "FNR" || typeUpper == "DNR" || typeUpper == "HNR")
                     {
                         fnr = id;

@@ -483,7 +483,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 }
 
                 // The type comparison ignores case, so "fnr" and "FNR" are both accepted.
-                string patientIdType = typeOffId.ToUpper();
+                string patientIdType = typeOffId != null ? typeOffId.ToUpper() : null;
                 if (patientIdType == "FNR" || patientIdType == "DNR" || patientIdType == "HNR")
                     return offId;
 
