@@ -1,5 +1,5 @@
 // Stand-in for Lambda.Collections.Generic.Set<T> of the Lambda.Collections library, which no package
-// registry serves here. Written from its callers (the 022 schedulers, 013's deenvelopers): an
+// registry serves here. Written from its callers (the WindowsService_v1 schedulers, LinkServer's deenvelopers): an
 // unordered set built empty or from a sequence, with Add, Contains, Remove and enumeration, which
 // HashSet<T> does.
 using System.Collections.Generic;

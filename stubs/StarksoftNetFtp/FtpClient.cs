@@ -1,5 +1,5 @@
 // Stand-in for Starksoft.Net.Ftp's FtpClient, FtpItem(Collection) and FileAction, with the
-// members the Link server's FTP adapter (011 FtpBase, 013 EDIStorHandler) calls. Written from those callers;
+// members the Link server's FTP adapter (LinkBusiness FtpBase, LinkServer EDIStorHandler) calls. Written from those callers;
 // the FTP protocol is handed on to FluentFTP.
 using System;
 using System.Collections.Generic;

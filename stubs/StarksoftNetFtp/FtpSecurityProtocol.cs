@@ -1,5 +1,5 @@
 // Stand-in for Starksoft.Net.Ftp: the security setting that LinkBusiness's FTP adapter settings store.
-// Written from its callers in 011 (ULadapterFtp, ULAdapterSatelliteFtp).
+// Written from its callers in LinkBusiness (ULadapterFtp, ULAdapterSatelliteFtp).
 namespace Starksoft.Net.Ftp
 {
     /// <summary>

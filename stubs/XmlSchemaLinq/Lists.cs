@@ -1,5 +1,5 @@
 // Stand-in for the LinqToXsd runtime (Xml.Schema.Linq): the list properties of the generated classes, live views
-// over the repeated child elements of one name. Written from the generated callers in 014_www.
+// over the repeated child elements of one name. Written from the generated callers in MailTools_v1.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for the LinqToXsd runtime (Xml.Schema.Linq): the metadata types the generated classes declare
-// (type manager, content models, state machines, wildcards). Written from the generated callers in 014_www.
+// (type manager, content models, state machines, wildcards). Written from the generated callers in MailTools_v1.
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for the LinqToXsd runtime (Xml.Schema.Linq): the simple-type validators the generated setters call,
-// checking a value against its datatype and restriction facets. Written from the generated callers in 014_www.
+// checking a value against its datatype and restriction facets. Written from the generated callers in MailTools_v1.
 using System;
 using System.Collections;
 using System.Globalization;

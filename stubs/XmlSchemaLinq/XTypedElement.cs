@@ -1,6 +1,6 @@
 // Stand-in for the LinqToXsd runtime (Xml.Schema.Linq): the base of every generated class, a typed view over an
 // XElement. New children go in schema order, taken from the sequence content model or else from the FSM.
-// Written from the generated callers in 014_www.
+// Written from the generated callers in MailTools_v1.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for the LinqToXsd runtime (Xml.Schema.Linq): load, parse, save, clone and typed values.
-// Written from the generated callers in 014_www.
+// Written from the generated callers in MailTools_v1.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.DbEngine
 {
     /// <summary>
-    /// The database manager (016) keeps the server's database connection in the server's config file beside it. It runs
+    /// The database manager (DBManager) keeps the server's database connection in the server's config file beside it. It runs
     /// only where the server's install record is in the registry, which the test writes as the installer does.
     /// </summary>
     public class DBManagerTests

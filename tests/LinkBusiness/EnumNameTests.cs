@@ -7,7 +7,7 @@ namespace Tests.LinkBusiness
 {
     /// <summary>
     /// The schedule task type is stored as a number in schedule.task_type and sent over WCF by
-    /// name: the names the server uses must land on the same members as 011's.
+    /// name: the names the server uses must land on the same members as LinkBusiness's.
     /// </summary>
     public class EnumNameTests
     {

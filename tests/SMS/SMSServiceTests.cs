@@ -54,7 +54,7 @@ namespace Tests.SMS
             return new SMSMessage { Sender = "Legekontoret", Recipient = recipient, Message = "Time i morgen kl 10" };
         }
 
-        /// <summary>Runs the SMS queue task in 022's scheduler until its first run is over.</summary>
+        /// <summary>Runs the SMS queue task in WindowsService_v1's scheduler until its first run is over.</summary>
         private static void RunQueueSchedule()
         {
             var entries = new Dictionary<int, ScheduleEntry> { { 1, new ScheduleEntry { ScheduleId = 1, TaskType = (int)enumScheduleTaskType.SMS, TaskDesc = "SMS queue" } } };

@@ -30,7 +30,7 @@ namespace Tests.Server
         private static readonly string ConnectionString = "Data Source=.;Integrated Security=True;Initial Catalog=" + Database;
 
         private static readonly string ProgramFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "021_GalbemexSamhandlingLink", "bin", "Debug", "net48"));
+            "..", "..", "..", "..", "ULService", "bin", "Debug", "net48"));
 
         // The web service listener's port, and the address register listener's on the next one.
         private static readonly int Port = 24000 + 2 * (AppDomain.CurrentDomain.BaseDirectory.GetHashCode() & 0x7ff);

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests.UserDirectory
 {
     /// <summary>
-    /// The ServiceHost programs of the user directory (020) and SMS (019) services, started as the
+    /// The ServiceHost programs of the user directory (UserDirectory_v1) and SMS (SMS_v1) services, started as the
     /// README starts them, on this checkout's database and registry: their log reaches their console.
     /// </summary>
     public class ServiceHostProgramTests
@@ -55,7 +55,7 @@ namespace Tests.UserDirectory
         [Fact]
         public void TheUserDirectoryHostLogsTheErrorsOfItsServiceCalls()
         {
-            var output = Run("020_GalbemexUniqueCommonModulesUserD/UserDirectoryServiceHost/bin/Debug/net48/UserDirectoryServiceHost.exe", "UserDirectoryService.svc", "",
+            var output = Run("UserDirectory_v1/UserDirectoryServiceHost/bin/Debug/net48/UserDirectoryServiceHost.exe", "UserDirectoryService.svc", "",
                 address => Assert.Throws<FaultException<FaultDetail>>(() => ModuleDatabase.Call<IUserDirectoryService, object>(address, null, c => c.GetSessionUser())) != null);
             Assert.Matches(LogLine + @"ERROR - Error in service call\.", output);
             Assert.Contains("UnknownSessionException", output);
@@ -64,7 +64,7 @@ namespace Tests.UserDirectory
         [Fact]
         public void TheSmsHostLogsItsScheduler()
         {
-            var output = Run("019_Galbemex/SMSServiceHost/bin/Debug/net48/SMSServiceHost.exe", "SMSService.svc", " 1", address => true);
+            var output = Run("SMS_v1/SMSServiceHost/bin/Debug/net48/SMSServiceHost.exe", "SMSService.svc", " 1", address => true);
             Assert.Matches(LogLine + "INFO - Started Scheduler", output);
         }
     }
