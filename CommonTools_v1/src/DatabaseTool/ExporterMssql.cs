@@ -748,10 +748,7 @@ ALTER DATABASE [{0}] SET READ_COMMITTED_SNAPSHOT ON", databaseName);
             {
                 if (columnDiff.Target.DefaultValue != null)
                 {
-                    if (columnDiff.Target.DefaultValue != null)
-                    {
-                        CreateDefaultValue(columnDiff.Target);
-                    }
+                    CreateDefaultValue(columnDiff.Target);
                 }
             }
         }

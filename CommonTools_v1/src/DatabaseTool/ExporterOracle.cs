@@ -158,9 +158,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 
             if(column.DefaultValue != null)
             {
-                string uniqueNameDefault = GetUniqueNameWithMax30CharactersDefault(table, column);
-
-                _sb.AppendFormat(" DEFAULT ({1})", Escape(uniqueNameDefault), column.DefaultValue);
+                _sb.AppendFormat(" DEFAULT ({0})", column.DefaultValue);
             }
 
             _sb.AppendFormat(" {0}", nullable);
@@ -524,17 +522,13 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 
         private void DeleteDefaultValue(Table table, Column column)
         {
-            string name = GetUniqueNameWithMax30CharactersDefault(table, column);
-
-            _sb.AppendFormat("ALTER TABLE {0} MODIFY {2} DEFAULT NULL", Escape(table.Name), Escape(name), Escape(column.Name));
+            _sb.AppendFormat("ALTER TABLE {0} MODIFY {1} DEFAULT NULL", Escape(table.Name), Escape(column.Name));
             CreateNewPos();
         }
 
         private void CreateDefaultValue(Table table, Column column)
         {
-            string uniqueNameWithMax30Characters = GetUniqueNameWithMax30CharactersDefault(table, column);
-
-            _sb.AppendFormat("ALTER TABLE {0} MODIFY {1} DEFAULT ({2})", Escape(table.Name), Escape(column.Name), column.DefaultValue, Escape(uniqueNameWithMax30Characters));
+            _sb.AppendFormat("ALTER TABLE {0} MODIFY {1} DEFAULT ({2})", Escape(table.Name), Escape(column.Name), column.DefaultValue);
             CreateNewPos();
         }
 
