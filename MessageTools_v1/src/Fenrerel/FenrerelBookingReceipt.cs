@@ -61,8 +61,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         /// <summary>
         /// Unlike the other Create methods, this adds the entry after filling it. ServiceId is
-        /// fixed to "consult". Status is written to ReservedAppointmentReceipt.Status, not to
-        /// StatusInfo, which stays unset here.
+        /// fixed to "consult". Status is written to ReservedAppointmentReceipt.Status, which creates
+        /// its StatusInfo.
         /// </summary>
         public void CreateReservationReceipt(string resourceId, DateTime start, DateTime end, string patientFirstname, string patientLastname, string patientSSN, string patientCellphone, StatusInfoEnum status, string errorText)
         {
@@ -89,9 +89,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// Requires StatusInfo to be non-null, so a receipt built by CreateReservationReceipt in
-        /// this process fails this check unless StatusInfo is filled elsewhere. On failure status
-        /// is Fail and the dates are DateTime.MinValue.
+        /// Requires StatusInfo to be non-null, as CreateReservationReceipt leaves it. On failure
+        /// status is Fail and the dates are DateTime.MinValue.
         /// </summary>
         public bool GetReservationReceipt(out string resourceId, out DateTime start, out DateTime end, out string patientFirstname, out string patientLastname, out string patientSSN, out string patientCellphone, out StatusInfoEnum status, out string errorText)
         {

@@ -697,11 +697,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             TargetRequester();
             TargetHCP();
 
-            string id, name, typeId;
-            // In this overload, the party-id outputs are always null, so AddReceiver receives null
-            // here.
-            GetHCP(out id, out name, out typeId, out bool _, out bool _);
-            appRec.AddReceiver(id);
+            string medSpeciality, partyIdByRequester, partyIdByServProv;
+            // In this overload, the party-id outputs are always null; AddReceiver takes the
+            // medical speciality.
+            GetHCP(out medSpeciality, out partyIdByRequester, out partyIdByServProv, out bool _, out bool _);
+            appRec.AddReceiver(medSpeciality);
 
             SetHCP(appRec);
 
@@ -716,9 +716,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             TargetServProvider();
             TargetHCP();
 
-            string id, name, typeId;
-            GetHCP(out id, out name, out typeId, out bool _, out bool _);
-            appRec.AddSender(id);
+            string medSpeciality, partyIdByRequester, partyIdByServProv;
+            GetHCP(out medSpeciality, out partyIdByRequester, out partyIdByServProv, out bool _, out bool _);
+            appRec.AddSender(medSpeciality);
 
             // When one of this party's own organisation identifiers matches a copy destination,
             // that copy destination's HCP supplies the receipt's sender details. Otherwise the

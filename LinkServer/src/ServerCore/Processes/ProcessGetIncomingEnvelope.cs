@@ -421,8 +421,8 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                 }
             }
 
-            // GetBuffer returns the whole underlying array, which can be longer than the header
-            // written to it.
+            // RawHeader is a ByteArrayStream sized to the header, so GetBuffer returns exactly the
+            // header written to it.
             envelope.Raw = mimeMessage.RawHeader.GetBuffer();
 
             int partNumber = 0;

@@ -556,7 +556,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 				List<string> result = new List<string>();
 
 				// Only manifest references with a path that can be parsed are listed. The returned
-				// paths are not normalized like the attachment keys.
+				// paths are lower-cased, as the attachment keys are.
 				List<Reference> references = GetReferences(Manifests);
 
 				foreach (Reference reference in references)
