@@ -169,8 +169,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
         /// </summary>
         private static string GetConfigFilePath(string applicationDataFolder, string applicationName)
         {
-            string vu = Path.Combine(applicationDataFolder, COMPANY_NAME);
-            string app = Path.Combine(vu, applicationName);
+            string companyFolder = Path.Combine(applicationDataFolder, COMPANY_NAME);
+            string app = Path.Combine(companyFolder, applicationName);
             return Path.Combine(app, applicationName + ".config");
         }
         #endregion

@@ -308,15 +308,15 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
                     throw new Exception("Could not update the database, please make sure no one else is connected to the database", ex);
                 }
 
-                var dell = GetUpdateList(transaction, sqlConnection);
+                var updateList = GetUpdateList(transaction, sqlConnection);
 
-                foreach (var moduleInfo in dell)
+                foreach (var moduleInfo in updateList)
                 {
                     UpdateDatabaseModule(transaction, sqlConnection, moduleInfo);
                 }
 
                 //Run all the static transaction scripts
-                foreach (var moduleInfo in dell)
+                foreach (var moduleInfo in updateList)
                 {
                     var staticScript = GetStaticScript(moduleInfo.DataClass);
                     if (!string.IsNullOrEmpty(staticScript))
@@ -336,7 +336,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
                 transaction.Commit();
 
                 //Run all the non-transaction static scripts
-                foreach (var moduleInfo in dell)
+                foreach (var moduleInfo in updateList)
                 {
                     var staticScript = GetStaticScriptNoTransaction(moduleInfo.DataClass);
                     if (!string.IsNullOrEmpty(staticScript))

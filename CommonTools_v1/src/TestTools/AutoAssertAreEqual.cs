@@ -241,29 +241,29 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.TestTools
                     IEnumerable rightCollection = (IEnumerable)rightPropertyInfo.GetValue(rightObj, null);
 
 
-                    var mijlElements = new ArrayList();
-                    var mjlElements = new ArrayList();
+                    var leftElements = new ArrayList();
+                    var rightElements = new ArrayList();
                     foreach(var tmpObj in leftCollection)
                     {
-                        mijlElements.Add(tmpObj);
+                        leftElements.Add(tmpObj);
                     }
                     foreach(var tmpObj in rightCollection)
                     {
-                        mjlElements.Add(tmpObj);
+                        rightElements.Add(tmpObj);
                     }
 
 
                     // A count mismatch throws before any element is compared.
-                    if (mijlElements.Count != mjlElements.Count)
+                    if (leftElements.Count != rightElements.Count)
                     {
                         throw new Exception(
-                            String.Format("Collection count mismatch: Left={0} Right={1}",mijlElements.Count,mjlElements.Count));
+                            String.Format("Collection count mismatch: Left={0} Right={1}",leftElements.Count,rightElements.Count));
                     }
 
-                    for (var i = 0; i < mijlElements.Count; i++)
+                    for (var i = 0; i < leftElements.Count; i++)
                     {
-                        var leftListObjs = mijlElements[i];
-                        var rightListObjs = mjlElements[i];
+                        var leftListObjs = leftElements[i];
+                        var rightListObjs = rightElements[i];
 
                         FindAndCompareProperties(leftListObjs, rightListObjs,null);
                     }
