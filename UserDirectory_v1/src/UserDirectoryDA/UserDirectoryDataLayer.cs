@@ -1030,10 +1030,10 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryDA
 			// data.
 			var dbOrg = DC.xUD_org_datas.Where( a => a.data_type == type && a.data_value == value ).Select(a => a.xUD_org);
 			var res = new List<Org>();
-			foreach ( var u in dbOrg )
+			foreach ( var o in dbOrg )
 			{
 				var org = new Org();
-				xUD_org.ToBL( u , org );
+				xUD_org.ToBL( o , org );
 				res.Add( org );
 			}
 			return res;
