@@ -36,7 +36,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CryptoTools_v1
         public static extern IntPtr CertCreateSelfSignCertificate(
       IntPtr hProv,
       ref CERT_NAME_BLOB pSubjectIssuerBlob,
-      uint dwFlagsm,
+      uint dwFlags,
       ref CRYPT_KEY_PROV_INFO pKeyProvInfo,
       IntPtr pSignatureAlgorithm,
       IntPtr pStartTime,
