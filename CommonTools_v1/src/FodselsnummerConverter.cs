@@ -16,8 +16,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1
             try
             {
                 var t = new TimeSpan(clarionDate, 0, 0, 0);
-                var res = _dateTimeRef + t;
-                return res;
+                return _dateTimeRef + t;
             }
             catch(ArgumentOutOfRangeException)
             {
