@@ -1695,9 +1695,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 			dl.clearMessageLog(messageId, enumProcessStage.SendReceipt);
 
 			// Parse all receipts related to message id, and add logs so that the history view in the GUI is updated
-			var asd = dl.getMessageLeafById(messageId);
-			var ttt = asd.SatMessageInfoReceipts;
-			var sortedMessageInfoReceipt = ttt.Where(a => (a.ReceiptContext == enumMessageReceiptContext.SentMessage || a.ReceiptContext == enumMessageReceiptContext.ReceivedMessage))
+			var messageLeaf = dl.getMessageLeafById(messageId);
+			var sortedMessageInfoReceipt = messageLeaf.SatMessageInfoReceipts.Where(a => (a.ReceiptContext == enumMessageReceiptContext.SentMessage || a.ReceiptContext == enumMessageReceiptContext.ReceivedMessage))
 				.OrderBy(a => a.CreatedTime).ToList();
 			// With more than 25 receipts only the 10 oldest and 10 newest are logged. For example,
 			// 30 receipts log items 1 to 10 and 21 to 30.
@@ -1795,7 +1794,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 				switch (singleMessageInfoReceipt.ReceiptType)
 				{
 					case enumMessageReceiptType.Smslink:
-						ULMessageInfoSMSLink ulmessageInfo = asd.SatDestinationSMSLink;
+						ULMessageInfoSMSLink ulmessageInfo = messageLeaf.SatDestinationSMSLink;
 						if (ulmessageInfo == null)
 							continue;
 						Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DateFormatConverter loc_dateformatconverter_link = new Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DateFormatConverter();
@@ -1807,7 +1806,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 												   statustime_link);
 						break;
 					case enumMessageReceiptType.PsWinCom:
-						ULMessageInfoPSWinCom ulmessageInfo_ps = asd.SatDestinationPSWinCom;
+						ULMessageInfoPSWinCom ulmessageInfo_ps = messageLeaf.SatDestinationPSWinCom;
 						if (ulmessageInfo_ps == null)
 							continue;
 						Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DateFormatConverter loc_dateformatconverter = new Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DateFormatConverter();
