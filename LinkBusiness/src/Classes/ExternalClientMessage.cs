@@ -129,14 +129,12 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 		/// </summary>
 		public static implicit operator ExternalClientIdent(ExternalClientIdentCompability source)
 		{
-			var ident = new ExternalClientIdent { Ident = source.Ident, TypeId = source.TypeId };
-			return ident;
+			return new ExternalClientIdent { Ident = source.Ident, TypeId = source.TypeId };
 		}
 
 		public static implicit operator ExternalClientIdentCompability(ExternalClientIdent source)
 		{
-			var ident = new ExternalClientIdentCompability { Ident = source.Ident, TypeId = source.TypeId };
-			return ident;
+			return new ExternalClientIdentCompability { Ident = source.Ident, TypeId = source.TypeId };
 		}
 	}
 }

@@ -28,8 +28,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                 ).FirstOrDefault();
                 if (msg2 == null)
                 {
-                    ULMessageId returnValue1 = msg1.message_id;
-                    return returnValue1;
+                    return msg1.message_id;
                 }
             }
 
@@ -179,8 +178,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                     throw new Exception(string.Format("Unknown enum in messageContentType: {0}", messageContentType));
 
             }
-            var messageStore = GetMessageStore(message, mess1);
-            return messageStore;
+            return GetMessageStore(message, mess1);
           
         }
 

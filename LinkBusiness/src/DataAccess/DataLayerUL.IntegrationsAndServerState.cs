@@ -327,8 +327,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
         public ObservableCollection<ULServiceInfo> GetServiceInfos()
         {
             var l = from a in DC.service_infos select a;
-            var conList = Serializer.ConvertListObservable<service_info, ULServiceInfo>(l);
-            return conList;
+            return Serializer.ConvertListObservable<service_info, ULServiceInfo>(l);
         }
 
         public void RemoveServiceInfo(string computerName)

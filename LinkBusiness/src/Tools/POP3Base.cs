@@ -26,8 +26,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
 
         protected Pop3StreamClient GetClient(ILog log)
         {
-            var client = new Pop3StreamClient(log);
-	        return client;
+            return new Pop3StreamClient(log);
         }
 
         /// <summary>

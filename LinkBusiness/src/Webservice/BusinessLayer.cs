@@ -414,8 +414,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
             beginCall();
             // Schedules for integrations whose in-protocol is HdLink, KS_Manual, SMS or NotSet are
             // left out of this list.
-            List<ScheduleEntry> ret = dl.GetScheduleEntriesExceptIntegrationsWithInSettingProtocolTypeInParam(protocoltypes_to_remove);
-            return ret;
+            return dl.GetScheduleEntriesExceptIntegrationsWithInSettingProtocolTypeInParam(protocoltypes_to_remove);
         }
 
 		public int storeScheduleEntry(ScheduleEntry entry)
@@ -462,8 +461,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		public ULrouting getPostboxRouting(int postboxId)
 		{
 			beginCall();
-			ULrouting routing = dl.getPostboxRouting(postboxId);
-			return routing;
+			return dl.getPostboxRouting(postboxId);
 		}
 
 		public void storePostboxRouting(int postboxId, ULrouting routing)
