@@ -143,7 +143,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
             
             var message = getMessage(messageId);
 
-            int mess1 = 0;
+            int messageStage = 0;
             // Which stored stage counts as "content" depends on direction: for inbox messages the
             // raw incoming message is the enveloped form and the deenveloped one is the content,
             // while for outgoing messages the raw message is the content.
@@ -154,11 +154,11 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                         enumMessageBoxType.Inbox
                     ))
                     {
-                        mess1 = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.MiddleDeenvelopedMessage);
+                        messageStage = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.MiddleDeenvelopedMessage);
                     }
                     else
                     {
-                        mess1 = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.InRawMessage);
+                        messageStage = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.InRawMessage);
                     }
 
                     break;
@@ -167,18 +167,18 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                         enumMessageBoxType.Inbox
                     ))
                     {
-                        mess1 = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.InRawMessage);
+                        messageStage = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.InRawMessage);
                     }
                     else
                     {
-                        mess1 = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.OutEnvelopedMessage);
+                        messageStage = EnumSerializer<enumMessageStage>.convertEnum(enumMessageStage.OutEnvelopedMessage);
                     }
                     break;
                 default:
                     throw new Exception(string.Format("Unknown enum in messageContentType: {0}", messageContentType));
 
             }
-            return GetMessageStore(message, mess1);
+            return GetMessageStore(message, messageStage);
           
         }
 

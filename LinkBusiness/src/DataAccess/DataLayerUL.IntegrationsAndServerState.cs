@@ -397,7 +397,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
             // row.
             var l = GetAccessLog(null);
             var master_ids = l.Select(a => a.MessageMasterId);
-            var masterIdsFromL = DC.message_masters.Where(a => master_ids.ToList().Contains(a.message_master_id));
+            var messageMasters = DC.message_masters.Where(a => master_ids.ToList().Contains(a.message_master_id));
             var d = new Dictionary<int, ULAccessLogInfo>();
             foreach (var i in l)
             {
@@ -408,7 +408,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
                     d.Add(i.MessageMasterId, i);
                 }
             }
-            foreach (var i in masterIdsFromL)
+            foreach (var i in messageMasters)
             {
                 if (d.ContainsKey(i.message_master_id))
                 {
