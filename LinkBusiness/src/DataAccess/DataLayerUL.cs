@@ -106,8 +106,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 
 		public void removePartner(int partnerId)
 		{
-			partner obj_partner = DC.partners.Where((a) => a.partner_id == (int)partnerId).FirstOrDefault();
-			if (obj_partner == null) throw new Exception(string.Format("Could not delete partner with partnerId: {0}", (object)partnerId));
+			partner obj_partner = DC.partners.Where((a) => a.partner_id == partnerId).FirstOrDefault();
+			if (obj_partner == null) throw new Exception(string.Format("Could not delete partner with partnerId: {0}", partnerId));
 			DC.partners.DeleteOnSubmit(obj_partner);
 			DC.SubmitChanges();
 		}
@@ -249,7 +249,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		#region Org
 		public ULorg getOrg(int orgId)
 		{
-			org obj_org = DC.orgs.Where((a) => a.org_id == (int)orgId).FirstOrDefault();
+			org obj_org = DC.orgs.Where((a) => a.org_id == orgId).FirstOrDefault();
 			if (obj_org == null) throw new MissingPrimaryKeyException();
 			var retval = obj_org.toUL<org, ULorg>();
 			retval.Routing = getOrgRouting(orgId);
@@ -268,7 +268,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 		{
 			using (var tr = TX())
 			{
-				org obj_org = DC.orgs.Where((a) => a.org_id == (int)orgId).FirstOrDefault();
+				org obj_org = DC.orgs.Where((a) => a.org_id == orgId).FirstOrDefault();
 				if (obj_org == null) throw new MissingPrimaryKeyException();
 				// Integration ids are copied into a separate list before removal.
 				// removeIntegration changes obj_org.integrations, and enumerating that set while
@@ -303,7 +303,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 				if (objOrg.OrgId > 0)
 				{
 					// Update existing
-					obj_org = DC.orgs.Where((a) => a.org_id == (int)objOrg.OrgId).FirstOrDefault();
+					obj_org = DC.orgs.Where((a) => a.org_id == objOrg.OrgId).FirstOrDefault();
 					if (obj_org == null) throw new MissingPrimaryKeyException();
 					obj_org.populateFromUL(objOrg);
 					// The old routing is removed and the new one is stored after the submit. An

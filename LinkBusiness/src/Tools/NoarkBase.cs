@@ -93,7 +93,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
                 sb.AppendLine(string.Format("Received ({0}) messages in response to PutMessage on the Noark system.", messages.Length));
                 foreach (var message in messages)
                 {
-                    sb.AppendLine(string.Format("Code ({0}). Text ({1}).", (object)message.code, (object)message.text));
+                    sb.AppendLine(string.Format("Code ({0}). Text ({1}).", message.code, message.text));
                 }
                 messageString = sb.ToString();
                 log.Info(messageString, null);
@@ -107,14 +107,14 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools
                     log.Info("Status from PutMessage on the Noark system returned OK.", null);
                     return;
                 case AppReceiptTypeType.NOTSUPPORTED:
-                    throw new Exception(string.Format("Status from PutMessage on the Noark system returned NOTSUPPORTED.\r\nMessages from server:\r\n{0}", (object)messageString));
+                    throw new Exception(string.Format("Status from PutMessage on the Noark system returned NOTSUPPORTED.\r\nMessages from server:\r\n{0}", messageString));
                 // WARNING counts as success and returns normally, after the messages above have
                 // been logged.
                 case AppReceiptTypeType.WARNING:
                     log.Warn("Status from PutMessage on the Noark system returned WARNING. Threating this as if no error has occured.", null);
                     return;
                 case AppReceiptTypeType.ERROR:
-                    throw new Exception(string.Format("Status from PutMessage on the Noark system returned ERROR.\r\nMessages from server:\r\n{0}", (object)messageString));
+                    throw new Exception(string.Format("Status from PutMessage on the Noark system returned ERROR.\r\nMessages from server:\r\n{0}", messageString));
                 // Any receipt type added to the service contract later ends up here until it gets
                 // its own case.
                 default:
