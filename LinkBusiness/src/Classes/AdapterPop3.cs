@@ -124,15 +124,15 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 					case "Username":
 						// The null-or-empty check runs first, so an empty name reports that error
 						// rather than the length one.
-						result= ValidationHelper.StringNullOrEmpty(__username) ?? ValidationHelper.StringMaxLength(__username,255);
+						result= ValidationHelper.StringNullOrEmpty(__username) ?? ValidationHelper.StringMaxLength(__username,DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 					case "Password":
 						// Unlike Username and Server, an empty password passes; only the 255
 						// character limit applies.
-						result = ValidationHelper.StringMaxLength(__password, 255);
+						result = ValidationHelper.StringMaxLength(__password, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 					case "Server":
-						result = ValidationHelper.StringNullOrEmpty(__server) ?? ValidationHelper.StringMaxLength(__server, 255);
+						result = ValidationHelper.StringNullOrEmpty(__server) ?? ValidationHelper.StringMaxLength(__server, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 				}
 				return result; 
@@ -319,7 +319,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 						result = ValidationHelper.NumericRange(__port, 1, 65535);
 						break;
 					case "Server":
-						result = ValidationHelper.StringNullOrEmpty(__server) ?? ValidationHelper.StringMaxLength(__server, 255);
+						result = ValidationHelper.StringNullOrEmpty(__server) ?? ValidationHelper.StringMaxLength(__server, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 				}
 				return result;
@@ -390,10 +390,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 				switch (columnName)
 				{
 					case "Username":
-						result = ValidationHelper.StringNullOrEmpty(__username) ?? ValidationHelper.StringMaxLength(__username, 255);
+						result = ValidationHelper.StringNullOrEmpty(__username) ?? ValidationHelper.StringMaxLength(__username, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 					case "Password":
-						result = ValidationHelper.StringNullOrEmpty(__password) ?? ValidationHelper.StringMaxLength(__password, 255);
+						result = ValidationHelper.StringNullOrEmpty(__password) ?? ValidationHelper.StringMaxLength(__password, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 				}
 				return result;
@@ -586,7 +586,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 				switch (columnName)
 				{
 					case "BupInstitutionId":
-						result = ValidationHelper.StringNullOrEmpty(__bupInstitutionId) ?? ValidationHelper.StringMaxLength(__bupInstitutionId, 255);
+						result = ValidationHelper.StringNullOrEmpty(__bupInstitutionId) ?? ValidationHelper.StringMaxLength(__bupInstitutionId, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 				}
 				return result;
@@ -716,7 +716,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 						result = ValidationHelper.NumericRange(__port, 1, 65535);
 						break;
 					case "Server":
-						result = ValidationHelper.StringNullOrEmpty(__server) ?? ValidationHelper.StringMaxLength(__server, 255);
+						result = ValidationHelper.StringNullOrEmpty(__server) ?? ValidationHelper.StringMaxLength(__server, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 				}
 				return result;

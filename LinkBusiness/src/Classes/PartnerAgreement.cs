@@ -407,7 +407,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 				switch (columnName)
 				{
 					case "Key":
-                        result = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringNullOrEmpty(_key) ?? Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringMaxLength(_key, 255);
+                        result = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringNullOrEmpty(_key) ?? Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringMaxLength(_key, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 
 					case "DoKeyHash":
@@ -696,7 +696,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 				switch (columnName)
 				{
 					case "CpaId":
-                        result = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringNullOrEmpty(CpaId) ?? Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringMaxLength(CpaId, 255);
+                        result = Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringNullOrEmpty(CpaId) ?? Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.ValidationHelper.StringMaxLength(CpaId, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 
 					case "OrgId":

@@ -264,20 +264,20 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                 {
                     case "PrimaryGateway":
                         result = ValidationHelper.StringNullOrEmpty(__primaryGateway)
-                            ?? ValidationHelper.StringMaxLength(__primaryGateway, 255);
+                            ?? ValidationHelper.StringMaxLength(__primaryGateway, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "SecondaryGateway":
                         // The secondary gateway may be empty; only its length is limited.
-                        result = ValidationHelper.StringMaxLength(__secondaryGateway, 255);
+                        result = ValidationHelper.StringMaxLength(__secondaryGateway, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "Username":
                         result = ValidationHelper.StringNullOrEmpty(__username)
-                            ?? ValidationHelper.StringMaxLength(__username, 255);
+                            ?? ValidationHelper.StringMaxLength(__username, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     // Username and password are both required, whatever the proxy settings.
                     case "Password":
                         result = ValidationHelper.StringNullOrEmpty(__password)
-                            ?? ValidationHelper.StringMaxLength(__password, 255);
+                            ?? ValidationHelper.StringMaxLength(__password, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ReceiptPort":
                         result = ValidationHelper.NumericRange(__receiptPort, 1, 65535);
@@ -288,17 +288,17 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                     // Proxy fields are checked even when UseProxy is false.
                     case "ProxyHost":
                         result = ValidationHelper.StringNullOrEmpty(__proxyHost)
-                            ?? ValidationHelper.StringMaxLength(__proxyHost, 255);
+                            ?? ValidationHelper.StringMaxLength(__proxyHost, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ProxyPort":
                         result = ValidationHelper.NumericRange(__proxyPort, 1, 65535);
                         break;
                     // Proxy credentials are optional; only the 255-character limit applies.
                     case "ProxyUsername":
-                        result = ValidationHelper.StringMaxLength(__proxyUsername, 255);
+                        result = ValidationHelper.StringMaxLength(__proxyUsername, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ProxyPassword":
-                        result = ValidationHelper.StringMaxLength(__proxyPassword, 255);
+                        result = ValidationHelper.StringMaxLength(__proxyPassword, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                 }
 

@@ -110,7 +110,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 						// The first failing check supplies the message: emptiness, then a
 						// 255-character limit.
 						returnValue = ValidationHelper.StringNullOrEmpty(__ident)
-						              ?? ValidationHelper.StringMaxLength(__ident, 255);
+						              ?? ValidationHelper.StringMaxLength(__ident, DataCommon.DefaultColumnLengthNvarchar255Unicode);
 						break;
 					case "TypeId":
 						// Only null counts as no selection; an empty type id passes.

@@ -317,7 +317,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                 {
                     case "Name":
                         result = ValidationHelper.StringNullOrEmpty(Name)
-                            ?? ValidationHelper.StringMaxLength(Name, 255);
+                            ?? ValidationHelper.StringMaxLength(Name, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "EmailAddress":
                         // EmailAddress is checked whatever EmailAddressOverride holds.
@@ -327,7 +327,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                         // Subject must be non-empty and at most 255 characters; the empty message
                         // takes precedence.
                         result = ValidationHelper.StringNullOrEmpty(EmailSubject)
-                            ?? ValidationHelper.StringMaxLength(EmailSubject, 255);
+                            ?? ValidationHelper.StringMaxLength(EmailSubject, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                 }
 

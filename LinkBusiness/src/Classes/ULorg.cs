@@ -32,9 +32,9 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [DoNotAutoTestMe]
         public string this[string columnName] => columnName switch
                                                   {
-                                                      "Name"                   => ValidationHelper.StringNullOrEmpty(__name) ?? ValidationHelper.StringMaxLength(__name, 255),
-                                                      "EmailAddress"           => ValidationHelper.StringNullOrEmpty(__emailAddress) ?? ValidationHelper.StringMaxLength(__emailAddress, 255) ?? ValidationHelper.ValidEMail(__emailAddress),
-                                                      "HerRegistryUsername"    => ValidationHelper.StringMaxLength(HerRegistryUsername, 255),
+                                                      "Name"                   => ValidationHelper.StringNullOrEmpty(__name) ?? ValidationHelper.StringMaxLength(__name, DataCommon.DefaultColumnLengthNvarchar255Unicode),
+                                                      "EmailAddress"           => ValidationHelper.StringNullOrEmpty(__emailAddress) ?? ValidationHelper.StringMaxLength(__emailAddress, DataCommon.DefaultColumnLengthNvarchar255Unicode) ?? ValidationHelper.ValidEMail(__emailAddress),
+                                                      "HerRegistryUsername"    => ValidationHelper.StringMaxLength(HerRegistryUsername, DataCommon.DefaultColumnLengthNvarchar255Unicode),
                                                       _                        => null,
                 };
 

@@ -99,7 +99,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
         [DoNotAutoTestMe]
         public string this[string columnName] => columnName switch
                                                  {
-                                                     "Name" => ValidationHelper.StringNullOrEmpty(__name) ?? ValidationHelper.StringMaxLength(__name, 255),
+                                                     "Name" => ValidationHelper.StringNullOrEmpty(__name) ?? ValidationHelper.StringMaxLength(__name, DataCommon.DefaultColumnLengthNvarchar255Unicode),
                                                      _      => null,
                 };
 

@@ -287,26 +287,26 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                         // The ?? chain stops at the first check that fails, so only one message is
                         // shown; Name is both required and limited to 255 characters.
                         result = ValidationHelper.StringNullOrEmpty(__name) ??
-                                 ValidationHelper.StringMaxLength(__name, 255);
+                                 ValidationHelper.StringMaxLength(__name, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "EmailAddress":
                         // The order matters: the empty check comes first, so the length and format
                         // checks never run on a missing address, and the format is only checked on
                         // a value within 255 characters.
                         result = ValidationHelper.StringNullOrEmpty(__emailAddress) ??
-                                 (ValidationHelper.StringMaxLength(__emailAddress, 255) ??
+                                 (ValidationHelper.StringMaxLength(__emailAddress, DataCommon.DefaultColumnLengthNvarchar255Unicode) ??
                                   ValidationHelper.ValidEMail(__emailAddress));
                         break;
                     case "ExtAddress":
                         // The Ext fields are optional, so only their length is checked; an empty
                         // or null value passes.
-                        result = ValidationHelper.StringMaxLength(__extAddress, 255);
+                        result = ValidationHelper.StringMaxLength(__extAddress, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ExtZip":
                         result = ValidationHelper.StringMaxLength(__extZip, 45);
                         break;
                     case "ExtCounty":
-                        result = ValidationHelper.StringMaxLength(__extCounty, 255);
+                        result = ValidationHelper.StringMaxLength(__extCounty, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ExtPhone":
                         result = ValidationHelper.StringMaxLength(__extPhone, 45);
@@ -315,7 +315,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                         result = ValidationHelper.StringMaxLength(__extFax, 45);
                         break;
                     case "ExtContactPerson":
-                        result = ValidationHelper.StringMaxLength(__extContactPerson, 255);
+                        result = ValidationHelper.StringMaxLength(__extContactPerson, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                     case "ExtNotes":
                         // Notes are only length-checked, never required.

@@ -198,7 +198,7 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
                         // The empty check runs first, so a null or empty name reports that message
                         // and the length check is skipped.
                         result = CommonTools_v1.ValidationHelper.StringNullOrEmpty(__name)
-                            ?? CommonTools_v1.ValidationHelper.StringMaxLength(__name, 255);
+                            ?? CommonTools_v1.ValidationHelper.StringMaxLength(__name, DataCommon.DefaultColumnLengthNvarchar255Unicode);
                         break;
                 }
 
