@@ -229,11 +229,10 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
 
 
 						// Large messages are refused rather than sent as base64, which would grow
-						// the payload by about a third; 5000000 in the text is only the figure
-						// shown in the error message.
+						// the payload by about a third.
 						if (DAConstants.IsLarge(stream))
 						{
-								string strError = string.Format("Message is too large to get via webservices. Message size ({0}), large message limit ({1}).", stream.Length, 5000000);
+								string strError = string.Format("Message is too large to get via webservices. Message size ({0}), large message limit ({1}).", stream.Length, DAConstants.LargeMessageLimit);
 								throw new Exception(strError);
 						}
 
