@@ -25,11 +25,11 @@ namespace Galbemex.Samhandling.Link.LinkServer.ComHandlers
         /// <summary>
         /// Set to true by watcher events and reset at the start of each GetMessages run.
         /// </summary>
-        private bool runi;
+        private bool _runImmediately;
         public bool RunImmediately
         {
-            get { return runi; }
-            set { runi = value; }
+            get { return _runImmediately; }
+            set { _runImmediately = value; }
         }
 
         public string LastWritePath { get; private set; }

@@ -48,18 +48,18 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore {
                 log.Log.Info(string.Format("Started process: CertificateSwitch"));
 
 
-                var allRerpacements = backend.getScheduledCertificateReplacements();
+                var allReplacements = backend.getScheduledCertificateReplacements();
                 // Exits before the loop when nothing is due: a change counts as due only when it
                 // has a scheduled time, has not been performed, and that time is not later than
                 // now.
-                if (allRerpacements.All(ch => ch.ScheduledChange == null || ch.PerformedChange != null || ch.ScheduledChange > DateTime.Now)) {
+                if (allReplacements.All(ch => ch.ScheduledChange == null || ch.PerformedChange != null || ch.ScheduledChange > DateTime.Now)) {
                     log.Log.Info("No pending certificate changes detected.");
                     return;
                 }
                 // Due changes are applied oldest first, so when two changes target the same
                 // organisation the later one wins. Changes with no scheduled time sort first and
                 // are then skipped.
-                foreach (var change in allRerpacements.OrderBy(ch => ch.ScheduledChange)) {
+                foreach (var change in allReplacements.OrderBy(ch => ch.ScheduledChange)) {
                     if (change.ScheduledChange == null) {
                         log.Log.Info("Skip incative certificate changes (id=" + change.Id + ") for OrgId=" + change.OrgId + " OrgType=" + (change.OrgType ?? "null"));
                         continue;

@@ -82,20 +82,20 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore
                 _lastMessageCheck = DateTime.Now;
             }
 
-            int numberOfMestodoIds = _messageProcessList.Count;
+            int numberOfMessageIds = _messageProcessList.Count;
 
             // no more messages to process
-            if (numberOfMestodoIds == 0)
+            if (numberOfMessageIds == 0)
             {
                 return 0;
             }
             // If only a few messages are used you should process them on one thread (to save overhead)
-            else if (numberOfMestodoIds <= singleThreadLimit)
+            else if (numberOfMessageIds <= singleThreadLimit)
             {
                 return 1;
             }
 
-            return numberOfMestodoIds;
+            return numberOfMessageIds;
         }
 
         public void InformNumberOfThreadsToGive(int numberOfThreadsGiven)

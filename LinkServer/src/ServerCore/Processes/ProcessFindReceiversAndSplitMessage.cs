@@ -617,22 +617,22 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                     return false;
                 }
 
-                var mx = new FenrerelHandler(((ULMessageStore)Message.GetMessageParts(enumMessageStage.MessageBackup)).Message, true);
-                var convenienceClass = mx.GetConvenienceClass();
+                var fenrerelHandler = new FenrerelHandler(((ULMessageStore)Message.GetMessageParts(enumMessageStage.MessageBackup)).Message, true);
+                var convenienceClass = fenrerelHandler.GetConvenienceClass();
                 if (convenienceClass != null)
                 {
                     return false;
                 }
 
                 string type, body;
-                mx.GetBodyType(out type, out body);
+                fenrerelHandler.GetBodyType(out type, out body);
                 if (body != "general")
                 {
                     return false;
                 }
 
                 string mimeType, test;
-                mx.GetMessageRequestBody(out mimeType, out test);
+                fenrerelHandler.GetMessageRequestBody(out mimeType, out test);
                 if (test != "AUTOCREATE FENREREL")
                 {
                     return false;
@@ -667,7 +667,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                 }
 
                 string userid, user, pass, mime, xml;
-                mx.GetReceiver(out userid, out user, out pass, out mime, out test, out xml);
+                fenrerelHandler.GetReceiver(out userid, out user, out pass, out mime, out test, out xml);
                 if (string.IsNullOrEmpty(userid))
                 {
                     log.Log.Info("Identity message found, could not determine the id, discarding message.");
