@@ -572,8 +572,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Enveloping
                 var buffer = StreamHelper.ReadAll(message);
                 // Skips the first three bytes, which assumes the mark found is the three-byte
                 // UTF-8 one. The XML reader and signer downstream are given a stream without it.
-                Stream tmp = new MemoryStream(buffer, 3, buffer.Length - 3);
-                return tmp;
+                return new MemoryStream(buffer, 3, buffer.Length - 3);
             }
             return message;
         }

@@ -102,8 +102,7 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
                 {
                     // Jepp, this is it!
                     var newEndpointInte = new ULroutingEndpointIntegration(loopIntegration);
-                    var newNodedInte = new StaticEndpointRoutingNode(newEndpointInte);
-                    return newNodedInte;
+                    return new StaticEndpointRoutingNode(newEndpointInte);
                 }
             }
             // Null means no integration carries this user id, leaving the caller to fall back.

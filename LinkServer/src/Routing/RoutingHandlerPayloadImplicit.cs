@@ -244,14 +244,12 @@ namespace Galbemex.Samhandling.Link.LinkServer.Routing
 
             // HER-ID=*, use integration HER-ID  
             var src = message.SourceOrg.Org.OrgIdents.FirstOrDefault(id => id.TypeId == "HER");
-            ULident src1;
             // A "*" HER-ID on the source organization stands for the integration's own HER-ID. If
             // the integration has none, src becomes null and the parse check fails.
             if (src != null && src.Ident == "*")
             {
                 log.Info("Org HER-ID='*', using HER-ID from integration");
-                src1 = integration.IntegrationIdents.FirstOrDefault(i => i.TypeId == "HER");
-                src = src1;
+                src = integration.IntegrationIdents.FirstOrDefault(i => i.TypeId == "HER");
             }
 
             int integratorHerId; 

@@ -280,37 +280,34 @@ namespace Galbemex.Samhandling.Link.LinkServer.ServerCore.Processes
                 var endpointIntegration = endpoints[i] as ULroutingEndpointIntegration;
                 if (endpointIntegration != null)
                 {
-                    ULroutingEndpointIntegration eI = endpointIntegration;
-                    if (eI.Integration == null) { throw new Exception("Integration was null when looking at an ULroutingEndpointIntegration."); }
+                    if (endpointIntegration.Integration == null) { throw new Exception("Integration was null when looking at an ULroutingEndpointIntegration."); }
 
-                    if (integrationIdSet.Contains(eI.Integration.IntegrationId))
+                    if (integrationIdSet.Contains(endpointIntegration.Integration.IntegrationId))
                     {
                         log.Log.Info(String.Format("Detected duplicate recipient for message. Discarding duplicate recipient integration ({0}).",
-                               eI.Integration.Name));
+                               endpointIntegration.Integration.Name));
                         endpoints.RemoveAt(i);
                         continue;
                     }
 
-                    integrationIdSet.Add(eI.Integration.IntegrationId);
+                    integrationIdSet.Add(endpointIntegration.Integration.IntegrationId);
                 }
                 else
                 {
                     var endpointPartnerAgreement = endpoints[i] as ULroutingEndpointPartnerAgreement;
                     if (endpointPartnerAgreement != null)
                     {
-                        ULroutingEndpointPartnerAgreement eP = endpointPartnerAgreement;
+                        if (endpointPartnerAgreement.Partner == null) { throw new Exception("Partner was null when looking at an ULroutingEndpointPartnerAgreement."); }
 
-                        if (eP.Partner == null) { throw new Exception("Partner was null when looking at an ULroutingEndpointPartnerAgreement."); }
-
-                        if (partnerIdSet.Contains(eP.Partner.PartnerId))
+                        if (partnerIdSet.Contains(endpointPartnerAgreement.Partner.PartnerId))
                         {
                             log.Log.Info(String.Format("Detected duplicate recipient for message. Discarding duplicate recipient partner ({0}).",
-                                eP.Partner.Name));
+                                endpointPartnerAgreement.Partner.Name));
                             endpoints.RemoveAt(i);
                             continue;
                         }
 
-                        partnerIdSet.Add(eP.Partner.PartnerId);
+                        partnerIdSet.Add(endpointPartnerAgreement.Partner.PartnerId);
                         continue;
                     }
 
