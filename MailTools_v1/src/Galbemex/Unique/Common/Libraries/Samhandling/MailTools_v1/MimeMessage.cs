@@ -899,8 +899,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
             message.Position = 0;
             Regex r = new Regex(@"^MIME-Version:.*?(?<newLineEnding>(\n)|(\r\n)|(\n\r))", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             int readLength = (int)Math.Min(message.Length, MAX_MIME_HEADER_SIZE);
-            string first1024 = Encoding.ASCII.GetString(StreamHelper.Read(message, readLength));
-            Match m = r.Match(first1024);
+            string headerText = Encoding.ASCII.GetString(StreamHelper.Read(message, readLength));
+            Match m = r.Match(headerText);
             if (!m.Success)
             {
                 return enumNewLineType.Unknown;

@@ -296,15 +296,15 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 			if (Acknowledgment == null)
 				return null;
 
-			var saknowledgment = new EbXmlAcknowledgment();
+			var acknowledgment = new EbXmlAcknowledgment();
 
 			if (Acknowledgment.RefToMessageId != null)
-				saknowledgment.RefToMessageId = Acknowledgment.RefToMessageId.TypedValue;
+				acknowledgment.RefToMessageId = Acknowledgment.RefToMessageId.TypedValue;
 
 			if (Acknowledgment.Timestamp != null)
-				saknowledgment.Timestamp = Acknowledgment.Timestamp.TypedValue;
+				acknowledgment.Timestamp = Acknowledgment.Timestamp.TypedValue;
 
-			return saknowledgment;
+			return acknowledgment;
 		}
 
 		public void SetEnvelopeAndAttachments(MimeMessage mime, bool onlyHeader)

@@ -404,13 +404,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 
       // Service names are compared without regard to case; bindings without a Service element are
       // skipped.
-      var angurla =
+      var serviceBindings =
         partyInfo.CollaborationRole.Where(a => a.ServiceBinding != null && a.ServiceBinding.Service != null && 
         a.ServiceBinding.Service.TypedValue.IsEqualIgnCase(serviceName)).
         Select(a => a.ServiceBinding).ToList();
 
       List<ServiceBinding> candidates = new List<ServiceBinding>();
-      foreach (ServiceBinding sbinding in angurla)
+      foreach (ServiceBinding sbinding in serviceBindings)
       {
         if (isSender)
         {
