@@ -173,8 +173,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
             if (!match.Success)
                 return headerField;
 
-            string tempContentType = match.Groups[1].ToString().Trim();
-            return tempContentType;
+            return match.Groups[1].ToString().Trim();
         } // private string GetPrimaryPartOfHeaderField(string headerField)
     }  // public class MimeAttachment
 } // namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1

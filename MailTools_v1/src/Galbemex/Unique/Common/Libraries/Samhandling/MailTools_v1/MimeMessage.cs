@@ -240,8 +240,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
         public Message CreateIndyMessage()
         {
             Stream completeMimeMessage = null;
-            Message m = CreateIndyMessage(true, completeMimeMessage);
-            return m;
+            return CreateIndyMessage(true, completeMimeMessage);
         }
 
         /// <summary>

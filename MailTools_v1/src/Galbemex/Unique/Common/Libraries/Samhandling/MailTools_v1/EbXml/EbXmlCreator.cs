@@ -70,8 +70,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 
             MimeRecipient from = GetRecipient(originalEnvelope);
             MimeRecipient to = GetSender(originalEnvelope);
-            MimeMessage msg = ebXml.CreateSOAPWithAttachments("SOAP Fault", from, to, false, false, null, null, overrides, out envelopeStream);
-            return msg;
+            return ebXml.CreateSOAPWithAttachments("SOAP Fault", from, to, false, false, null, null, overrides, out envelopeStream);
         }
 
         /// <summary>
@@ -107,8 +106,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
 
             // Create mime message
             ByteArrayStream envelopeStream;
-            MimeMessage msg = ebXml.CreateSOAPWithAttachments(subject, from, to, signEnvelope, encryptPayload, recipientCertForEncryption, senderCertForSigning, overrides, out envelopeStream);
-            return msg;
+            return ebXml.CreateSOAPWithAttachments(subject, from, to, signEnvelope, encryptPayload, recipientCertForEncryption, senderCertForSigning, overrides, out envelopeStream);
         }
 
         #endregion

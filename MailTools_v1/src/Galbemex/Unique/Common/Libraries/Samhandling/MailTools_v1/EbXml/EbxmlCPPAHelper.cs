@@ -460,7 +460,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
       }
 
       // Can return null even when candidates exist, if no role matches the given name.
-      var marianne =
+      return
         partyInfo.CollaborationRole.Where(a => 
           a.Role != null && 
           a.Role.name.IsEqualIgnCase(role) &&
@@ -468,8 +468,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
           a.ServiceBinding.Service != null && 
           a.ServiceBinding.Service.TypedValue == serviceName).
         Select(a => a.ServiceBinding).FirstOrDefault();
-
-      return marianne;
     }
 
     public ActionBindingtype GetActionBinding(ServiceBinding serviceBinding, string actionName, bool isSender)
@@ -622,8 +620,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
       {
         return null;
       }
-      var docex = GetDocExchange(party, dc.docExchangeId);
-      return docex;
+      return GetDocExchange(party, dc.docExchangeId);
     }
 
     /// <summary>
@@ -780,8 +777,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
       // "CompanyB" inside CreateCPA before lookup; the agreement then holds one party under each
       // name.
       string cpa = CreateCPA("CompanyA", cpp1, "CompanyB", cpp2, "cpaid");
-      IEbxmlCPAHelper result = EbxmlCPPAHelper.CreateInstance<IEbxmlCPAHelper>(cpa);
-      return result;
+      return EbxmlCPPAHelper.CreateInstance<IEbxmlCPAHelper>(cpa);
     }
   }
 
