@@ -120,15 +120,15 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
 				{
 					VerifySchema(xmlStream);
 				}
-				var namespacer = GetMessageNamespace(xmlStream);
+				var messageNamespace = GetMessageNamespace(xmlStream);
 				Type t;
-				if (string.IsNullOrEmpty(namespacer))
+				if (string.IsNullOrEmpty(messageNamespace))
 				{
 					t = typeof(T);
 				}
 				else
 				{
-					t = Namespaces.GetNamespaceRoot(namespacer);
+					t = Namespaces.GetNamespaceRoot(messageNamespace);
 				}
 
 				xmlStream.Seek(0, SeekOrigin.Begin);
@@ -145,7 +145,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
 				}
 				else
 				{
-					throw new InvalidMessageTypeDeserializedException(namespacer, typeof(T), parsedObject.GetType());
+					throw new InvalidMessageTypeDeserializedException(messageNamespace, typeof(T), parsedObject.GetType());
 				}
 			}
 			catch (Exception ex)
@@ -330,7 +330,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
 			xmlStream.Seek(0, SeekOrigin.Begin);
 
 			bool nsFound = false;
-			bool magFound = false;
+			bool maMessageFound = false;
 
 			XmlReader reader = XmlReader.Create(xmlStream, settings);                
             try
@@ -351,11 +351,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
                     }
                     if(reader.Name.ToUpper() == "MAMESSAGE")
                     {
-                        magFound = true;
+                        maMessageFound = true;
                     }
                 }
 
-                if(!nsFound && !magFound)
+                if(!nsFound && !maMessageFound)
                 {
                     // Finner ikke MAMessage elementet!
                     throw new SchemaValidationFailedException("Message had no namespace uri");

@@ -2862,11 +2862,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
             if (String.IsNullOrEmpty(ns))
                 throw new UnknownXmlNamespaceException(ns);
             // Lowered to match the keys, which were lowered the same way when registered.
-            string ns_ligecase = ns.ToLower();
-            if (!_supportedNamespaces.ContainsKey(ns_ligecase))
+            string lowerNs = ns.ToLower();
+            if (!_supportedNamespaces.ContainsKey(lowerNs))
                 throw new UnknownXmlNamespaceException(ns);
             else
-                return _supportedNamespaces[ns_ligecase].RootTagType;
+                return _supportedNamespaces[lowerNs].RootTagType;
         }
 
         /// <summary>
@@ -2877,11 +2877,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
         {
             if (String.IsNullOrEmpty(ns))
                 return MessageType.UNKNOWN;
-            string ns_ligecase = ns.ToLower();
-            if (!_supportedNamespaces.ContainsKey(ns_ligecase))
+            string lowerNs = ns.ToLower();
+            if (!_supportedNamespaces.ContainsKey(lowerNs))
                 return MessageType.UNKNOWN;
             else
-                return _supportedNamespaces[ns_ligecase].MessageType;
+                return _supportedNamespaces[lowerNs].MessageType;
         }
 
         /// <summary>
@@ -2892,11 +2892,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
         {
             if (String.IsNullOrEmpty(ns))
                 return null;
-            string ns_ligecase = ns.ToLower();
-            if (!_supportedNamespaces.ContainsKey(ns_ligecase))
+            string lowerNs = ns.ToLower();
+            if (!_supportedNamespaces.ContainsKey(lowerNs))
                 return null;
             else
-                return _supportedNamespaces[ns_ligecase];
+                return _supportedNamespaces[lowerNs];
         }
 
     }

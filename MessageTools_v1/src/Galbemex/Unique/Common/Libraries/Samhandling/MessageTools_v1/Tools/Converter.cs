@@ -77,7 +77,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools {
 
             DateTime? rv = null;
 
-            bool rules910021 = true;
+            bool centuryFound = true;
             // The input must be at least 9 characters of digits in ddMMyy plus individnummer
             // order. Otherwise Substring or int.Parse throws, because this method does not
             // validate first.
@@ -102,10 +102,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools {
                 prefix = "20" + fodselsaar;
             }
             else {
-                rules910021 = false;
+                centuryFound = false;
             }
 
-            if (rules910021) {
+            if (centuryFound) {
 
                 string day = fodselsnummer.Substring(0, 2);
                 string month = fodselsnummer.Substring(2, 2);

@@ -16,11 +16,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
             // divided by two.
             int days = version.Build;
             int seconds = version.Revision * 2;
-            DateTime jan1998 = new DateTime(2000, 01, 01, 00, 00, 00);
-            DateTime buildTime = jan1998.AddDays(days).AddSeconds(seconds);
+            DateTime jan2000 = new DateTime(2000, 01, 01, 00, 00, 00);
+            DateTime buildTime = jan2000.AddDays(days).AddSeconds(seconds);
             // The result is simply days × 86400 + Revision × 2. Values after about 2068 would
             // overflow the int.
-            TimeSpan totalTime = buildTime - jan1998;
+            TimeSpan totalTime = buildTime - jan2000;
 
             return (int)totalTime.TotalSeconds;
         }

@@ -194,9 +194,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
             // come out divisible by 11.
             for (i = 0; i < 11; i++)
             {
-                int talv1 = int.Parse(fodselsnummer[i].ToString());
-                sum1 = sum1 + int.Parse("37618945210"[i].ToString()) * talv1;
-                sum2 = sum2 + int.Parse("54327654321"[i].ToString()) * talv1;
+                int digit = int.Parse(fodselsnummer[i].ToString());
+                sum1 = sum1 + int.Parse("37618945210"[i].ToString()) * digit;
+                sum2 = sum2 + int.Parse("54327654321"[i].ToString()) * digit;
             }
             
             return (((sum1 % 11) == 0) && ((sum2 % 11) == 0));
