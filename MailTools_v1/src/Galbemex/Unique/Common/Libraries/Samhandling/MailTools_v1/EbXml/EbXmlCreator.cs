@@ -50,9 +50,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
             ebXml.SetAcknowledgement(incoming, incomingEbXml.Signature, incomingReceiveTime);
 
             // Create a mime message
-            MimeMessage msg = ebXml.CreateSOAPWithAttachments("ebXml Acknowledgement", from, to, signAck, false, recipientCert, senderCertForSigning, overrides, out envelopeStream);
-
-            return msg;
+            return ebXml.CreateSOAPWithAttachments("ebXml Acknowledgement", from, to, signAck, false, recipientCert, senderCertForSigning, overrides, out envelopeStream);
         }
 
         public static MimeMessage CreateErrorList(string ebXmlMessageId, IEnvelopedMessage originalEnvelope, IList<EbXmlError> errorList,

@@ -365,9 +365,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
       byte[] xml_cppa = StreamHelper.ReadAll(stream);
       // The agreement is returned as base64 so it can be fed back into the base64 CreateInstance
       // overload.
-      string result = Convert.ToBase64String(xml_cppa);
-
-      return result;
+      return Convert.ToBase64String(xml_cppa);
     }
     #region IEbxmlCPALookup Members
 
@@ -557,9 +555,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
       {
         throw new ArgumentNullException("partyInfo");
       }
-      var result = partyInfo.Transport.Where(a => a.transportId == transportId).FirstOrDefault();
-
-      return result;
+      return partyInfo.Transport.Where(a => a.transportId == transportId).FirstOrDefault();
     }
 
     public DocExchange GetDocExchange(PartyInfo partyInfo, string docExchangeId)
@@ -568,9 +564,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml
       {
         throw new ArgumentNullException("partyInfo");
       }
-      var result = partyInfo.DocExchange.Where(a => a.docExchangeId == docExchangeId).FirstOrDefault();
-
-      return result;
+      return partyInfo.DocExchange.Where(a => a.docExchangeId == docExchangeId).FirstOrDefault();
     }
 
     public CollaborationProtocolAgreement GetCPARoot()
