@@ -416,8 +416,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages
 			Stream xsltStream = this.GetXsltResource(xsltResourceName);
 			Stream msgStream = GetOriginalMessageStream() ?? SerializeMessage(RootNode, SerializeToNamespace, ExtraNamespaces(), XmlEncoding);
 
-			var outStream = XsltTransform(xsltStream, msgStream);
-			return outStream;
+			return XsltTransform(xsltStream, msgStream);
 		}
 
 		public static MemoryStream XsltTransform(Stream xsltStream, Stream msgStream)

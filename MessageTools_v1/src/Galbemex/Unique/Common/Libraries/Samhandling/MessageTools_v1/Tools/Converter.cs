@@ -29,9 +29,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools {
                 // 1800 and 36524 gives 28 Dec 1900. A negative count moves earlier instead of
                 // failing.
                 TimeSpan dateDiff = new TimeSpan(clarionDate, 0, 0, 0);
-                DateTime newDate = _dateTimeRef + dateDiff;
-
-                return newDate;
+                return _dateTimeRef + dateDiff;
             }
             catch (ArgumentOutOfRangeException) {
                 // Only an overflow past DateTime's range reaches this catch, and it is rethrown as

@@ -8,14 +8,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
         public static bool IsFodselsnummerDnummerOrHnummer(string fodselsnummer)
         {
             // Null or empty input is rejected here before any of the specific checks run.
-            bool ret = !string.IsNullOrEmpty(fodselsnummer) && (IsFodselsnummer(fodselsnummer) || IsDnummer(fodselsnummer) || IsHnummer(fodselsnummer));
-            return ret;
+            return !string.IsNullOrEmpty(fodselsnummer) && (IsFodselsnummer(fodselsnummer) || IsDnummer(fodselsnummer) || IsHnummer(fodselsnummer));
         }
 
         public static bool IsFnrHnrDufDnr(string fodselsnummer)
         {
-            bool ret = !string.IsNullOrEmpty(fodselsnummer) && (IsFodselsnummer(fodselsnummer) || IsDnummer(fodselsnummer) || IsHnummer(fodselsnummer) || IsDufNummer(fodselsnummer));
-            return ret;
+            return !string.IsNullOrEmpty(fodselsnummer) && (IsFodselsnummer(fodselsnummer) || IsDnummer(fodselsnummer) || IsHnummer(fodselsnummer) || IsDufNummer(fodselsnummer));
         }
 
         public static bool IsFodselsnummer(string fodselsnummer)

@@ -80,8 +80,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Tools
             {
                 var fileName = Path.GetFileName(absoluteUri.LocalPath);
                 // Returns null when no embedded resource matches the file name.
-                Stream resourceStream = GetManifestResourceStream(fileName);
-                return resourceStream;
+                return GetManifestResourceStream(fileName);
             }
 
             private Stream GetManifestResourceStream(string name)
