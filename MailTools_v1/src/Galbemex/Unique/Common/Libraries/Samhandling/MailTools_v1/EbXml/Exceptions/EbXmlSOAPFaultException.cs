@@ -5,11 +5,11 @@ using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1;
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1.EbXml.Exceptions
 {
     /// <summary>
-    ///     The EbXmlException is special. Instead of returning a SOAP FAULT this exception will generate an ebXmlErrorList.
+    ///     Unlike EbXmlErrorListException, this exception returns a SOAP FAULT instead of generating an ebXmlErrorList.
     ///     This exception class should be well suited for errors related to parsing
     ///     and handling the messages (when processing received messages). The templates that should create this exception
     ///     should include the same comment:
-    ///     "This exception is special. Instead of returning a SOAP FAULT this exception will generate an ebXmlErrorList. UpQ
+    ///     "This exception is special. Instead of generating an ebXmlErrorList this exception will return a SOAP FAULT. UpQ
     ///     has not received a ReceivedEbXmlResponse, this could be an error in the EbXml envelope as defined in standard NIH
     ///     1118:1999 or in the CPA."
     ///     Semi-structured fault detail data can be constructed using this class.
