@@ -171,7 +171,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
             // Worked example: ActualWidth 330 leaves 300. With 3 columns each default share is
             // 100. If one column has InitialSize 60, the sum is 260 and the remaining 40 goes to
             // the last column that is not fixed.
-            double colWidth = (double)listViewWidth / (double)gv.Columns.Count;
+            double colWidth = listViewWidth / (double)gv.Columns.Count;
             double remainwidth = listViewWidth; //remaining space to spend (to the right most column)
 
             //Update all column widths (apply attached property values or define resolution ratio)
@@ -438,8 +438,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
                         // column, and 80 + 40 to the right. delta is 90 and the rate is 0.75, so
                         // the right-hand columns become 60 and 30.
                         double delta = listViewWidth - oldWidthOfColumns0;
-                        double dnenm0 = oldWidthOfColumnsNext;
-                        double resolutionRate = delta / dnenm0;
+                        double resolutionRate = delta / oldWidthOfColumnsNext;
 
                         for (int ib = gv.Columns.IndexOf(gvch.Column) + 1; ib < gv.Columns.Count; ib++)
                         {
@@ -615,7 +614,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
                     if (child is Label)
                     {
                         Label tmpFrameworkElement = child as Label;
-                        if (tmpFrameworkElement.Name.Equals((string)name))
+                        if (tmpFrameworkElement.Name.Equals(name))
                             labelList.Add(tmpFrameworkElement);
                     }
                 }
@@ -658,7 +657,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
                     if (child is FrameworkElement)
                     {
                         FrameworkElement tmpFrameworkElement = child as FrameworkElement;
-                        if (tmpFrameworkElement.Name.Equals((string)name))
+                        if (tmpFrameworkElement.Name.Equals(name))
                             return (childItem)child;
                     }
                 }

@@ -291,8 +291,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                 }
             }
 
-            var data = sb.ToString();
-            return data;
+            return sb.ToString();
         }
 
         public void SaveLog()

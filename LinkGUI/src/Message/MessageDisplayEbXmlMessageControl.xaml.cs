@@ -87,9 +87,8 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Message
                     using (MemoryStream memStream = new MemoryStream())
                     {
                         StreamHelper.CopyTo(x.Attachments[0].GetAttachment(), memStream);
-                        byte[] tmpByte = memStream.ToArray();
                         // Decoded as ASCII, so any non-ASCII bytes appear as question marks.
-                        xmlMessage = System.Text.Encoding.ASCII.GetString(tmpByte);
+                        xmlMessage = System.Text.Encoding.ASCII.GetString(memStream.ToArray());
                     }
                     //try to pretty print the xml file
                     try
