@@ -95,29 +95,29 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
         {
             get
             {
-                ULintegration bun = this.DataContext as ULintegration;
+                ULintegration integration = this.DataContext as ULintegration;
 
-                if (bun == null)
+                if (integration == null)
                 {
                     return null;
                 }
                 else
                 {
-                    return bun.SMSProviderSettings;
+                    return integration.SMSProviderSettings;
                 }
             }
 
             set
             {
-                ULintegration bun = this.DataContext as ULintegration;
+                ULintegration integration = this.DataContext as ULintegration;
 
-                if (bun == null)
+                if (integration == null)
                 {
                     return;
                 }
                 else
                 {
-                    bun.SMSProviderSettings = value;
+                    integration.SMSProviderSettings = value;
                 }
             }
         }

@@ -251,16 +251,16 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
             }
             foreach (GridViewColumn column in gv.Columns)
             {
-                GridViewColumnHeader tmp1 =
+                GridViewColumnHeader header =
                 this.FindGridViewHeaderByGridViewColumn<GridViewColumnHeader>
                 (this, column);
                 // PART_HeaderGripper is the name of the gripper Thumb in the header template.
-                Thumb gripper = this.FindVisualChild<Thumb>(tmp1, "PART_HeaderGripper");
+                Thumb gripper = this.FindVisualChild<Thumb>(header, "PART_HeaderGripper");
                 // Duplicate headers are skipped, so calling this again keeps the first gripper
                 // found.
-                if (!_thumbsUp.ContainsKey(tmp1))
+                if (!_thumbsUp.ContainsKey(header))
                 {
-                    _thumbsUp.Add(tmp1, gripper);
+                    _thumbsUp.Add(header, gripper);
                 }
             }
         }
@@ -337,21 +337,21 @@ namespace Galbemex.Samhandling.Link.LinkGUI.CustomControls
                 //If the last column was fixed, turn off the last thumb and the thumb of the previous column instead... on just for the left one of those
                 if (ULGridViewColumnSettings.GetIsFixedSize(gv.Columns[gv.Columns.Count - 1]) && gv.Columns.Count >= 2)
                 {
-                    GridViewColumnHeader tmp1 =
+                    GridViewColumnHeader lastHeader =
                         this.FindGridViewHeaderByGridViewColumn<GridViewColumnHeader>
                         (this, gv.Columns[gv.Columns.Count - 1]);
                     Thumb lastGripper;
-                    _thumbsUp.TryGetValue(tmp1, out lastGripper);
+                    _thumbsUp.TryGetValue(lastHeader, out lastGripper);
                     if (lastGripper != null)
                     {
                         lastGripper.IsHitTestVisible = false;
                     }
 
-                    GridViewColumnHeader tmp2 =
+                    GridViewColumnHeader previousHeader =
                         this.FindGridViewHeaderByGridViewColumn<GridViewColumnHeader>
                         (this, gv.Columns[gv.Columns.Count - 2]);
                     Thumb gripper2;
-                    _thumbsUp.TryGetValue(tmp2, out gripper2);
+                    _thumbsUp.TryGetValue(previousHeader, out gripper2);
                     if (gripper2 != null)
                     {
                         gripper2.IsHitTestVisible = false;
