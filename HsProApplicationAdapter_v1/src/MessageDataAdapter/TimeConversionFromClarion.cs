@@ -15,7 +15,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         {
             // clarionTime * 10 converts hundredths to milliseconds; t.Hours drops whole days.
             TimeSpan t = TimeSpan.FromMilliseconds(clarionTime * 10);
-            string fullTime;
             string clarionHour;
             string clarionMinute;
 
@@ -26,8 +25,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             }
             else
             {
-                int hours = t.Hours;
-                clarionHour = hours.ToString();
+                clarionHour = t.Hours.ToString();
             }
             int minuteTemp = t.Minutes;
             if (minuteTemp.ToString().Length != 2)
@@ -38,8 +36,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             {
                 clarionMinute = t.Minutes.ToString();
             }
-            fullTime = clarionHour + ":" + clarionMinute;
-            return fullTime;
+            return clarionHour + ":" + clarionMinute;
         }
 
         /// <summary>

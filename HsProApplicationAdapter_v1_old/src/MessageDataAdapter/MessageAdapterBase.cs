@@ -67,8 +67,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
         {
             get
             {
-                var copyDestRecipientId = new List<Id>();
-                return copyDestRecipientId;
+                return new List<Id>();
             }
         }
 

@@ -230,8 +230,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
             string deptId;
             string deptIdType;
             labsvar.GetDept(out telefonnummer, out postnummer, out deptId, out deptIdType);
-            Id result = new Id(deptId, deptIdType);
-            return result;
+            return new Id(deptId, deptIdType);
         }
         public override IList<MessageLog> MessageLog
         {

@@ -22,7 +22,6 @@ public static String TimeConverstionFromInt( int clarionTime )
 
 TimeSpan timeByClarionTime = TimeSpan.FromMilliseconds( clarionTime*10 );
 
-String returnString;
 String hour;
 String minute;
 if( timeByClarionTime.Hours.ToString().Length != 2 )
@@ -41,8 +40,7 @@ else
 {
 minute = timeByClarionTime.Minutes.ToString();
 }
-returnString = hour+":"+minute;
-return returnString;
+return hour+":"+minute;
 }
 /// <summary>
 /// Gives hour and minute as plain numbers; the "0" prefix does not change the parsed value.

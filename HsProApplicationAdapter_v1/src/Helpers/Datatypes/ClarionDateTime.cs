@@ -56,7 +56,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                 var intValue1 = (int)value1;
                 if (intValue1 == 0)
                     return null;
-                var dt = ClarionDateToDateTime((int) intValue1);
+                var dt = ClarionDateToDateTime(intValue1);
 
                 // A NULL time column leaves the result at midnight of that day.
                 if (value2 != null)
