@@ -516,7 +516,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProA
                             case "B":
                                 messageType = MessageType.BusinessMessage_2_2;
                                 conversationId = utboksmessage.MessageId;
-                                var test5 = Encoding.UTF8.GetString(utboksmessage.MessageXml);
                                 // The stored XML is parsed again and serialized, so the caller
                                 // gets a new stream rather than the stored bytes.
                                 var document5 = new MsgHeadHandler(new MemoryStream(utboksmessage.MessageXml), true);
