@@ -173,7 +173,7 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Admin
                         ULrouting rt = (ULrouting)item.RefItem;
                         win = (Window)assembly.CreateInstance(rt.AddNodeDialog, true,
                             BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                            null, new object[] { (object)rt, GetParentWindow() }, null, null);
+                            null, new object[] { rt, GetParentWindow() }, null, null);
                         break;
                     case ContextMenuCommandsEnum.AddChildRouting:
                         ULroutingNode rn2 = (ULroutingNode)contextItem.RefItem;
