@@ -53,6 +53,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1 {
         }
 
         public static IMessage DeserializeMessageAutoDetect(Stream xmlMessage, bool verifySchema) {
+            bool discardMessage;
+            return DeserializeMessageAutoDetect(xmlMessage, verifySchema, out discardMessage);
+        }
+
+        public static IMessage DeserializeMessageAutoDetect(Stream xmlMessage, bool verifySchema, out bool discardMessage) {
             // Autodetect message type
             var mt = AutoDetectMessageType(xmlMessage, verifySchema);
 
@@ -66,7 +71,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1 {
             // that requires extra information like i.e. Fenrerel
             // In these cases the correct types must be extracted either
             // elsewhere in this code or by calling the correct structures afterwards
-            var message = DeserializeMessage(mt, xmlMessage, verifySchema);
+            var message = DeserializeMessage(mt, xmlMessage, verifySchema, out discardMessage);
 
             if (message == null) {
                 throw new UnknownMessageTypeException("Deserialized message to null. Autodetected message type: " + mt);
@@ -171,19 +176,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1 {
                     return new VederlagstrekkHandler(xmlMessage, verifySchema);
                 case MessageType.REKVISISJON:
                     return new RekvisisjonHandler(xmlMessage, verifySchema);
-                case MessageType.ANY: {
+                case MessageType.ANY:
                     // ANY goes back through autodetection. AutoDetectMessageType never returns
                     // ANY, so the recursion stops after one level.
-                    var detectedType = AutoDetectMessageType(xmlMessage, verifySchema);
-                    if (detectedType == MessageType.UNKNOWN) {
-                        throw new UnknownMessageTypeException("Unable to autodetect message type");
-                    }
-                    var detectedMessage = DeserializeMessage(detectedType, xmlMessage, verifySchema, out discardMessage);
-                    if (detectedMessage == null) {
-                        throw new UnknownMessageTypeException("Deserialized message to null. Autodetected message type: " + detectedType);
-                    }
-                    return detectedMessage;
-                }
+                    return DeserializeMessageAutoDetect(xmlMessage, verifySchema, out discardMessage);
                 default:
                     // A null return means no handler exists for this type. Examples are
                     // LEGEMIDDELHANDTERING, SOMO_MAMMA, NPRUTVEKSLING, SYKMELD and UNKNOWN. The
