@@ -34,24 +34,33 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDat
             }
             else
             {
-                appRecHandler = AppRecCommon.CreateHandler(message.MessageType, message.MessageVersion);
-                appRecHandler.AddAppRec(ApplicationData.ApplicationName, ApplicationData.ApplicationVersion, System.DateTime.Now, Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.AppRecCommon.AppRecStatus.Error);
-                appRecHandler.AddReceiver("999");
-                appRecHandler.AddHCProf("XX", "Unknown", null, null);
-                appRecHandler.AddSender("999");
-                appRecHandler.AddHCProf("XX", "Unknown", null, null);
-                if (message != null)
-                {
-                    appRecHandler.AddOriginalMsgId(message.ExternalMessageTypeId ?? message.MessageType.ToString(), System.DateTime.Now, msgId ?? "Unknown");
-                }
-                else
-                {
-                    appRecHandler.AddOriginalMsgId("Unknown", System.DateTime.Now, msgId ?? "Unknown");
-                }
+                appRecHandler = CreatePlaceholderAppRecHandler(message, msgId);
             }
             // The error code is added on both paths, so every receipt from here carries it.
             appRecHandler.AddError(errorCode, null);
 
+            return appRecHandler;
+        }
+
+        /// <summary>
+        /// A negative receipt with placeholder parties "999" and an "Unknown" professional.
+        /// </summary>
+        private static IAppRecHandler CreatePlaceholderAppRecHandler(ICompleteMessage message, string msgId)
+        {
+            IAppRecHandler appRecHandler = AppRecCommon.CreateHandler(message.MessageType, message.MessageVersion);
+            appRecHandler.AddAppRec(ApplicationData.ApplicationName, ApplicationData.ApplicationVersion, System.DateTime.Now, Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.AppRec.AppRecCommon.AppRecStatus.Error);
+            appRecHandler.AddReceiver("999");
+            appRecHandler.AddHCProf("XX", "Unknown", null, null);
+            appRecHandler.AddSender("999");
+            appRecHandler.AddHCProf("XX", "Unknown", null, null);
+            if (message != null)
+            {
+                appRecHandler.AddOriginalMsgId(message.ExternalMessageTypeId ?? message.MessageType.ToString(), System.DateTime.Now, msgId ?? "Unknown");
+            }
+            else
+            {
+                appRecHandler.AddOriginalMsgId("Unknown", System.DateTime.Now, msgId ?? "Unknown");
+            }
             return appRecHandler;
         }
 
@@ -95,14 +104,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.BupDat
                     // Any failure falls back to a negative receipt. It reuses the id of the partly
                     // built handler when one was created, and "Unknown" otherwise.
                     // The placeholder parties are used here, as the message's own parties could not be set.
-                    string fallbackMsgId = appRecHandler == null ? "Unknown" : appRecHandler.MessageId;
-                    appRecHandler = AppRecCommon.CreateHandler(message.MessageType, message.MessageVersion);
-                    appRecHandler.AddAppRec(ApplicationData.ApplicationName, ApplicationData.ApplicationVersion, System.DateTime.Now, AppRecCommon.AppRecStatus.Error);
-                    appRecHandler.AddReceiver("999");
-                    appRecHandler.AddHCProf("XX", "Unknown", null, null);
-                    appRecHandler.AddSender("999");
-                    appRecHandler.AddHCProf("XX", "Unknown", null, null);
-                    appRecHandler.AddOriginalMsgId(message.ExternalMessageTypeId ?? message.MessageType.ToString(), System.DateTime.Now, fallbackMsgId);
+                    appRecHandler = CreatePlaceholderAppRecHandler(message, appRecHandler == null ? "Unknown" : appRecHandler.MessageId);
                     appRecHandler.AddError("X99", null);
                 }
             }
