@@ -398,26 +398,15 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.DataAccess
             var l = GetAccessLog(null);
             var master_ids = l.Select(a => a.MessageMasterId);
             var messageMasters = DC.message_masters.Where(a => master_ids.ToList().Contains(a.message_master_id));
-            var d = new Dictionary<int, ULAccessLogInfo>();
-            foreach (var i in l)
-            {
-                // When several entries share a master id, only the first is recorded here; all
-                // entries with that id are enriched below.
-                if (!d.ContainsKey(i.MessageMasterId))
-                {
-                    d.Add(i.MessageMasterId, i);
-                }
-            }
+            // Every entry of a master id is enriched, also when several entries share it.
+            var rowsByMasterId = l.ToLookup(a => a.MessageMasterId);
             foreach (var i in messageMasters)
             {
-                if (d.ContainsKey(i.message_master_id))
+                foreach (var row in rowsByMasterId[i.message_master_id])
                 {
-                    foreach (var row in l.Where(a => a.MessageMasterId == i.message_master_id))
-                    {
-                        row.MessageType = i.cache_message_type;
-                        row.MessageSender = i.cache_from;
-                        row.MessageReceiver = i.cache_to;
-                    }
+                    row.MessageType = i.cache_message_type;
+                    row.MessageSender = i.cache_from;
+                    row.MessageReceiver = i.cache_to;
                 }
             }
             return l;
