@@ -609,15 +609,6 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
             }
         }
 
-        private void RenameDefaultValueConstraint(Table oldTable, Column oldColumn, Table newTable, Column newColumn)
-        {
-            string oldUniqueName = GetUniqueNameWithMax30CharactersDefault(oldTable, oldColumn);
-            string newUniqueName = GetUniqueNameWithMax30CharactersDefault(newTable, newColumn);
-
-            _sb.AppendFormat(@"ALTER TABLE {0} RENAME CONSTRAINT {1} TO {2}", Escape(newTable.Name), Escape(oldUniqueName), Escape(newUniqueName));
-            CreateNewPos();
-        }
-
         private void RenamePrimaryKey(Table oldTable, Table newTable)
         {
             string uniqueNameWithMax30CharactersPrimaryOld = GetUniqueNameWithMax30CharactersPrimary(oldTable);
@@ -801,17 +792,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 
             // Default changes are handled whether or not the type, length or nullability also
             // changed. The old default was already cleared earlier, in DeleteDefaultValues.
-            if (columnDiff.ChangedDefaultValue())
+            if (columnDiff.ChangedDefaultValue() && columnDiff.Target.DefaultValue != null)
             {
-                if(columnDiff.Source.DefaultValue != null)
-                {
-                    DeleteDefaultValue(table, columnDiff.Target);
-                }
-
-                if (columnDiff.Target.DefaultValue != null)
-                {
-                    CreateDefaultValue(table, columnDiff.Target);
-                }
+                CreateDefaultValue(table, columnDiff.Target);
             }
         }
 
@@ -908,12 +891,6 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
         private static string GetUniqueNameWithMax30CharactersIndex(Index index)
         {
             string name = index.Name;
-            return GetUniqueNameWithMax30Characters(name);
-        }
-
-        private static string GetUniqueNameWithMax30CharactersDefault(Table table, Column column)
-        {
-            string name = string.Format("DF_{0}_{1}", table.Name, column.Name);
             return GetUniqueNameWithMax30Characters(name);
         }
 
