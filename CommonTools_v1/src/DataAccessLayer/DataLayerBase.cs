@@ -42,39 +42,28 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
         /// </summary>
         public void Dispose()
         {
+            var pending = new List<T>(listDC);
+            listDC.Clear();
+            m_DC = default(T);
             // Inside an ambient transaction the contexts are disposed once the transaction completes.
             if(Transaction.Current==null)
             {
-                foreach (T dc in listDC)
-                {
-                    if (dc != null)
-                    {
-                        if (dc.Connection.State != ConnectionState.Closed)
-                        {
-                            try
-                            {
-                                dc.Connection.Close();
-                            }
-                            catch (Exception)
-                            {
-                            }
-                        }
-                    dc.Dispose();
-                    }
-                }
-                listDC.Clear();
-                m_DC = default(T);
+                CloseAndDispose(pending);
             }
             else
             {
-                var pending = new List<T>(listDC);
-                listDC.Clear();
-                m_DC = default(T);
-                Transaction.Current.TransactionCompleted += delegate
+                Transaction.Current.TransactionCompleted += delegate { CloseAndDispose(pending); };
+            }
+        }
+
+        private static void CloseAndDispose(IEnumerable<T> contexts)
+        {
+            foreach (T dc in contexts)
+            {
+                if (dc != null)
                 {
-                    foreach (T dc in pending)
+                    if (dc.Connection.State != ConnectionState.Closed)
                     {
-                        if (dc == null) continue;
                         try
                         {
                             dc.Connection.Close();
@@ -82,9 +71,9 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DataAccessLayer
                         catch (Exception)
                         {
                         }
-                        dc.Dispose();
                     }
-                };
+                dc.Dispose();
+                }
             }
         }
         #endregion
