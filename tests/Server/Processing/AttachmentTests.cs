@@ -78,6 +78,24 @@ namespace Tests.Server.Processing
         }
 
         [Fact]
+        public void AnEpjMessageWithoutReferencesIsPassedOnWithoutAttachmentHandling()
+        {
+            string epjIn = Folder("epj-in"), bOut = Folder("b-out");
+            ULintegration integration;
+            using (var bl = Backend())
+                integration = StoreAttachmentIntegration(bl, "attnoneorg", epjIn, bOut);
+            File.WriteAllText(Path.Combine(epjIn, "hoved.xml"), "<EPJMELD><Tekst>Uten vedlegg</Tekst></EPJMELD>");
+            Run(integration);
+
+            Assert.Single(Directory.GetFiles(bOut, "*.xml"));
+            using (var bl = Backend())
+            {
+                var header = Assert.Single(bl.getMessageHeaders(enumMessageBoxType.All, enumMessageStatusType.AllExceptDeleted, 0, 100, "attnoneorg"));
+                Assert.All(bl.getMessageMultiHeader(header.MessageMasterId).Messages, a => Assert.Null(bl.getMessageLeafById(a.MessageId).SatSourceAttachmentInfo));
+            }
+        }
+
+        [Fact]
         public void AMainMessageThatComesBeforeItsAttachmentWaitsForIt()
         {
             string epjIn = Folder("epj-in"), bOut = Folder("b-out"), reference = Guid.NewGuid().ToString("N");

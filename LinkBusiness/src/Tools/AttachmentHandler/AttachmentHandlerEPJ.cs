@@ -70,12 +70,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Tools.AttachmentHandler
 			string tagNameLower = tagName.ToLower();
 
 			// Root element names are compared case-insensitively. EPJMELD marks an attachment
-			// message, while NEO, MFR birth and mfrBdata mark main messages.
+			// message (one without attachment references needs none), while NEO, MFR birth and
+			// mfrBdata mark main messages.
 			if (string.Compare(tagName, "epjmeld", true) == 0)
 			{
+				info.Status = enumMessageAttachmentStatus.AttachmentMessage;
 				HandleEpjMessage( nav, info );
 				info.KeyValuePairs.Add( new KeyValuePair<string, string>( KeyAttachmentType, "EPJMELD" ) );
-				info.Status = enumMessageAttachmentStatus.AttachmentMessage;
 			}
 			else if (tagNameLower.StartsWith("neo") || string.Compare(tagName, "mfrBdata", true) == 0)
 			{
