@@ -6,15 +6,11 @@ using Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProAppli
 
 namespace Galbemex.Unique.Common.Libraries.Samhandling.ApplicationAdapter.HsProApplicationAdapter_v1.Queries
 {
-    /// <summary>
-    /// MessageId is static, so every instance and thread shares one value, and a value set in one
-    /// place is what GetQuery uses everywhere.
-    /// </summary>
     public class MessageByMessageIdQuery : IQuery
     {
-        static string _messageId;
+        string _messageId;
 
-        public static string MessageId
+        public string MessageId
         {
             set { _messageId = value; }
             get { return _messageId; }
