@@ -129,9 +129,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 			if (isDisposed)
 				throw new ObjectDisposedException("BusinessLayer");
 
-			// A DataUser is allowed only on the external client paths that set allowDataUser
-			// first. allowDataUser is never reset to false, so once one of those calls has run,
-			// later calls on this instance are also let through.
+			// A DataUser is allowed only on the external client paths, which raise allowDataUser
+			// for the length of their call (DataUserCall).
 			if (currentDataUser != null && !allowDataUser)
 				throw new Exception(string.Format("Access denied for user {0}", currentDataUser.Username));
 
@@ -1194,16 +1193,36 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		public bool IsGuiThread { get { return isGuiThread; } set { isGuiThread = value; } }
 
 		/// <summary>
+		/// Raises allowDataUser for one external client call and lowers it again when the call
+		/// ends, also when it throws, so the calls that follow on this instance are checked again.
+		/// </summary>
+		private sealed class DataUserCall : IDisposable
+		{
+			private readonly BusinessLayer _businessLayer;
+
+			public DataUserCall(BusinessLayer businessLayer)
+			{
+				_businessLayer = businessLayer;
+				_businessLayer.allowDataUser = true;
+			}
+
+			public void Dispose()
+			{
+				_businessLayer.allowDataUser = false;
+			}
+		}
+
+		/// <summary>
 		/// Lists all messages which are downloadable by an external client 
 		/// </summary>
 		/// <returns>List of message ids</returns>
 		public List<int> ListMessages()
 		{
 			using (TransactionScope txscope = TX())
+			using (new DataUserCall(this)) //Although not a user call it must be flagged!
 			{
-				// External client calls run under a DataUser, which beginCall refuses unless this
-				// flag is set first.
-				allowDataUser = true; //Although not a user call it must be flagged!
+				// External client calls run under a DataUser, which beginCall refuses unless
+				// DataUserCall has raised allowDataUser.
 				beginCall();
 				List<int> retList = dl.ListMessages();
 				txscope.Complete();
@@ -1219,8 +1238,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		public ExternalClientMessage GetMessage(int messageId)
 		{
 			using (TransactionScope txscope = TX())
+			using (new DataUserCall(this)) //Although not a user call it must be flagged!
 			{
-				allowDataUser = true; //Although not a user call it must be flagged!
 				beginCall();
 				ExternalClientMessage retMessage = dl.GetMessage(messageId);
 				txscope.Complete();
@@ -1235,8 +1254,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		public void AcceptMessage(int messageId)
 		{
 			using (TransactionScope txscope = TX())
+			using (new DataUserCall(this)) //Although not a user call it must be flagged!
 			{
-				allowDataUser = true; //Although not a user call it must be flagged!
 				beginCall();
 				dl.AcceptMessage(messageId);
 				txscope.Complete();
@@ -1262,8 +1281,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		{
 			int retVal;
 			using (TransactionScope txscope = TX())
+			using (new DataUserCall(this)) //Although not a user call it must be flagged!
 			{
-				allowDataUser = true; //Although not a user call it must be flagged!
 				beginCall();
 
 				// Empty idents are removed and type aliases are normalised before validation, so
@@ -1304,8 +1323,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		public void RejectMessage(int messageId, string reason)
 		{
 			using (TransactionScope txscope = TX())
+			using (new DataUserCall(this)) //Although not a user call it must be flagged!
 			{
-				allowDataUser = true; //Although not a user call it must be flagged!
 				beginCall();
 				dl.RejectMessage(messageId, reason);
 				txscope.Complete();
@@ -1320,8 +1339,8 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Webservice
 		public void UpdateOpusMessageServiceUrl(string url)
 		{
 			using (TransactionScope txscope = TX())
+			using (new DataUserCall(this)) //Although not a user call it must be flagged!
 			{
-				allowDataUser = true; //Although not a user call it must be flagged!
 				beginCall();
 				int integration_id = dl.getExternalClientIntegrationId();
 				ULintegration integration = dl.getIntegrations().Where(a => a.IntegrationId == integration_id)

@@ -202,6 +202,14 @@ namespace Tests.LinkBusiness.Edges
                 new ExternalClientMessageCompability { MessageBase64 = Convert.ToBase64String(Encoding.UTF8.GetBytes("x")) }));
             var denied = Assert.ThrowsAny<Exception>(() => _host.Client<IGalbemexLinkService>("epj", "epj-secret").getOrgs());
             Assert.Contains("Access denied", denied.Message);
+
+            // Nor does an external client call that ran before on the same BusinessLayer.
+            using (var backend = Backend())
+            {
+                backend.currentDataUser = backend.getDatabaseUser("epj", "epj-secret");
+                backend.ListMessages();
+                Assert.Contains("Access denied", Assert.ThrowsAny<Exception>(() => backend.getOrgs()).Message);
+            }
         }
 
         [Fact]
