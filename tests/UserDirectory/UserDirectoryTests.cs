@@ -58,7 +58,7 @@ namespace Tests.UserDirectory
         }
 
         [Fact]
-        public void ASessionIsBoundToItsDomainAndAddressButLoopbackIsExempt()
+        public void ASessionIsBoundToItsDomainAndAddressButALoopbackCallerIsExempt()
         {
             var u = NewUser("pw");
             Session s = Login(u, "pw");
@@ -67,7 +67,7 @@ namespace Tests.UserDirectory
 
             Assert.Throws<AuthenticationFailedException>(() => _ud.AuthenticateSession(s.Token, "other", "10.0.0.5", out found, out checkedSession));
             Assert.Throws<AuthenticationFailedException>(() => _ud.AuthenticateSession(s.Token, "link", "10.0.0.6", out found, out checkedSession));
-            _ud.AuthenticateSession(s.Token, "link", "127.0.0.1", out found, out checkedSession);
+            Assert.Throws<AuthenticationFailedException>(() => _ud.AuthenticateSession(s.Token, "link", "127.0.0.1", out found, out checkedSession));
             _ud.AuthenticateWebservice(s.Token, "::1", out found, out checkedSession);
             Assert.Equal(u.UserGuid, found.UserGuid);
         }

@@ -239,7 +239,10 @@ namespace Galbemex.Unique.Common.Modules.UserDirectory_v1.UserDirectoryBL
                 throw new Exceptions.AuthenticationFailedException(string.Format("Invalid application domain for token ({0}). Expected ({1}), actual ({2}).", sessionToken, s.ApplicationDomain, applicationDomain));
             }
 
-            if (s.ClientIpAddress != clientIpAddress && !(clientIpAddress == "::1") && !(clientIpAddress == "127.0.0.1"))
+            // A loopback address is let through only where it is the address the call came from
+            // (AuthenticateWebservice): a program on this host that hands on its user's token. The
+            // address given to AuthenticateSession is its caller's word, so there it must match.
+            if (s.ClientIpAddress != clientIpAddress && (checkDomain || !(clientIpAddress == "::1") && !(clientIpAddress == "127.0.0.1")))
             {
                 throw new Exceptions.AuthenticationFailedException(string.Format("Invalid client ip-address for token ({0}). Expected ({1}), actual ({2}).", sessionToken, s.ClientIpAddress, clientIpAddress));
             }
