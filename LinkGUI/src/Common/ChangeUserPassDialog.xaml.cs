@@ -77,7 +77,10 @@ namespace Galbemex.Samhandling.Link.LinkGUI.Common
 
             string newPassword = MD5Crypt.crypt(tbPassword1.Password);
             UserLogin.User.Password = newPassword;
-            ULDataSources.WebService.StoreUser(UserLogin.User);
+            // The user as just read is stored, not the one read at login, so what has been
+            // changed on it since (names, administrator, integrations) is kept.
+            user.Password = newPassword;
+            ULDataSources.WebService.StoreUser(user);
             this.DialogResult = true;
             this.Close();
         }
