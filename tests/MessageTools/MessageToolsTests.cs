@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -394,6 +395,37 @@ namespace Tests.MessageTools
             Assert.Equal(1, persons);
             Assert.Equal("1", registerstatusKode);
             Assert.Equal("Bosatt", registerstatus);
+        }
+
+        // A list given anew is walked from its own first item, not from where the old list's walk
+        // ended.
+        [Fact]
+        public void ReplacedListIsWalkedFromItsStart()
+        {
+            var appRecDept = new M.AppRec.XmlClasses.Dept();
+            AssertWalksNewList<M.AppRec.XmlClasses.AdditionalIdCollection>(
+                l => appRecDept.AdditionalIdCollection = l, () => appRecDept.AdditionalIdEnumerator);
+            var patient = new M.Epikrise.XmlClasses.Patient();
+            AssertWalksNewList<M.Epikrise.XmlClasses.AdditionalIdCollection>(
+                l => patient.AdditionalIdCollection = l, () => patient.AdditionalIdEnumerator);
+            var dept = new M.Henvisning11.XmlClasses.Dept();
+            AssertWalksNewList<M.Henvisning11.XmlClasses.AdditionalIdCollection>(
+                l => dept.AdditionalIdCollection = l, () => dept.AdditionalIdEnumerator);
+            var inst = new M.Henvisning11.XmlClasses.Inst();
+            AssertWalksNewList<M.Henvisning11.XmlClasses.DeptCollection>(l => inst.DeptCollection = l, () => inst.DeptEnumerator);
+            var labPatient = new M.Labsvar.XmlClasses.Patient();
+            AssertWalksNewList<M.Labsvar.XmlClasses.AnalysedSubjectCollection>(
+                l => labPatient.AnalysedSubjectCollection = l, () => labPatient.AnalysedSubjectEnumerator);
+        }
+
+        private static void AssertWalksNewList<TList>(Action<TList> set, Func<IEnumerator> enumerator) where TList : ArrayList, new()
+        {
+            set(new TList { "old" });
+            while (enumerator().MoveNext()) { }
+            set(new TList { "new" });
+            IEnumerator walk = enumerator();
+            Assert.True(walk.MoveNext());
+            Assert.Equal("new", walk.Current);
         }
 
         private static MsgHeadHandler BuildMsgHead(string fnr = Fnr, IMessage payload = null)

@@ -50,14 +50,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		public AdditionalIdCollection AdditionalIdCollection
 		{
 			get { return __AdditionalIdCollection; }
-			set { __AdditionalIdCollection = value; }
+			set { __AdditionalIdCollection = value; _additionalIdEnumerator = null; }
 		}
 
 		[XmlIgnore]
 		public IEnumerator AdditionalIdEnumerator
 		{
 			// The enumerator is created once and cached, so every caller shares its position.
-			// Replacing the collection afterwards does not reset the cached enumerator.
+			// Replacing the collection starts a new one.
 			get
 			{
 				if (__AdditionalIdCollection == null)

@@ -81,6 +81,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             set {
                 __AdditionalIdCollection = value;
+                _additionalIdEnumerator = null;
             }
         }
         
@@ -121,6 +122,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             set {
                 __PatientPrecautionCollection = value;
+                _patientPrecautionEnumerator = null;
             }
         }
         
@@ -161,6 +163,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             set {
                 __PatientRelPartyCollection = value;
+                _patientRelPartyEnumerator = null;
             }
         }
         
@@ -186,6 +189,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             set {
                 __PatRelHCPCollection = value;
+                _patRelHCPEnumerator = null;
             }
         }
 

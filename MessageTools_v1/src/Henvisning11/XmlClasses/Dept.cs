@@ -38,14 +38,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public AdditionalIdCollection __AdditionalIdCollection;
 
         /// <summary>
-        /// The setter replaces only the list. Any enumerator already cached in
-        /// _additionalIdEnumerator is left as it is.
+        /// The setter replaces the list and starts a new _additionalIdEnumerator.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
         public AdditionalIdCollection AdditionalIdCollection
         {
             get { return __AdditionalIdCollection; }
-            set { __AdditionalIdCollection = value; }
+            set { __AdditionalIdCollection = value; _additionalIdEnumerator = null; }
         }
 
 

@@ -52,8 +52,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public DeptCollection DeptCollection
         {
             get { return __DeptCollection; }
-            // Replaces only the list. _deptEnumerator keeps whatever it already holds.
-            set { __DeptCollection = value; }
+            // Replacing the list starts a new _deptEnumerator.
+            set { __DeptCollection = value; _deptEnumerator = null; }
         }
 
         [System.Xml.Serialization.XmlIgnore()]
@@ -90,7 +90,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
                 if (_hCPersonEnumerator == null)
                 {
-                    // Built once from the list present at the first read.
+                    // Built once per list, at its first read.
                     _hCPersonEnumerator = __HCPersonCollection.GetEnumerator();
                 }
 
@@ -102,7 +102,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public HCPersonCollection HCPersonCollection
         {
             get { return __HCPersonCollection; }
-            set { __HCPersonCollection = value; }
+            set { __HCPersonCollection = value; _hCPersonEnumerator = null; }
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public AdditionalIdCollection AdditionalIdCollection
         {
             get { return __AdditionalIdCollection; }
-            set { __AdditionalIdCollection = value; }
+            set { __AdditionalIdCollection = value; _additionalIdEnumerator = null; }
         }
 
         [System.Xml.Serialization.XmlIgnore()]
@@ -128,7 +128,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
                 if (_additionalIdEnumerator == null)
                 {
-                    // Created once. Later reads return this instance even after the list is
+                    // Created once. Later reads return this instance until the list is
                     // replaced.
                     _additionalIdEnumerator = __AdditionalIdCollection.GetEnumerator();
                 }

@@ -16,8 +16,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     public class Patient : IAnalysedSubjectCollectionParent, IAdditionalIdCollectionParent, 
     IAddressParent, IPatientParent, IResultItemCollectionParent {
           /// <summary>
-          /// The three cached enumerators are created on first read and never cleared, so each is
-          /// shared by every caller and stays on its original collection.
+          /// The three cached enumerators are created on first read and shared by every caller;
+          /// replacing a collection starts a new one.
           /// </summary>
           private IEnumerator _additionalIdEnumerator;
           private IEnumerator _analysedSubjectEnumerator;
@@ -118,6 +118,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             
             set {
                 __AnalysedSubjectCollection = value;
+                _analysedSubjectEnumerator = null;
             }
           }
         
@@ -146,12 +147,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             
             set {
                 __AdditionalIdCollection = value;
+                _additionalIdEnumerator = null;
             }
           }
         
           /// <summary>
           /// Same caching rule as the other enumerators: null while the collection is null, then
-          /// one shared instance that reassigning the collection does not refresh.
+          /// one shared instance until the collection is reassigned.
           /// </summary>
           [XmlIgnore()]
           public System.Collections.IEnumerator AdditionalIdEnumerator {
@@ -200,6 +202,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             
             set {
                 __ResultItemCollection = value;
+                _resultItemEnumerator = null;
             }
           }
         
