@@ -397,6 +397,27 @@ namespace Tests.MessageTools
             Assert.Equal("Bosatt", registerstatus);
         }
 
+        // A party's tele addresses are those of its present address, also after the address is
+        // replaced.
+        [Fact]
+        public void EpikriseTeleAddressesFollowAReplacedAddress()
+        {
+            var epikrise = new M.Epikrise.EpikriseHandler();
+            epikrise.AddServRprtTarget(null, null, null, null, null, null, null, null);
+            epikrise.AddServProviderTarget(null);
+            epikrise.AddHCPTarget(null, null, null);
+            foreach (string given in new[] { "tel:11111111", "tel:22222222" })
+            {
+                epikrise.AddAddressTarget(null, "Storgata 1", null, null, null, null, null, null);
+                epikrise.AddTeleAddress(given);
+                epikrise.StepOut();
+                string tele;
+                Assert.True(epikrise.GetNextTeleAddress(out tele));
+                Assert.Equal(given, tele);
+                Assert.False(epikrise.GetNextTeleAddress(out tele));
+            }
+        }
+
         // A list given anew is walked from its own first item, not from where the old list's walk
         // ended.
         [Fact]

@@ -82,6 +82,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             set
             {
                 __Address = value;
+                _teleAddressEnumerator = null;
             }
         }
 
@@ -105,6 +106,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 if (__Address != null)
                 {
                     __Address.__TeleAddressCollection = value;
+                    _teleAddressEnumerator = null;
                 }
             }
         }
@@ -124,8 +126,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 {
                     return null;
                 }
-                // Created once; if Address or its collection is replaced, this keeps walking the
-                // earlier collection.
+                // Created once; replacing Address or its collection here starts a new one.
                 if (_teleAddressEnumerator == null)
                 {
                     _teleAddressEnumerator = __Address.__TeleAddressCollection.GetEnumerator();

@@ -41,6 +41,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
             set {
                 __Address = value;
+                _teleAddressEnumerator = null;
             }
         }
 
@@ -59,13 +60,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set {
 				if (__Address != null) {
 					__Address.__TeleAddressCollection = value; 
+					_teleAddressEnumerator = null;
 				}
 			}
 		}
         
         /// <summary>
         /// Returns null when either the Address or its collection is missing. Otherwise one
-        /// enumerator is cached and reused across calls.
+        /// enumerator is cached and reused across calls until either is replaced here.
         /// </summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public IEnumerator TeleAddressEnumerator {

@@ -234,7 +234,7 @@ public class HCP : IAddressParent, ITeleAddressCollectionParent,IInstParent,IHCP
 	
 	/// <summary>
 	/// Cache for TeleAddressEnumerator. It is tied to the tele-address list of whatever Address was
-	/// present on first access.
+	/// present on first access, until Address or its list is replaced here.
 	/// </summary>
 	private System.Collections.IEnumerator _teleAddressEnumerator;
 	
@@ -290,6 +290,7 @@ public class HCP : IAddressParent, ITeleAddressCollectionParent,IInstParent,IHCP
 		set
 		{
 			__Address = value;
+			_teleAddressEnumerator = null;
 		}
 	}
 
@@ -312,6 +313,7 @@ public class HCP : IAddressParent, ITeleAddressCollectionParent,IInstParent,IHCP
 			if (__Address != null)
 			{
 				__Address.__TeleAddressCollection = value;
+				_teleAddressEnumerator = null;
 			}
 		}
 	}
@@ -331,8 +333,7 @@ public class HCP : IAddressParent, ITeleAddressCollectionParent,IInstParent,IHCP
 			{
 				return null;
 			}
-			// Reused on later calls even if Address or its list has been replaced since, because
-			// the cache is never cleared here.
+			// Reused on later calls until Address or its list is replaced here.
 			if (this._teleAddressEnumerator == null)
 			{
 				this._teleAddressEnumerator = this.__Address.__TeleAddressCollection.GetEnumerator();

@@ -65,7 +65,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		public Address Address
 		{
 			get { return __Address; }
-			set { __Address = value; }
+			set { __Address = value; _teleAddressEnumerator = null; }
 		}
 
 		/// <summary>
@@ -93,7 +93,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				// Setting tele addresses while Address is null is silently ignored. An Address
 				// must be assigned first for the value to be kept.
 				if (__Address != null)
+				{
 					__Address.__TeleAddressCollection = value; 
+					_teleAddressEnumerator = null;
+				}
 			}
 		}
 
@@ -114,7 +117,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 					return null;
 				}
 				// Cached on first use from the collection present at that moment. Assigning a new
-				// Address or collection afterwards does not rebuild it.
+				// Address or collection here rebuilds it.
 				if (_teleAddressEnumerator == null)
 				{
 					_teleAddressEnumerator = __Address.__TeleAddressCollection.GetEnumerator();

@@ -341,7 +341,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		[XmlIgnore]
 		public Address Address {
 			get { return __Address; }
-			set {  __Address = value; }
+			set {  __Address = value; _teleAddressEnumerator = null; }
 		}
 
 		/// <summary>
@@ -355,15 +355,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				return __Address == null ? null : __Address.__TeleAddressCollection;
 			}
 			set {
-				if (__Address != null) { __Address.__TeleAddressCollection = value; }
+				if (__Address != null) { __Address.__TeleAddressCollection = value; _teleAddressEnumerator = null; }
 			}
 		}
 
 		/// <summary>
 		/// Hands out one cached enumerator that is never reset, so a second read continues where
-		/// the first stopped. It is not refreshed if Address or its TeleAddressCollection is
-		/// replaced after the first read, and keeps walking the old list. Returns null while either
-		/// Address or its collection is null.
+		/// the first stopped. Replacing Address or its TeleAddressCollection here starts a new one.
+		/// Returns null while either Address or its collection is null.
 		/// </summary>
 		[XmlIgnore]
 		public System.Collections.IEnumerator TeleAddressEnumerator {

@@ -57,7 +57,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public Address Address
         {
             get { return __Address; }
-            set { __Address = value; }
+            set { __Address = value; _teleAddressEnumerator = null; }
         }
 
         [System.Xml.Serialization.XmlIgnore()]
@@ -67,7 +67,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             get { return __Address == null ? null : __Address.__TeleAddressCollection; }
             // When __Address is null, the assignment is dropped silently and no Address is
             // created.
-            set { if (__Address != null) __Address.__TeleAddressCollection = value; }
+            set { if (__Address != null) { __Address.__TeleAddressCollection = value; _teleAddressEnumerator = null; } }
         }
 
         [System.Xml.Serialization.XmlIgnore()]
@@ -82,8 +82,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 if (__Address.__TeleAddressCollection == null)
                     return null;
 
-                // Created once from the list present at the first read, then reused afterwards,
-                // including when Address or its list is replaced later.
+                // Created once from the list present at the first read, then reused until
+                // Address or its list is replaced here.
                 if (_teleAddressEnumerator == null)
                     _teleAddressEnumerator = __Address.__TeleAddressCollection.GetEnumerator();
 

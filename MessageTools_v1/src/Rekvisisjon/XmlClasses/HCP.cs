@@ -56,7 +56,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		public Address Address
 		{
 			get{ return __Address; }
-			set{ __Address = value; }
+			set{ __Address = value; _teleAddressEnumerator = null; }
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			// When no Address is set, the value is dropped without error, so set Address first.
 			set
 			{
-				if( __Address != null ) { __Address.__TeleAddressCollection = value; }
+				if( __Address != null ) { __Address.__TeleAddressCollection = value; _teleAddressEnumerator = null; }
 			}
 		}
 
@@ -88,8 +88,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			{
 				if( __Address == null ) return null ;
 				if( __Address.__TeleAddressCollection == null ) return null ;
-				// Cached after the first read; a later change of Address or of its list does not
-				// refresh it.
+				// Cached after the first read; replacing Address or its list here refreshes it.
 				if( _teleAddressEnumerator == null ) _teleAddressEnumerator = __Address.__TeleAddressCollection.GetEnumerator();
 				return _teleAddressEnumerator;
 			}
