@@ -132,6 +132,20 @@ namespace Tests.HsPro
         }
 
         [Fact]
+        public void SysvakSokResponseThatCannotBeStoredFailsAndLeavesTheRequestUnanswered()
+        {
+            AdapterData.Execute(_db, "INSERT INTO INTERFACEMAPPING (MSGID, REQUESTSLNO, STATUS) VALUES ('req-1', 1, 1)");
+            AdapterData.Execute(_db, "INSERT INTO SVKPERSONSOK (REGANSATT, GIMELDINGOMSVAR, PERFDT, PERENAVN) VALUES ('emp1', 1, 0, 'Nordmann')");
+            var response = new Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.Sysvak.SokResponse.SysvakSokResponseHandler();
+            response.TargetSokResponse();
+
+            Assert.ThrowsAny<Exception>(() => HsProAdapterTests.Sysvak(_db, response, "req-1"));
+
+            Assert.Equal(1, AdapterData.Rows(_db, "SELECT STATUS FROM INTERFACEMAPPING").Single()[0]);
+            Assert.Empty(AdapterData.Rows(_db, "SELECT TEKST FROM Mail"));
+        }
+
+        [Fact]
         public void RejectedSysvakHendelseMarksTheTaskAndTellsTheEmployeeWhy()
         {
             AdapterData.Execute(_db, "INSERT INTO INTERFACEMAPPING (MSGID, REQUESTSLNO, STATUS) VALUES ('req-1', 1, 1)");

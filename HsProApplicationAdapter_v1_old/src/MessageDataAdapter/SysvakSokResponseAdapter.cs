@@ -24,8 +24,8 @@ public class SysvakSokResponseAdapter
     private ISysvakSokResponse _handler;
     public SysvakSokResponseAdapter(IMsgHeadHandler msgHeadHandler, ISession session, string connectionString, string provider, ILog log)
     {
-        // Every exception, including one from a null session or handler, is logged and swallowed,
-        // so the caller never sees a failure.
+        // Every exception, including one from a null session or handler, is logged; all but the
+        // end-of-data signal are rethrown to the caller.
         try
         {
           String from;
@@ -344,6 +344,7 @@ public class SysvakSokResponseAdapter
                 if(log != null){
                     log.Info( e.ToString() );  
                 }
+                throw;
             }
         }  
 
