@@ -282,5 +282,16 @@ namespace Tests.AddressRegistry
             Assert.NotNull(new AddRegConfig { Port = 0 }["Port"]);
             File.Delete(path);
         }
+
+        [Fact]
+        public void AnEmptySettingsFileIsReplacedByTheDefaults()
+        {
+            var path = AddRegConfig.GetConfigFileName();
+            File.WriteAllText(path, "");
+
+            Assert.Equal(9006, AddRegConfig.LoadConfig(true).Port);
+            Assert.Equal(9006, AddRegConfig.LoadConfig(false).Port);
+            File.Delete(path);
+        }
     }
 }

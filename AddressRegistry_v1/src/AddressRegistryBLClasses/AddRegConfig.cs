@@ -145,6 +145,7 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryBLCla
                 {
                     if (createFile)
                     {
+                        fileStream.Close();
                         config = CreateNewConfig();
                     }
                     else
