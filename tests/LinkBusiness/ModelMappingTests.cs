@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.Linq.Mapping;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using Galbemex.Samhandling.Link.LinkBusiness.Classes;
 using Galbemex.Samhandling.Link.LinkBusiness.DataAccess;
@@ -71,6 +73,23 @@ namespace Tests.LinkBusiness
             var backEbxml = (ULPartnerAgreementEbxml)back.PartnerAgreements[2];
             Assert.Equal(new object[] { "cpa-1", "Them", "Us", "PENQQS8+", enumEbxmlProcess.Kith, 2 },
                 new object[] { backEbxml.CpaId, backEbxml.PartyNamePartner, backEbxml.PartyNameOrg, backEbxml.Cppa.XmlCpaBase64, backEbxml.Cppa.Process, backEbxml.Cppa.CppTemplate.CppTemplateId });
+        }
+
+        [Fact]
+        public void AgreementSatelliteKeepsItsIdAndMessageListsThroughTheDataContract()
+        {
+            var ebxml = new ULPartnerAgreementEbxml { PartnerAgreementId = 9, CpaId = "cpa-1" };
+            ebxml.OutserverMessageTypeOverride = new ObservableCollection<ULOutserverMessageTypeOverride> { new ULOutserverMessageTypeOverride { OutserverId = 5, MessageType = "DIALOGMELDING" } };
+            ebxml.DoubleSigningMessages = new ObservableCollection<ULDoubleSigningMessages> { new ULDoubleSigningMessages { MessageType = "RESEPT" } };
+            var serializer = new DataContractSerializer(typeof(ULMessageInfoPartner));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, new ULMessageInfoPartner(enumMessageInfoSatelliteType.DestinationPartner) { PartnerAgreement = ebxml });
+            stream.Position = 0;
+
+            var back = Assert.IsType<ULPartnerAgreementEbxmlSatellite>(((ULMessageInfoPartner)serializer.ReadObject(stream)).PartnerAgreement);
+
+            Assert.Equal(new object[] { 9, "cpa-1", 5, "DIALOGMELDING", "RESEPT" },
+                new object[] { back.PartnerAgreementId, back.CpaId, back.OutserverMessageTypeOverride.Single().OutserverId, back.OutserverMessageTypeOverride.Single().MessageType, back.DoubleSigningMessages.Single().MessageType });
         }
 
         [Fact]

@@ -19,10 +19,13 @@ namespace Galbemex.Samhandling.Link.LinkBusiness.Classes
 	{
 		public abstract enumAgreementType AgreementType { get; }
 
+		[DataMember]
 		public int PartnerAgreementId { get; set; }
 
+		[DataMember]
 		public System.Collections.ObjectModel.ObservableCollection<ULOutserverMessageTypeOverride> OutserverMessageTypeOverride { get; set; }
 
+		[DataMember]
 		public System.Collections.ObjectModel.ObservableCollection<ULDoubleSigningMessages> DoubleSigningMessages { get; set; }
 	}
 
