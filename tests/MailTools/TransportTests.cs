@@ -45,6 +45,22 @@ namespace Tests.MailTools
             Assert.Null(FetchAndDelete(subject));
         }
 
+        [Fact]
+        public void MailWithBodyLinesBeginningWithADotIsFetchedByPop3AsSent()
+        {
+            string subject = "Dialog " + Guid.NewGuid(), body = ".Notat\r\n<Dialogmelding/>\r\n.\r\n..";
+            Tests.Server.EndToEndTests.Send(Mailbox, "Subject: " + subject + "\r\nMIME-Version: 1.0\r\nContent-Type: text/xml\r\nContent-Transfer-Encoding: 8bit\r\n\r\n" + body);
+
+            MimeMessage received = null;
+            for (int attempt = 0; attempt < 40 && received == null; attempt++)
+            {
+                Thread.Sleep(500);
+                received = FetchAndDelete(subject);
+            }
+            Assert.NotNull(received);
+            Assert.Equal(body, Encoding.UTF8.GetString(StreamHelper.ReadAll(received.Attachments[0].GetAttachment())).TrimEnd('\r', '\n'));
+        }
+
         /// <summary>Finds the message with the subject in the mailbox and deletes it.</summary>
         private static MimeMessage FetchAndDelete(string subject)
         {

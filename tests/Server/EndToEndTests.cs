@@ -55,7 +55,7 @@ namespace Tests.Server
         }
 
         /// <summary>Sends the mail as it is to the mailbox, by plain SMTP.</summary>
-        private static void Send(string mailbox, string mail)
+        internal static void Send(string mailbox, string mail)
         {
             using (var client = new TcpClient("127.0.0.1", 25))
             {

@@ -210,6 +210,9 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 			// The body ends at CRLF "." CRLF. The CRLF in front of the dot belongs to the marker
 			// and is not written.
 			byte[] terminationString = System.Text.Encoding.ASCII.GetBytes("\r\n.\r\n");
+			// The server doubles the dot in front of a body line that begins with one, and the
+			// first dot of such a line is dropped before it is written. The body starts a line.
+			bool lineStart = true;
 			do
 			{
 				// Start reading the array
@@ -299,7 +302,17 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1
 
 				if (numToWrite > 0)
 				{
-					stream.Write(buffer, leftOver, numToWrite);
+					int start = leftOver;
+					for (int i = leftOver; i < leftOver + numToWrite; i++)
+					{
+						if (lineStart && buffer[i] == '.')
+						{
+							stream.Write(buffer, start, i - start);
+							start = i + 1;
+						}
+						lineStart = buffer[i] == '\n';
+					}
+					stream.Write(buffer, start, leftOver + numToWrite - start);
 					leftOver += numToWrite;
 					numberOfBytesRead -= numToWrite;
 					totalDataRead += numToWrite;
