@@ -12,6 +12,8 @@ using Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.Exceptions;
 namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 	public class FtpStreamClient : IDisposable {
 		private TcpClient _client;
+		private Stream _stream;
+		private string _host;
 		private readonly ILog _log;
 		public bool Debug { get; set; }
 		public bool Secure { get; private set; }
@@ -78,8 +80,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 				Disconnect();
 				_client = new TcpClient();
 				_client.Connect(host, port);
+				_host = host;
 
-				Stream networkStream = GetNetworkStream(_client);
+				// The control connection keeps one stream, so in secure mode its TLS session is made
+				// once here and every command and reply goes through it.
+				Stream networkStream = _stream = GetNetworkStream(_client);
 				networkStream.ReadTimeout = (int)TimeSpan.FromMinutes(1).TotalMilliseconds;
 				networkStream.WriteTimeout = (int)TimeSpan.FromMinutes(1).TotalMilliseconds;
 				if (!networkStream.CanWrite) {
@@ -250,6 +255,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 			Stream networkStream = c.GetStream();
 			if (Secure) {
 				var secureStream = new SslStream(networkStream, false, ValidateServerCertificate);
+				secureStream.AuthenticateAsClient(_host);
 				networkStream = secureStream;
 			}
 
@@ -295,7 +301,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 
 
 		private FtpResponse SendCommand(string command) {
-			Stream networkStream = GetNetworkStream(_client);
+			Stream networkStream = _stream;
 			if (!networkStream.CanWrite) {
 				throw new TryAgainException("Unable to write to tcp socket. CanWrite returned false.");
 			}
@@ -325,7 +331,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 		}
 
 		private FtpResponse ReadServerResponse() {
-			Stream networkStream = GetNetworkStream(_client);
+			Stream networkStream = _stream;
 			// The 30-second limit is only checked between reads. A single Read can block longer.
 			var timeout = DateTime.Now.AddSeconds(30);
 			var response = new StringBuilder();
