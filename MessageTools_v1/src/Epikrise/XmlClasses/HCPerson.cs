@@ -47,6 +47,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             set
             {
                 __AdditionalIdCollection = value;
+                _additionalIdEnumerator = null;
             }
         }
 
@@ -65,8 +66,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 }
                 if (_additionalIdEnumerator == null)
                 {
-                    // Made only on the first call, so later reads continue from where the last
-                    // caller stopped.
+                    // Made only on the first call after the collection is set, so later reads
+                    // continue from where the last caller stopped.
                     _additionalIdEnumerator = __AdditionalIdCollection.GetEnumerator();
                 }
                 return _additionalIdEnumerator;

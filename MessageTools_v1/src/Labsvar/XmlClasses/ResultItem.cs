@@ -20,14 +20,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
     public class ResultItem : IResultItemCollectionParent
     {
         /// <summary>
-        /// Cached by InvestigationEnumerator on first read and never reset here, so every caller
-        /// shares one cursor over the collection.
+        /// Cached by InvestigationEnumerator on first read, so every caller shares one cursor over
+        /// the collection; assigning InvestigationCollection starts a new one.
         /// </summary>
         private IEnumerator _investigationEnumerator;
         
         /// <summary>
-        /// Cached by RefIntervalEnumerator on first read; it stays bound to whichever collection
-        /// was assigned at that moment.
+        /// Cached by RefIntervalEnumerator on first read; assigning RefIntervalCollection starts a
+        /// new one.
         /// </summary>
         private IEnumerator _refIntervalEnumerator;
         
@@ -216,10 +216,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
          get {
           return this.__InvestigationCollection;
          }
-         // Replacing the collection does not clear the cached enumerator, which keeps pointing at
-         // the previous collection once InvestigationEnumerator has been read.
+         // Replacing the collection clears the cached enumerator, so the next read walks the new
+         // collection.
          set {
           this.__InvestigationCollection = value;
+          this._investigationEnumerator = null;
          }
         }
         
@@ -258,10 +259,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
          get {
           return this.__RefIntervalCollection;
          }
-         // Setting a new collection leaves any enumerator already cached in _refIntervalEnumerator
-         // tied to the old one.
+         // Setting a new collection clears the enumerator cached in _refIntervalEnumerator.
          set {
           this.__RefIntervalCollection = value;
+          this._refIntervalEnumerator = null;
          }
         }
         
@@ -297,10 +298,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
          get {
           return this.__ResultItemCollection;
          }
-         // Assigning here after ResultItemEnumerator has been read leaves the cached enumerator on
-         // the old children.
+         // Assigning here clears the cached enumerator, so ResultItemEnumerator walks the new
+         // children.
          set {
           this.__ResultItemCollection = value;
+          this._resultItemEnumerator = null;
          }
         }
         
@@ -318,8 +320,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
           if ((this.__ResultItemCollection == null)) {
            return null;
           }
-          // Created once and never reset by this class; to walk the children a second time, call
-          // Reset or use ResultItemCollection directly.
+          // Created once per collection and never reset by this class; to walk the children a
+          // second time, call Reset or use ResultItemCollection directly.
           if ((this._resultItemEnumerator == null)) {
            this._resultItemEnumerator = this.__ResultItemCollection.GetEnumerator();
           }

@@ -69,6 +69,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				this.__TextCodeCollection = value;
+				this._textCodeEnumerator = null;
 			}
 		}
 		[System.Xml.Serialization.XmlIgnore()]
@@ -81,8 +82,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				if(__TextCodeCollection == null) return null;
 
 				// The enumerator is cached on first use and bound to the collection present then;
-				// assigning a different TextCodeCollection later leaves this cursor on the old
-				// list.
+				// assigning a different TextCodeCollection starts a new one.
 				if(_textCodeEnumerator == null)
 				{
 					// Adding to or removing from the collection after this call makes the cached
@@ -107,6 +107,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			set
 			{
 				this.__TextResultValue = value;
+				this._textResultValueEnumerator = null;
 			}
 		}
 		[System.Xml.Serialization.XmlIgnore()]
@@ -124,8 +125,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 				if(_textResultValueEnumerator == null)
 				{
 					// The enumerator is created once over the array held at that moment and reused
-					// afterwards, so it keeps its position between calls and is not replaced when
-					// a new value is assigned.
+					// afterwards, so it keeps its position between calls until a new value is
+					// assigned.
 					_textResultValueEnumerator = ((Array)__TextResultValue).GetEnumerator();
 				}
 				return _textResultValueEnumerator;

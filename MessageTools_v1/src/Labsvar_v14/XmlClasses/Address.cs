@@ -51,13 +51,13 @@ public class Address : ITeleAddressCollectionParent {
     
     /// <summary>
     /// Cached enumerator, not serialized; it is created on first use and kept, so every later read
-    /// returns the same cursor.
+    /// returns the same cursor until the collection is replaced.
     /// </summary>
     private System.Collections.IEnumerator _teleAddressEnumerator;
     
     /// <summary>
-    /// Plain access to the serialized field; replacing the collection here does not clear the
-    /// cached enumerator.
+    /// Plain access to the serialized field; replacing the collection here clears the cached
+    /// enumerator.
     /// </summary>
     [System.Xml.Serialization.XmlIgnoreAttribute()]
     public URLCollection TeleAddressCollection {
@@ -66,6 +66,7 @@ public class Address : ITeleAddressCollectionParent {
         }
         set {
             this.__TeleAddressCollection = value;
+            this._teleAddressEnumerator = null;
         }
     }
     

@@ -28,15 +28,15 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		[XmlIgnore]
 		public CVCollection IdCollection {
 			get { return __IdCollection; }
-			set { __IdCollection = value; }
+			set { __IdCollection = value; _idEnumerator = null; }
 		}
 
 		[XmlIgnore]
 		public System.Collections.IEnumerator IdEnumerator
 		{
 			// Returns null, not an empty enumerator, when no Id elements were read. After the
-			// first call it returns the same cached enumerator. Replacing IdCollection does not
-			// reset that cache.
+			// first call it returns the same cached enumerator. Replacing IdCollection starts a
+			// new one.
 			get
 			{
 				if (__IdCollection == null)
@@ -62,12 +62,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		[XmlIgnore]
 		public CVCollection SpecCollection {
 			get { return __SpecCollection; }
-			set { __SpecCollection = value; }
+			set { __SpecCollection = value; _specEnumerator = null; }
 		}
 
 		/// <summary>
 		/// Works the same way as IdEnumerator: null when there is no collection, and one shared
-		/// cursor for the life of the object.
+		/// cursor until SpecCollection is replaced.
 		/// </summary>
 		[XmlIgnore]
 		public System.Collections.IEnumerator SpecEnumerator

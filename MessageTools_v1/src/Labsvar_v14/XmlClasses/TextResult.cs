@@ -54,7 +54,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			// Same list as the serialized __TextCodeCollection. XmlIgnore avoids writing the
 			// TextCode elements twice.
 			get {return __TextCodeCollection;}
-			set {__TextCodeCollection = value;}
+			set {__TextCodeCollection = value; _textCodeEnumerator = null;}
 		}
 
 		//------------------------------------------------------------
@@ -96,7 +96,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 			// Typed as object because the element may hold a single value or an array. Callers
 			// must check the runtime type.
 			get {return __TextResultValue;}
-			set {__TextResultValue = value;}
+			set {__TextResultValue = value; _textResultValueEnumerator = null;}
 		}
 
 		//------------------------------------------------------------
@@ -117,7 +117,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 					if (_textResultValueEnumerator == null)
 					{
 						// The enumerator is taken from the array held at this moment. Assigning a
-						// new value later does not replace the cached one.
+						// new value later starts a new one.
 						_textResultValueEnumerator = ((System.Array)__TextResultValue).GetEnumerator();
 					}
 					return _textResultValueEnumerator;

@@ -104,6 +104,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // Copies the items from value into __IdentCollection through CollectionHelper
                 // instead of keeping the given list.
                 CollectionHelper.Copy(value, ref this.__IdentCollection);
+                _identEnumerator = null;
             }
             get
             {
@@ -125,8 +126,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // Null when there are no identifiers, so callers must check before MoveNext.
                 if (this.__IdentCollection == null)
                     return null;
-                // Created lazily and never reset. A __IdentCollection replaced later is not
-                // reflected, and after enumeration ends the same exhausted enumerator is returned.
+                // Created lazily and never reset; the IdentCollection setter starts a new one. After
+                // enumeration ends the same exhausted enumerator is returned.
                 if (_identEnumerator == null)
                     _identEnumerator = this.__IdentCollection.GetEnumerator();
 
@@ -147,6 +148,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             {
                 // Copies the items into __TeleComCollection instead of keeping the given list.
                 CollectionHelper.Copy(value, ref this.__TeleComCollection);
+                _telecomEnumerator = null;
             }
             get
             {
@@ -155,7 +157,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// Same caching as the ident enumerator: one shared enumerator, created once and not reset.
+        /// Same caching as the ident enumerator: one shared enumerator, created once per collection
+        /// and not reset.
         /// </summary>
         private IEnumerator _telecomEnumerator;
 

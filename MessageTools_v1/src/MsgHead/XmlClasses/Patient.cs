@@ -198,6 +198,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // so the serialized field is filled from it rather than replaced by the caller's
                 // list.
                 CollectionHelper.Copy<IdentCollection>(value, ref this.__IdentCollection);
+                this._identEnumerator = null;
             }
         }
         
@@ -212,7 +213,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                     return null;
 
                 // Cached after the first read and never reset here, so once it has reached the end
-                // it stays exhausted, and changing the list afterwards makes it invalid.
+                // it stays exhausted; the IdentCollection setter starts a new one, while adding to
+                // the list afterwards makes it invalid.
                 if ((this._identEnumerator == null))
                 {
                     this._identEnumerator = this.__IdentCollection.GetEnumerator();
@@ -236,6 +238,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // The value passed in is handed to CollectionHelper.Copy with the backing field,
                 // so the serialized field is filled from it rather than replaced.
                 CollectionHelper.Copy<TeleComCollection>(value, ref this.__TeleComCollection);
+                this._telecomEnumerator = null;
             }
         }
         
@@ -247,8 +250,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 // Returns null when there is no collection, so callers must check for null first.
                 if ((this.__TeleComCollection == null))
                     return null;
-                // Cached once, so every read shares one position; a new enumerator is never made
-                // here even after the end is reached.
+                // Cached once, so every read shares one position; a new enumerator is made only
+                // when the TeleComCollection setter refills the list, not when the end is reached.
                 if ((this._telecomEnumerator == null))
                     this._telecomEnumerator = this.__TeleComCollection.GetEnumerator();
                 return this._telecomEnumerator;

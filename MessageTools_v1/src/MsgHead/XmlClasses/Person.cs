@@ -67,7 +67,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public TeleComCollection __TeleComCollection;
         /// <summary>
         /// The enumerator is created on first request and then cached, so every caller shares one
-        /// cursor; it is not reset when the collection is replaced.
+        /// cursor; replacing the collection starts a new one.
         /// </summary>
         private IEnumerator _identEnumerator;
         private IEnumerator _telecomEnumerator;
@@ -195,7 +195,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             get { return __IdentCollection; }
             // The incoming list is copied into the typed collection by CollectionHelper, so later
             // changes to the caller's list do not reach this person.
-            set { CollectionHelper.Copy(value, ref __IdentCollection); }
+            set { CollectionHelper.Copy(value, ref __IdentCollection); _identEnumerator = null; }
         }
 
         /// <remarks/>
@@ -250,7 +250,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         public ArrayList TeleComCollection
         {
             get { return __TeleComCollection; }
-            set { CollectionHelper.Copy(value, ref __TeleComCollection); }
+            set { CollectionHelper.Copy(value, ref __TeleComCollection); _telecomEnumerator = null; }
         }
 
         public ITeleCom CreateTeleCom()
