@@ -437,6 +437,32 @@ namespace Tests.MessageTools
             var labPatient = new M.Labsvar.XmlClasses.Patient();
             AssertWalksNewList<M.Labsvar.XmlClasses.AnalysedSubjectCollection>(
                 l => labPatient.AnalysedSubjectCollection = l, () => labPatient.AnalysedSubjectEnumerator);
+            var labItem = new M.Labsvar.XmlClasses.ResultItem();
+            AssertWalksNewList<M.Labsvar.XmlClasses.InvestigationCollection>(
+                l => labItem.InvestigationCollection = l, () => labItem.InvestigationEnumerator);
+            var labText = new M.Labsvar.XmlClasses.TextResult();
+            AssertWalksNewList<M.Labsvar.XmlClasses.CVCollection>(l => labText.TextCodeCollection = l, () => labText.TextCodeEnumerator);
+            var lab14Address = new M.Labsvar_v14.XmlClasses.Address();
+            AssertWalksNewList<M.Labsvar_v14.XmlClasses.URLCollection>(
+                l => lab14Address.TeleAddressCollection = l, () => lab14Address.TeleAddressEnumerator);
+            var lab14Investigation = new M.Labsvar_v14.XmlClasses.Investigation();
+            AssertWalksNewList<M.Labsvar_v14.XmlClasses.CVCollection>(
+                l => lab14Investigation.IdCollection = l, () => lab14Investigation.IdEnumerator);
+            var lab14Text = new M.Labsvar_v14.XmlClasses.TextResult();
+            AssertWalksNewList<M.Labsvar_v14.XmlClasses.CVCollection>(
+                l => lab14Text.TextCodeCollection = l, () => lab14Text.TextCodeEnumerator);
+            var professional = new M.MsgHead.XmlClasses.HealthcareProfessional();
+            AssertWalksNewList<ArrayList>(l => professional.IdentCollection = l, () => professional.IdentEnumerator);
+            var msgHeadPatient = new M.MsgHead.XmlClasses.Patient();
+            AssertWalksNewList<ArrayList>(l => msgHeadPatient.IdentCollection = l, () => msgHeadPatient.IdentEnumerator);
+            var person = new M.MsgHead.XmlClasses.Person();
+            AssertWalksNewList<ArrayList>(l => person.IdentCollection = l, () => person.IdentEnumerator);
+            var appRecInst = new M.AppRec.XmlClasses.Inst();
+            AssertWalksNewList<M.AppRec.XmlClasses.AdditionalIdCollection>(
+                l => appRecInst.AdditionalIdCollection = l, () => appRecInst.AdditionalIdEnumerator);
+            var hcPerson = new M.Epikrise.XmlClasses.HCPerson();
+            AssertWalksNewList<M.Epikrise.XmlClasses.AdditionalIdCollection>(
+                l => hcPerson.AdditionalIdCollection = l, () => hcPerson.AdditionalIdEnumerator);
         }
 
         private static void AssertWalksNewList<TList>(Action<TList> set, Func<IEnumerator> enumerator) where TList : ArrayList, new()
