@@ -34,13 +34,7 @@ namespace Tests.MailTools
                 smtp.SendMail(new MimeMessage(subject, new MimeRecipient("Lege", "lege@galbemex.test"), new MimeRecipient("Link", Mailbox), attachments));
             }
 
-            MimeMessage received = null;
-            for (int attempt = 0; attempt < 40 && received == null; attempt++)
-            {
-                Thread.Sleep(500);
-                received = FetchAndDelete(subject);
-            }
-            Assert.NotNull(received);
+            MimeMessage received = AwaitAndDelete(subject);
             Assert.Equal("<Dialogmelding/>", Encoding.UTF8.GetString(StreamHelper.ReadAll(received.GetAttachment("dialog@galbemex.test").GetAttachment())));
             Assert.Null(FetchAndDelete(subject));
         }
@@ -51,6 +45,13 @@ namespace Tests.MailTools
             string subject = "Dialog " + Guid.NewGuid(), body = ".Notat\r\n<Dialogmelding/>\r\n.\r\n..";
             Tests.Server.EndToEndTests.Send(Mailbox, "Subject: " + subject + "\r\nMIME-Version: 1.0\r\nContent-Type: text/xml\r\nContent-Transfer-Encoding: 8bit\r\n\r\n" + body);
 
+            MimeMessage received = AwaitAndDelete(subject);
+            Assert.Equal(body, Encoding.UTF8.GetString(StreamHelper.ReadAll(received.Attachments[0].GetAttachment())).TrimEnd('\r', '\n'));
+        }
+
+        /// <summary>Waits up to 20 seconds for the message with the subject, then deletes it.</summary>
+        private static MimeMessage AwaitAndDelete(string subject)
+        {
             MimeMessage received = null;
             for (int attempt = 0; attempt < 40 && received == null; attempt++)
             {
@@ -58,7 +59,7 @@ namespace Tests.MailTools
                 received = FetchAndDelete(subject);
             }
             Assert.NotNull(received);
-            Assert.Equal(body, Encoding.UTF8.GetString(StreamHelper.ReadAll(received.Attachments[0].GetAttachment())).TrimEnd('\r', '\n'));
+            return received;
         }
 
         /// <summary>Finds the message with the subject in the mailbox and deletes it.</summary>
