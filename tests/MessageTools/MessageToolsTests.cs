@@ -463,6 +463,15 @@ namespace Tests.MessageTools
             var hcPerson = new M.Epikrise.XmlClasses.HCPerson();
             AssertWalksNewList<M.Epikrise.XmlClasses.AdditionalIdCollection>(
                 l => hcPerson.AdditionalIdCollection = l, () => hcPerson.AdditionalIdEnumerator);
+            var hcProf = new M.Epikrise.XmlClasses.HCProf();
+            AssertWalksNewList<M.Epikrise.XmlClasses.AdditionalIdCollection>(
+                l => hcProf.AdditionalIdCollection = l, () => hcProf.AdditionalIdEnumerator);
+            var appRecProf = new M.AppRec.XmlClasses.HCProf();
+            AssertWalksNewList<M.AppRec.XmlClasses.AdditionalIdCollection>(
+                l => appRecProf.AdditionalIdCollection = l, () => appRecProf.AdditionalIdEnumerator);
+            var appRecPerson = new M.AppRec.XmlClasses.HCPerson();
+            AssertWalksNewList<M.AppRec.XmlClasses.AdditionalIdCollection>(
+                l => appRecPerson.AdditionalIdCollection = l, () => appRecPerson.AdditionalIdEnumerator);
         }
 
         private static void AssertWalksNewList<TList>(Action<TList> set, Func<IEnumerator> enumerator) where TList : ArrayList, new()

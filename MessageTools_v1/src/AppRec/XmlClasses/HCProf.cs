@@ -50,14 +50,14 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 		public AdditionalIdCollection AdditionalIdCollection
 		{
 			get { return __AdditionalIdCollection; }
-			set { __AdditionalIdCollection = value; }
+			set { __AdditionalIdCollection = value; _additionalIdEnumerator = null; }
 		}
 
 		[XmlIgnore]
 		public IEnumerator AdditionalIdEnumerator
 		{
-			// The enumerator is cached on first use and shared by all callers. Replacing the
-			// collection leaves the old enumerator in place.
+			// The enumerator is cached on first use and shared by all callers until the
+			// collection is replaced.
 			get
 			{
 				if (__AdditionalIdCollection == null)

@@ -63,12 +63,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             set
             {
                 __AdditionalIdCollection = value;
+                _additionalIdEnumerator = null;
             }
         }
 
         /// <summary>
         /// Null when the collection is absent. Otherwise the lazily created enumerator is cached
-        /// and shared, with no way here to reset it.
+        /// and shared until the collection is replaced.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
         public System.Collections.IEnumerator AdditionalIdEnumerator
@@ -81,8 +82,6 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
                 }
                 if (_additionalIdEnumerator == null)
                 {
-                    // Bound to the collection present at first access; a collection set later is
-                    // not picked up.
                     _additionalIdEnumerator = __AdditionalIdCollection.GetEnumerator();
                 }
                 return _additionalIdEnumerator;
