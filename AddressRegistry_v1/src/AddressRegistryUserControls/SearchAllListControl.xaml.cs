@@ -246,7 +246,16 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserC
 
                 // Synchronous service call on the UI thread; the interface stays frozen until the
                 // address information returns.
-                AddressInformationResult addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
+                AddressInformationResult addressInformation;
+                try
+                {
+                    addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
+                }
+                catch (Exception err)
+                {
+                    DialogHandler.Error("Error while getting address information..: ", err);
+                    return;
+                }
                 Organization org = new Organization(selectedRowItem, addressInformation);
 
                 OnDoubleClicked(new SearchAllListControlArgs(org));
@@ -263,7 +272,16 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserC
             {
                 OrganizationResultElement selectedRowItem = (OrganizationResultElement)_xSearchAllDataGrid.SelectedItem;
 
-                AddressInformationResult addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
+                AddressInformationResult addressInformation;
+                try
+                {
+                    addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
+                }
+                catch (Exception err)
+                {
+                    DialogHandler.Error("Error while getting address information..: ", err);
+                    return;
+                }
                 Organization org = new Organization(selectedRowItem, addressInformation);
 
                 OnDoubleClicked(new SearchAllListControlArgs(org));
