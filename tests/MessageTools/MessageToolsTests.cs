@@ -369,6 +369,55 @@ namespace Tests.MessageTools
             Assert.False(read.TargetNextIverksatteTiltak());
         }
 
+        // A timed event carries the place it is given, in each PO version.
+        [Fact]
+        public void PoTimedEventCarriesItsPlace()
+        {
+            var v14 = new M.Pomelding_v14.PoV14PasientlogistikkHandlerObsolete();
+            v14.AddAvmeldingUtskrivningsklarPasientTarget();
+            v14.AddTidsfestetHendelse("1", "9131", null, null, false, null, "Sykehuset");
+            var v15 = new M.Pomelding_v15.PasientlogistikkHandlerV15();
+            v15.AddAvmeldingUtskrivningsklarPasientTarget();
+            v15.AddTidsfestetHendelse("1", "9131", null, null, false, null, "Sykehuset");
+            var v16 = new M.Pomelding_v16.PasientlogistikkHandler();
+            v16.AddAvmeldingUtskrivningsklarPasientTarget();
+            v16.AddTidsfestetHendelse("1", "9131", null, null, false, null, "Sykehuset");
+            foreach (IMessage message in new IMessage[] { v14, v15, v16 })
+            {
+                var xml = System.Xml.Linq.XDocument.Load(message.SerializeMessage(true));
+                Assert.Equal("Sykehuset", xml.Descendants().Single(e => e.Name.LocalName == "StedHendelse").Value);
+            }
+        }
+
+        // A care epicrisis's responsible parties are read one by one, and false tells their end, in
+        // each PO version.
+        [Fact]
+        public void PoResponsiblePartiesAreReadToTheirEnd()
+        {
+            string type, merknad;
+            DateTime? tid;
+            bool ekstern;
+            var v14 = new M.Pomelding_v14.PoV14TverrfagligEpikriseHandlerObsolete();
+            v14.AddSykepleierdokumentasjonTarget();
+            v14.AddAnsvarligTarget("1", null, false, "Fastlege");
+            v14.StepOut();
+            Assert.True(v14.GetNextAnsvarlig(out type, out tid, out ekstern, out merknad));
+            Assert.False(v14.GetNextAnsvarlig(out type, out tid, out ekstern, out merknad));
+            var v15 = new M.Pomelding_v15.TverrfagligEpikriseHandlerV15();
+            v15.AddSykepleierdokumentasjonTarget();
+            v15.AddAnsvarligTarget("1", null, false, "Fastlege");
+            v15.StepOut();
+            Assert.True(v15.GetNextAnsvarlig(out type, out tid, out ekstern, out merknad));
+            Assert.Equal("Fastlege", merknad);
+            Assert.False(v15.GetNextAnsvarlig(out type, out tid, out ekstern, out merknad));
+            var v16 = new M.Pomelding_v16.TverrfagligEpikriseHandler();
+            v16.AddSykepleierdokumentasjonTarget();
+            v16.AddAnsvarligTarget("1", null, false, "Fastlege");
+            v16.StepOut();
+            Assert.True(v16.GetNextAnsvarlig(out type, out tid, out ekstern, out merknad));
+            Assert.False(v16.GetNextAnsvarlig(out type, out tid, out ekstern, out merknad));
+        }
+
         // A vaccination search reply carries each person's register status with the code as value
         // and the text as display name, and its persons are read to their end.
         [Fact]

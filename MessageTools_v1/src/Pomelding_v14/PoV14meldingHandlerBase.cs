@@ -2127,7 +2127,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             }
         }
 
-        public void GetNextAnsvarlig(out string typeHendelse, out DateTime? tidspunktForHendelse, out bool ekstern, out string merknad)
+        public bool GetNextAnsvarlig(out string typeHendelse, out DateTime? tidspunktForHendelse, out bool ekstern, out string merknad)
         {
             tidspunktForHendelse = null;
             ekstern = false;
@@ -2138,7 +2138,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             {
                 typeHendelse = null;
                 merknad = null;
-                return;
+                return false;
             }
             if (ansvarlig.__TidspunktForHendelseSpecified)
             {
@@ -2150,6 +2150,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             {
                 ekstern = ansvarlig.__Ekstern;
             }
+            return true;
         }
 
         /// <summary>
@@ -2871,6 +2872,11 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             hendelse.__Anslag = anslag;
             hendelse.__AnslagSpecified = true;
             hendelse.__Merknad = merknad;
+            if (stedForHendelse != null)
+            {
+                hendelse.__StedForHendelse = new StedForHendelse();
+                hendelse.__StedForHendelse.__StedHendelse = stedForHendelse;
+            }
 
             // Single slot or list depending on the current node. The event is not pushed.
             object parent = GetTarget();

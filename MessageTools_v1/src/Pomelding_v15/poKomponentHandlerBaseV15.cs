@@ -2296,13 +2296,19 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         /// <summary>
         /// Gets the next Ansvarlig element. The current target must be a IAnsvarligCollectionParent
         /// </summary>
-        public void GetNextAnsvarlig(out string typeHendelse, out DateTime? tidspunktForHendelse, out bool ekstern, out string merknad)
+        public bool GetNextAnsvarlig(out string typeHendelse, out DateTime? tidspunktForHendelse, out bool ekstern, out string merknad)
         {
             tidspunktForHendelse = null;
             ekstern = false;
             IAnsvarligCollectionParent target = GetTarget<IAnsvarligCollectionParent>();
             IEnumerator iter = target.AnsvarligEnum;
             Ansvarlig node = MessageHandlerTargetingBase.GetNext<Ansvarlig>(target.AnsvarligCollection, ref iter);
+            if (node == null)
+            {
+                typeHendelse = null;
+                merknad = null;
+                return false;
+            }
 
             if (node.__TidspunktForHendelseSpecified)
             {
@@ -2314,6 +2320,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             {
                 ekstern = node.__Ekstern;
             }
+            return true;
         }
 
         /// <summary>
@@ -3020,6 +3027,13 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             newNode.__Anslag = anslag;
             newNode.__AnslagSpecified = true;
             newNode.__Merknad = merknad;
+            if (stedForHendelse != null)
+            {
+                newNode.__StedForHendelse = new StedForHendelse
+                {
+                    __StedHendelse = stedForHendelse,
+                };
+            }
 
             object target = GetTarget();
 

@@ -2301,9 +2301,10 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
         }
 
         /// <summary>
-        /// This moves the parent's Ansvarlig enumerator one step and reads that entry.
+        /// This moves the parent's Ansvarlig enumerator one step and reads that entry. It returns
+        /// false at the end of the collection.
         /// </summary>
-        public void GetNextAnsvarlig(out string typeHendelse, out DateTime? tidspunktForHendelse, out bool ekstern, out string merknad)
+        public bool GetNextAnsvarlig(out string typeHendelse, out DateTime? tidspunktForHendelse, out bool ekstern, out string merknad)
         {
             tidspunktForHendelse = null;
             ekstern = false;
@@ -2314,7 +2315,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             if (target == null)
             {
                 typeHendelse = merknad = null;
-                return;
+                return false;
             }
 
             if (target.__TidspunktForHendelseSpecified)
@@ -2323,6 +2324,7 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             merknad = target.__Merknad;
             if (target.__EksternSpecified)
                 ekstern = target.__Ekstern;
+            return true;
         }
 
         /// <summary>
@@ -2987,8 +2989,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
 
         /// <summary>
         /// The event code is coded against 9131 or 9121, depending on hendelseskodeKodeverk. With
-        /// any other value, Hendelsekode is left null. stedForHendelse is not stored by this
-        /// method. Placement follows the target type, any other type throws, and nothing is pushed.
+        /// any other value, Hendelsekode is left null. stedForHendelse is stored when given.
+        /// Placement follows the target type, any other type throws, and nothing is pushed.
         /// </summary>
         public void AddTidsfestetHendelse(string hendelsekode,
             string hendelseskodeKodeverk,
@@ -3015,6 +3017,8 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MessageTools_v1.Messages.
             target.__Anslag = anslag;
             target.__AnslagSpecified = true;
             target.__Merknad = merknad;
+            if (stedForHendelse != null)
+                target.__StedForHendelse = new StedForHendelse { __StedHendelse = stedForHendelse };
 
             object parent = GetTarget();
             if (parent is ITidsfestetHendelseParent)
