@@ -2,6 +2,8 @@ using System;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1;
@@ -118,6 +120,24 @@ namespace Tests.MailTools
                 Assert.Throws<FtpStreamException>(() => ftp.Get(name, new MemoryStream()));
                 ftp.Disconnect();
             }
+        }
+
+        [Fact]
+        public void FtpConnectsAgainAfterTheServerDroppedTheConnection()
+        {
+            // A server that greets and then hangs up, as one does after its idle timeout.
+            var dropping = new TcpListener(IPAddress.Loopback, 0);
+            dropping.Start();
+            dropping.BeginAcceptTcpClient(r => { using (var c = dropping.EndAcceptTcpClient(r)) c.GetStream().Write(Encoding.ASCII.GetBytes("220 Ready\r\n"), 0, 11); }, null);
+            using (var ftp = new FtpStreamClient(Log))
+            {
+                ftp.Connect(Host, ((IPEndPoint)dropping.LocalEndpoint).Port, false);
+                ftp.Connect(Host, 2121, false);
+                ftp.Login("link", "link");
+                Assert.Equal("/", ftp.PWD());
+                ftp.Disconnect();
+            }
+            dropping.Stop();
         }
     }
 }

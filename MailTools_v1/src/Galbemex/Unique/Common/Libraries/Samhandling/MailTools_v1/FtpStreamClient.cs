@@ -77,7 +77,12 @@ namespace Galbemex.Unique.Common.Libraries.Samhandling.MailTools_v1 {
 		public void Connect(string host, int port, bool secure) {
 			try {
 				Secure = secure;
-				Disconnect();
+				// A connection the server has already dropped fails its QUIT. Disconnect clears it
+				// all the same, so that failure does not stop the new connection.
+				try {
+					Disconnect();
+				} catch (Exception) {
+				}
 				_client = new TcpClient();
 				_client.Connect(host, port);
 				_host = host;
