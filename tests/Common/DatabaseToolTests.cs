@@ -85,6 +85,21 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void FloatAndDoublePrecisionColumnsStayDoubleInPostgresqlAndMariaDb()
+        {
+            Database database = new ImporterEntityFramework().ReadEntityFrameworkSql("create table t (\n  [f] [float] NOT NULL,\n  [d] double precision NULL\n);\n");
+            foreach (IExporter exporter in new IExporter[] { new ExporterPostgresql(), new ExporterMariaDb() })
+            {
+                exporter.VersionTable = "t_version";
+                exporter.VersionColumn = "version";
+                exporter.VersionValue = "1.0";
+                string create = exporter.ExportCreateSql(database);
+                Assert.Matches(@"\Wf\W+DOUBLE", create);
+                Assert.Matches(@"\Wd\W+DOUBLE", create);
+            }
+        }
+
+        [Fact]
         public void RenameCallbackTurnsDropAndCreateIntoARenameAndLongNamesWarn()
         {
             var importer = new ImporterEntityFramework();

@@ -230,7 +230,8 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 					columnType = "CHAR(36)";
 					break;
 				case ColumnType.FLOAT:
-					columnType = "FLOAT";
+					// SQL Server's float is 8 bytes, which is MariaDB's DOUBLE; its FLOAT has 4.
+					columnType = "DOUBLE";
 					break;
 				case ColumnType.DOUBLE:
 					columnType = "DOUBLE";

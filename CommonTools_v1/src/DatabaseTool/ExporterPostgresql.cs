@@ -180,7 +180,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 				case ColumnType.INT8: str = "SMALLINT"; break;
 				case ColumnType.INT16: str = "SMALLINT"; break;
 				// INT24 and INT32 both map to BIGINT rather than INTEGER. FLOAT and DOUBLE below
-				// both map to REAL.
+				// both map to DOUBLE PRECISION, as SQL Server's float is 8 bytes.
 				case ColumnType.INT24:
 				case ColumnType.INT32: str = "BIGINT"; break;
 				case ColumnType.INT64: str = "BIGINT"; break;
@@ -209,7 +209,7 @@ namespace Galbemex.Unique.Common.Libraries.Tools.CommonTools_v1.DatabaseTool
 					throw new Exception("Add support for binary");
 				case ColumnType.GUID: str = "UUID"; break;
 				case ColumnType.FLOAT:
-				case ColumnType.DOUBLE: str = "REAL"; break;
+				case ColumnType.DOUBLE: str = "DOUBLE PRECISION"; break;
 				case ColumnType.DECIMAL:
 					str = "DECIMAL";
 					if (!string.IsNullOrEmpty(column.Parameter))
