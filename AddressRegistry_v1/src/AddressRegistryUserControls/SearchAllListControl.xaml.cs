@@ -242,24 +242,31 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserC
 
             if (row.Item is OrganizationResultElement)
             {
-                OrganizationResultElement selectedRowItem = (OrganizationResultElement)row.Item;
-
-                // Synchronous service call on the UI thread; the interface stays frozen until the
-                // address information returns.
-                AddressInformationResult addressInformation;
-                try
-                {
-                    addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
-                }
-                catch (Exception err)
-                {
-                    DialogHandler.Error("Error while getting address information..: ", err);
-                    return;
-                }
-                Organization org = new Organization(selectedRowItem, addressInformation);
-
-                OnDoubleClicked(new SearchAllListControlArgs(org));
+                RaiseDoubleClicked((OrganizationResultElement)row.Item);
             }
+        }
+
+        /// <summary>
+        /// Fetches the address information of the chosen item and raises DoubleClicked with it. A
+        /// failing service is shown as an error, and nothing is raised.
+        /// </summary>
+        private void RaiseDoubleClicked(OrganizationResultElement selectedRowItem)
+        {
+            // Synchronous service call on the UI thread; the interface stays frozen until the
+            // address information returns.
+            AddressInformationResult addressInformation;
+            try
+            {
+                addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
+            }
+            catch (Exception err)
+            {
+                DialogHandler.Error("Error while getting address information..: ", err);
+                return;
+            }
+            Organization org = new Organization(selectedRowItem, addressInformation);
+
+            OnDoubleClicked(new SearchAllListControlArgs(org));
         }
 
         /// <summary>
@@ -270,21 +277,7 @@ namespace Galbemex.Unique.Common.Modules.AddressRegistry_v1.AddressRegistryUserC
         {
             if (_xSearchAllDataGrid.SelectedItem is OrganizationResultElement)
             {
-                OrganizationResultElement selectedRowItem = (OrganizationResultElement)_xSearchAllDataGrid.SelectedItem;
-
-                AddressInformationResult addressInformation;
-                try
-                {
-                    addressInformation = SearchClient.Client.GetAddressInformationWrapper(selectedRowItem.HerID);
-                }
-                catch (Exception err)
-                {
-                    DialogHandler.Error("Error while getting address information..: ", err);
-                    return;
-                }
-                Organization org = new Organization(selectedRowItem, addressInformation);
-
-                OnDoubleClicked(new SearchAllListControlArgs(org));
+                RaiseDoubleClicked((OrganizationResultElement)_xSearchAllDataGrid.SelectedItem);
             }
         }
 
