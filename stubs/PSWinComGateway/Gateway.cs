@@ -81,13 +81,21 @@ namespace PSWinComGateway
         {
             Thread.Sleep(ReceiptDelay);
             string[] hostPort = _receiptAddress.Split(':');
-            using (var client = new TcpClient(hostPort[0], int.Parse(hostPort[1])))
-            using (var stream = client.GetStream())
+            try
             {
-                receipts.Save(stream);
-                stream.Flush();
-                client.Client.Shutdown(SocketShutdown.Send);
-                XElement.Load(stream);
+                using (var client = new TcpClient(hostPort[0], int.Parse(hostPort[1])))
+                using (var stream = client.GetStream())
+                {
+                    receipts.Save(stream);
+                    stream.Flush();
+                    client.Client.Shutdown(SocketShutdown.Send);
+                    XElement.Load(stream);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("PSWinCom gateway: delivery report not sent: " + e.Message);
+                return;
             }
             foreach (XElement receipt in receipts.Elements("MSG"))
                 Console.WriteLine("PSWinCom gateway: sent delivery report DELIVRD for message " + (string)receipt.Element("REF") + " to " + (string)receipt.Element("RCV") + ".");

@@ -170,8 +170,9 @@ namespace PSWinCom.Gateway.Client
                 client = listener.EndAcceptTcpClient(result);
                 listener.BeginAcceptTcpClient(Accepted, listener);
             }
-            catch (ObjectDisposedException)
+            catch (Exception)
             {
+                // The listener was stopped.
                 return;
             }
             using (client)

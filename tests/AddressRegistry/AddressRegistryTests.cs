@@ -226,9 +226,12 @@ namespace Tests.AddressRegistry
             AddressRegistryBL.SetAdressRegistryLoginStatic(AddressRegistryFixture.RegisterAddress, "user", "secret");
             var host = AddRegServiceFactory.CreateAddRegServer(18733, Cs);
             // Mono's ServiceHost.Open leaves a transaction scope current on its thread.
-            var opening = new Thread(host.Open);
+            // A failure is handed to the test's thread: one left on its own thread would end the test process.
+            Exception failed = null;
+            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { failed = e; } });
             opening.Start();
             opening.Join();
+            if (failed != null) throw failed;
             try
             {
                 var factory = new ChannelFactory<IAddRegService>(new BasicHttpBinding(), new EndpointAddress(host.BaseAddresses[0]));

@@ -27,9 +27,16 @@ namespace Tests.Common
                 var reader = new Thread(() =>
                 {
                     int c;
-                    while ((c = process.StandardOutput.Read()) >= 0)
+                    try
                     {
-                        lock (output) output.Append((char) c);
+                        while ((c = process.StandardOutput.Read()) >= 0)
+                        {
+                            lock (output) output.Append((char) c);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // The process was disposed under the reader; an exception here would end the test process.
                     }
                 });
                 reader.Start();

@@ -128,16 +128,23 @@ namespace Tests.MailTools
             // A server that greets and then hangs up, as one does after its idle timeout.
             var dropping = new TcpListener(IPAddress.Loopback, 0);
             dropping.Start();
-            dropping.BeginAcceptTcpClient(r => { using (var c = dropping.EndAcceptTcpClient(r)) c.GetStream().Write(Encoding.ASCII.GetBytes("220 Ready\r\n"), 0, 11); }, null);
-            using (var ftp = new FtpStreamClient(Log))
+            // A task, not a callback: a failed accept stays in the task instead of ending the test process.
+            dropping.AcceptTcpClientAsync().ContinueWith(t => { using (var c = t.Result) c.GetStream().Write(Encoding.ASCII.GetBytes("220 Ready\r\n"), 0, 11); });
+            try
             {
-                ftp.Connect(Host, ((IPEndPoint)dropping.LocalEndpoint).Port, false);
-                ftp.Connect(Host, 2121, false);
-                ftp.Login("link", "link");
-                Assert.Equal("/", ftp.PWD());
-                ftp.Disconnect();
+                using (var ftp = new FtpStreamClient(Log))
+                {
+                    ftp.Connect(Host, ((IPEndPoint)dropping.LocalEndpoint).Port, false);
+                    ftp.Connect(Host, 2121, false);
+                    ftp.Login("link", "link");
+                    Assert.Equal("/", ftp.PWD());
+                    ftp.Disconnect();
+                }
             }
-            dropping.Stop();
+            finally
+            {
+                dropping.Stop();
+            }
         }
     }
 }

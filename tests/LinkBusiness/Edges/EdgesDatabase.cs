@@ -59,9 +59,12 @@ namespace Tests.LinkBusiness.Edges
         {
             foreach (var endpoint in host.Description.Endpoints)
                 endpoint.Binding.ReceiveTimeout = endpoint.Binding.SendTimeout = TimeSpan.FromMinutes(2);
-            var opening = new Thread(host.Open);
+            // A failure is handed to the test's thread: one left on its own thread would end the test process.
+            Exception failed = null;
+            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { failed = e; } });
             opening.Start();
             opening.Join();
+            if (failed != null) throw failed;
             return host;
         }
     }
