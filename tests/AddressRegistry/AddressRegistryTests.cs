@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
-using System.Threading;
 using Galbemex.Common.NHNAdrReg;
 using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration;
 using Galbemex.Common.NHNAdrReg.AdressRegisterIntegration.Entities;
@@ -224,14 +223,7 @@ namespace Tests.AddressRegistry
         public void TheAddRegWebServiceAnswersFromTheHerRegister()
         {
             AddressRegistryBL.SetAdressRegistryLoginStatic(AddressRegistryFixture.RegisterAddress, "user", "secret");
-            var host = AddRegServiceFactory.CreateAddRegServer(18733, Cs);
-            // Mono's ServiceHost.Open leaves a transaction scope current on its thread.
-            // A failure is handed to the test's thread: one left on its own thread would end the test process.
-            Exception failed = null;
-            var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { failed = e; } });
-            opening.Start();
-            opening.Join();
-            if (failed != null) throw failed;
+            var host = Tests.LinkBusiness.Edges.EdgesDatabase.OpenOnItsOwnThread(AddRegServiceFactory.CreateAddRegServer(18733, Cs));
             try
             {
                 var factory = new ChannelFactory<IAddRegService>(new BasicHttpBinding(), new EndpointAddress(host.BaseAddresses[0]));

@@ -51,14 +51,23 @@ namespace Tests.LinkBusiness.Edges
         }
 
         /// <summary>
-        /// Opens the host on a thread of its own: Mono's ServiceHost.Open leaves a transaction current on
-        /// the thread that opens it. The 10 seconds FactoryBusinessWebservice gives a call are raised for
-        /// a machine that runs the other checkouts' tests beside these.
+        /// Opens the host on a thread of its own (OpenOnItsOwnThread). The 10 seconds
+        /// FactoryBusinessWebservice gives a call are raised for a machine that runs the other
+        /// checkouts' tests beside these.
         /// </summary>
         public static ServiceHost Open(ServiceHost host)
         {
             foreach (var endpoint in host.Description.Endpoints)
                 endpoint.Binding.ReceiveTimeout = endpoint.Binding.SendTimeout = TimeSpan.FromMinutes(2);
+            return OpenOnItsOwnThread(host);
+        }
+
+        /// <summary>
+        /// Opens the host on a thread of its own: Mono's ServiceHost.Open leaves a transaction current on
+        /// the thread that opens it.
+        /// </summary>
+        public static ServiceHost OpenOnItsOwnThread(ServiceHost host)
+        {
             // A failure is handed to the test's thread: one left on its own thread would end the test process.
             Exception failed = null;
             var opening = new Thread(() => { try { host.Open(); } catch (Exception e) { failed = e; } });
